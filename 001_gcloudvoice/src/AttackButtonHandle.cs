@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AttackButtonHandle : CommandHandle
+{
+    public void Exec(string[] parmList)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// SUP is one past the last template, here 7.
+/// </summary>
+public enum AuraTemplate
+{
+    NONE = 0,
+    BASE = 1,
+    VALUE_MOD = 2,
+    VALUE_TICK = 3,
+    RADIATE = 4,
+    SUCKBLOOD = 5,
+    AREA = 6,
+    SUP = 7,
+}

@@ -1,0 +1,7 @@
+public class AuraTypeStruct : ViSealedData
+{
+}
+
+public class AuraChannelStruct : ViSealedData
+{
+}

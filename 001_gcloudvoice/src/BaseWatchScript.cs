@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Minimap that pans the scene camera rig when dragged.
+/// </summary>
+public class BaseWatchScript : MonoBehaviour
+{
+    public UIWidget Map;
+    protected float _offset;
+    protected Camera _sceneCamera;
+    protected Transform _cameraTran;
+
+    public virtual void Initialize()
+    {
+        _sceneCamera = GlobalGameObject.Instance.SceneCamera;
+        if(_sceneCamera != null)
+        {
+            // The camera's parent is moved, not the camera itself.
+            _cameraTran = _sceneCamera.transform.parent;
+        }
+
+        // World units per map pixel, scaled down as the rig's X tilt grows; _cameraTran is used
+        // even when no scene camera was found.
+        _offset = (float)SpaceControllor.CurrentSpace.Config.Area.WidthX / Map.width;
+        _offset *= 1 - (_cameraTran.eulerAngles.x / 360);
+
+        UIEventListener.Get(gameObject).onDrag = OnDragWindow;
+    }
+
+
+
+    void OnDragWindow(GameObject go, Vector2 delta)
+    {
+        // Moves against the drag at a tenth of the scale, so the view follows the finger.
+        _cameraTran.localPosition -= new Vector3(delta.x, 0, delta.y) * (_offset / 10);
+    }
+}

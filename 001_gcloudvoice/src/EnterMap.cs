@@ -1,0 +1,8 @@
+using SGTY.Protocal;
+public class EnterMap : CommandHandle
+{
+    public EnterMap() { }
+    public void Exec(string[] paramList)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ExitGameHandle : CommandHandle
+{
+    public void Exec(string[] parmList)
+    {
+        ViewControllerManager.ExitGame();
+    }
+}

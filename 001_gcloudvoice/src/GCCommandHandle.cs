@@ -1,0 +1,8 @@
+public class GCCommandHandle : CommandHandle
+{
+    public GCCommandHandle() { }
+    public void Exec(string[] paramList)
+    {
+        ResourceManagerInstance.AsynExecGC();
+    }
+}

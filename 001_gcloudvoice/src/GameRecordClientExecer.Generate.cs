@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+using Vi.Serialize;
+using Vi.Utility;
+using Vi.Core;
+
+/// <summary>
+/// Client receiver for a game record; it defines no client methods of its own.
+/// </summary>
+public class GameRecordClientExecer : ViRPCExecer
+{
+    protected GameRecord _entity = null;
+    public GameRecordClientExecer()
+    {
+    }
+
+    public static GameRecordClientExecer Create()
+    {
+        return new GameRecordClientExecer();
+    }
+
+    public override UInt64 ID()
+    {
+        return _entity.ID;
+    }
+
+    public override ViRPCEntity Entity
+    {
+        get { return _entity; }
+    }
+
+    protected void SetEntity(GameRecord entity)
+    {
+        _entity = entity;
+    }
+
+    /// <summary>
+    /// Properties load before registration and activation.
+    /// </summary>
+    public override void Start(UInt64 ID, uint PackID, ViEntityManager entityManager, ushort channelMask, ViIStream IS)
+    {
+        _entity = new GameRecord();
+        SetEntity(_entity);
+        _entity.Enable(ID, PackID);
+        _entity.StartProperty(channelMask, IS);
+        entityManager.AddEntity(ID, PackID, _entity);
+        _entity.SetActive(true);
+    }
+
+    public override void OnPropertyUpdateStart(byte channel)
+    {
+        _entity.OnPropertyUpdateStart(channel);
+    }
+
+    public override void OnPropertyUpdate(byte channel, ViIStream IS)
+    {
+        _entity.OnPropertyUpdate(channel, IS);
+    }
+
+    public override void OnPropertyUpdateEnd(byte channel)
+    {
+        _entity.OnPropertyUpdateEnd(channel);
+    }
+
+    /// <summary>
+    /// Reverse of Start; ID() is invalid after this.
+    /// </summary>
+    public override void End(ViEntityManager entityManager)
+    {
+        _entity.SetActive(false);
+        _entity.EndProperty();
+        entityManager.DelEntity(_entity);
+        _entity.ClearProperty();
+        _entity = null;
+    }
+
+
+    public override void OnMessage(ushort funcIdx, ViIStream IS)
+    {
+        switch ((GameRecordClientMethod)funcIdx)
+        {
+            default: base.OnMessage(funcIdx, IS); break;
+        }
+    }
+
+}

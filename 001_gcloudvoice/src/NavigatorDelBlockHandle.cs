@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class NavigatorDelBlockHandle : CommandHandle
+{
+    public void Exec( string[] paramList)
+    {
+    }
+}

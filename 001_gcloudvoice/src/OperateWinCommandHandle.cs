@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class OperateWinCommandHandle : CommandHandle
+{
+	public void Exec(string[] paramList)
+	{
+	}
+}

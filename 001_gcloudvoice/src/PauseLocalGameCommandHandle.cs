@@ -1,0 +1,8 @@
+public class PauseLocalGameCommandHandle : CommandHandle
+{
+    public PauseLocalGameCommandHandle() { }
+    public void Exec(string[] paramList)
+    {
+        CellPlayerRakNetInvoker.PauseGame();
+    }
+}

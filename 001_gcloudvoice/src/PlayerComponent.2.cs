@@ -1,0 +1,14 @@
+public enum PlayerComponentCenterMethod
+{
+    /// <summary>
+    /// SUP equals INF, so this list holds no methods and its count is 0.
+    /// </summary>
+    INF = 0,
+    SUP = INF,
+}
+
+public enum PlayerComponentClientMethod
+{
+    INF = 0,
+    SUP = INF,
+}

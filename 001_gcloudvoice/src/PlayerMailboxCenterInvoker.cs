@@ -1,0 +1,7 @@
+/// <summary>
+/// Declares no members. Everything comes from PlayerComponentCenterInvoker.
+/// </summary>
+public class PlayerMailboxCenterInvoker : PlayerComponentCenterInvoker
+{
+	
+}

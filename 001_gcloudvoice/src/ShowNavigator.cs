@@ -1,0 +1,8 @@
+using SGTY.Protocal;
+public class ShowNavigator : CommandHandle
+{
+    public ShowNavigator() { }
+    public void Exec(string[] paramList)
+    {
+    }
+}

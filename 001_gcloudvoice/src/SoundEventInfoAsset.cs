@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class SoundEventInfoAsset : ScriptableObject
+{
+    public List<SoundEventInfo> Events;
+
+}

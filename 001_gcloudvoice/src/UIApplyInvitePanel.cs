@@ -1,0 +1,4 @@
+public class UIApplyInvitePanel : UIBaseItemListPanel<UIFriendStruct, UIInviteMemberItem>
+{
+	
+}

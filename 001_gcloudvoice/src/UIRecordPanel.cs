@@ -1,0 +1,5 @@
+//战绩
+public class UIRecordPanel : UIBaseItemListPanel<ViReceiveDataArrayNode<ReceiveDataGameResultProperty>, PlayerRecordItem>
+{
+
+}

@@ -1,0 +1,36 @@
+/// <summary>
+/// Static, so each closed type T has its own list shared by the whole program.
+/// </summary>
+public class UpdatableObjects<T> where T : UpdatableInterface
+{
+	static ViRefList2<T> _list = new ViRefList2<T>();
+
+	public static void Attach( ViRefNode2<T> node )
+	{
+		UpdatableObjects<T>._list.Push( node );
+	}
+
+	/// <summary>
+	/// Advances before calling Update, so the walk does not depend on the current node staying in
+	/// the list.
+	/// </summary>
+	public static void Update( float deltaTime )
+	{
+		UpdatableObjects<T>._list.BeginIterator();
+		while( UpdatableObjects<T>._list.IsEnd() == false )
+		{
+			ViRefNode2<T> node = UpdatableObjects<T>._list.CurrentNode;
+			UpdatableObjects<T>._list.Next();
+			node.Data.Update( deltaTime );
+		}
+	}
+    public static void Clear()
+    {
+        _list.Clear();
+    }
+
+    public static void Destroy()
+    {
+        UpdatableObjects<T>._list.Destroy();
+    }
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.Events;
+
+using vnxb;
+
+
+public struct PathFileStruct
+{
+    public string anifile;
+    public int AnimationStart;
+    public int AnimationDuration;
+};
+
+public struct TravelExpressData {
+    public ViProvider<ViInt3> FromPos;
+    public ViProvider<ViInt3> ToPos;
+    public int Gravity;
+    public int FlySpeed;
+    public int Duration;
+    public PathFileStruct Resource;
+}
+
+public enum TravelType
+{
+    /// <summary>
+    /// Normal is 0, the value of an unset field.
+    /// </summary>
+    Normal = 0,
+    ImmDel,     // direct del
+    FadeInOut,  // tween trans
+}
+
+public enum VisualAutoScale
+{ // dynamic scale effect size when play
+    NONE = 0,
+    HEIGHT,   // only can change effect height
+    RADIUS,   // change effect width and depth with radius
+    /// <summary>
+    /// TOTAL is 3, the count of scale modes before it.
+    /// </summary>
+    TOTAL,
+}

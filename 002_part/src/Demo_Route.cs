@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Demo_Route
+{
+
+	private class Listener
+	{
+		public Listener()
+		{
+		}
+	}
+
+	public static void Test()
+	{
+	}
+}
