@@ -178,7 +178,7 @@ public class AISystem : ViDeletableInterface
     /// A pathindex of -1 means auto-assign. The lane is chosen before this AI is added, so the
     /// count excludes it.
     /// </summary>
-    public AIControl CreateEntity(int entityid, ViInt3 position, int faction, int pathindex)
+    public AIControl CreateEntity(int entityid, ViInt3 position, int faction, int pathindex = -1)
     {
         EntityControllor entityControllor = EntityManage.Instance.CreateEntity(0, position, 0, entityid, faction, true, null);
         // _index is a running hero slot counter, incremented once per spawned hero.

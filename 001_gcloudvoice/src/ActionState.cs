@@ -6,6 +6,7 @@ public enum ActionState
 {
     FIGHT = 0,
     DEAD = 1,
+    IS_DEAD = DEAD,
     MOVE = 2,
     SWOON = 3,
     SILENCE = 4,

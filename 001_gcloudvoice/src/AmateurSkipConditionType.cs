@@ -48,4 +48,5 @@ public enum AmateurSkipConditionType
     hasDiamondDraw = 48,
     hasCompleteFirst55Warm = 49,
     hasCompleteCoronaGuide = 51,
+    SkipIfCheckStepIsComplete, NeverSkip,
 }

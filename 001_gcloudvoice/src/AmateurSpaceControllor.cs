@@ -74,7 +74,7 @@ public class AmateurSpaceControllor : VisualSpaceControllor
 	/// <summary>
 	/// 建立一个玩家探测器
 	/// </summary>
-	public FreeDetector CreatePlayerDetector(ViInt3 pos, int radius, EventNode onEnter, EventNode onExit)
+	public FreeDetector CreatePlayerDetector(ViInt3 pos, int radius, EventNode onEnter, EventNode onExit = null)
 	{
 		FreeDetector detector = new FreeDetector();
 		ViSpace space = SpaceControllor.CurrentSpace.GameSpace;

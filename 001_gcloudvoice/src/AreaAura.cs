@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class AreaAura : AuraInterface
 {
-    private ViInt3 _pos = null;
+    private ViInt3 _pos = ViInt3.zero;
     private AuraProperty _property = null;
     private SpellHandleInterface _handle = null;
     private EventNode _emergeNode = null;

@@ -10,5 +10,6 @@ public enum AuraTemplate
     RADIATE = 4,
     SUCKBLOOD = 5,
     AREA = 6,
+    RADIATE_EX = AREA,
     SUP = 7,
 }

@@ -5,4 +5,5 @@ public enum BTPreconditionParam
 {
     And = 0,
     Or = 1,
+    ALL_NEED = And,
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// Match session entity: takes lockstep ticks from the server, fills empty seats with bots and
 /// records the replay.
 /// </summary>
-public class CellGame : ViSimpleEntity<CellGameReceiveProperty>
+public class CellGame : ViSimpleEntity<CellGameReceiveProperty>, ViEntity, ViRPCEntity
 {
     public static CellGame Instance;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Player entity: keeps the 1-based player index and runs the once-a-second ping.
 /// </summary>
-public class CellPlayer : ViSimpleEntity<CellPlayerReceiveProperty>
+public class CellPlayer : ViSimpleEntity<CellPlayerReceiveProperty>, ViEntity, ViRPCEntity
 {
 	public static CellPlayer Instance;
 

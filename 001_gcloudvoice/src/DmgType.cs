@@ -8,4 +8,5 @@ public enum DmgType
     MagicHoliness = 2,
     PhysicsHoliness = 3,
     None = 4,
+    PHYSICAL = Physics, DmgTypeMagic = Magic,
 }

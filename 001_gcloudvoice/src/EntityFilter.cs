@@ -52,6 +52,7 @@ public enum SpellType
 {
     Actively = 0,
     Passivity = 1,
+    PASSIVITY = Passivity,
 }
 [Flags]
 public enum SpellSelectRalationMask
@@ -81,6 +82,7 @@ public enum SpellTravelType
     NONE = 0,
     SPELL_TARGET,   // 向选定的技能目标
     TARGET_POSITION,
+    FLYER_TARGET = SPELL_TARGET, FLYER_POS = TARGET_POSITION,
     /// <summary>
     /// SUP is 3, one past the last travel type.
     /// </summary>

@@ -423,8 +423,8 @@ public class EntityManage : ViDeletableInterface
         int yaw,
         int entityID, 
         int faction, 
-        bool active,
-		ViCallback.Callback0 callback
+        bool active = true,
+		ViCallback.Callback0 callback = null
     )
     {
         EntityStruct info = ViSealedDB<EntityStruct>.GetData(entityID);

@@ -194,7 +194,7 @@ public class EventHandler : ViDeletableInterface
     /// </summary>
     /// <param name="eventID"></param>
     /// <param name="param"></param>
-    public void Notify(int eventID, EventParam param)
+    public void Notify(int eventID, EventParam param = null)
     {
         // While inactive, notifications are dropped, not queued for later.
         if (!_active)
@@ -211,6 +211,8 @@ public class EventHandler : ViDeletableInterface
             nodeHandler.Notify(param);
         }
     } 
+    public void Notify(uint eventID, EventParam param) { Notify((int)eventID, param); }
+    public void Register(uint eventID, EventNode callback) { Register((int)eventID, callback); }
     /// <summary>
     /// 设置事件回调接口对象
     /// </summary>

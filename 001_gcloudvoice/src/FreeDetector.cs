@@ -2,6 +2,7 @@
 public class FreeDetector : Detector
 {
     int _viewMask = 0;
+    public enum EventEnum { Emerge = (int)Event.Emerge, Vanish = (int)Event.Vanish }
     int _faction = 0;
     /// <summary>
     /// The low 32 bits are a relation mask and the high 32 bits a nature mask used to exclude

@@ -68,7 +68,7 @@ public class GlobalViewControllerManager : ViewControllerManagerInterface
         _loadingController.Close();
     }
 
-    public void ShowMessageBox(string title, string text, Callback applyCallback, Callback cancelCallback)
+    public void ShowMessageBox(string title, string text, Callback applyCallback, Callback cancelCallback = null)
     {
         _messageBoxViewController.Show(title, text, applyCallback, cancelCallback);
     }

@@ -63,7 +63,7 @@ public class HallViewControllerManager : ViewControllerManagerInterface
         // made.
         for (ushort i = 0; i < nMax; i++)
         {
-            var partyInvitorProperty = Player.Instance.Property.PartyMatchInviteList[i].Property as PartyInvitorProperty;
+            var partyInvitorProperty = (PartyInvitorProperty)Player.Instance.Property.PartyMatchInviteList[i].Property;
             string title = GameString.FOMAT_YaoQingTitle;
             string content = GameString.FOMAT_YaoQingText.Print(partyInvitorProperty.Leader.NameAlias);
 

@@ -106,19 +106,3 @@ public class MySociatyPanel : MonoBehaviour
         InvitePanel.Hide();
     }
 }
-
-/// <summary>
-/// 我的社会的面板状态
-/// </summary>
-public enum SociatyPanelState
-{
-    /// <summary>
-    /// Values are used as indices into SociatyPanelList, so reordering changes which panel opens.
-    /// </summary>
-    CreateSociaty,//建立社会
-    SociatyChat,//社会聊天
-    SociatyData,//社会资料
-    SociatyInfo,//社会福利 信息
-    SociatySetting,//社会设置面板
-    SociatyInvite,//邀请面板
-}

@@ -134,7 +134,7 @@ public class NetWork
 
         var net = _net;
 
-        while (net.GetIStream(ref IS))
+        while (net.GetIStream(out IS))
         {
              _RPCManager.OnMessage(IS);
         }

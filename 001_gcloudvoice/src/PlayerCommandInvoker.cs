@@ -1658,10 +1658,9 @@ public class PlayerCommandInvoker : ViEntityCommandInvoker<Player>
         if (!ViSerializer<string>.Read(stringIStream, ref subject)) { return false; }
         string content = null;
         if (!ViSerializer<string>.Read(stringIStream, ref content)) { return false; }
-        // Begins as null. If the callback read fails, the method returns false before anything is
-        // sent.
-        ViRPCCallback<byte> checkCallback = null;
-        if (!ViRPCCallbackSerializer.Read<byte>(stringIStream, ref checkCallback)) { return false; }
+        // If the callback read fails, the method returns false before anything is sent.
+        ViRPCCallback<byte> checkCallback;
+        if (!ViRPCCallbackSerializer.Read<byte>(stringIStream, out checkCallback)) { return false; }
 
         if (stringIStream.RemainLength != 0)
         {

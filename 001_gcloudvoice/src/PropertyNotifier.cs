@@ -717,6 +717,7 @@ public abstract class SingleProperty<T> : ViDeletableInterface
     }
  }
 
+namespace PropertyNotifiers { // UI helpers whose names the global protocol FloatProperty/UInt32Property structs take
 public class FloatProperty : SingleProperty<float>
 {
     public delegate float GetValueDelegate();
@@ -942,6 +943,7 @@ public class UInt32Property : SingleProperty<uint>
 
         return curValue - oldValue;
     }
+}
 }
 
 /// <summary>

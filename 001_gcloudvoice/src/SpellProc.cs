@@ -93,6 +93,7 @@ public class AuraValue
 
 public class SpellEffectValue
 {
+    public const int HP = (int)EntityPropertyDef.HP, MP = (int)EntityPropertyDef.MP;
     public ViStaticArray<EffectValue> HitEffectValue = new ViStaticArray<EffectValue>(SpellStruct.EFFECT_MAX);
     public ViStaticArray<AuraValue> AuraValue = new ViStaticArray<AuraValue>(SpellStruct.EFFECT_MAX);
 

@@ -100,7 +100,7 @@ public class TargetSelector : ViDeletableInterface
     /// The old detector is destroyed before Init so that no observers from a previous area remain
     /// registered in the space.
     /// </summary>
-    public void Init(int type, int dir, ViInt3 pos, int minRange, int maxRange, int innerRange)
+    public void Init(int type, int dir, ViInt3 pos, int minRange, int maxRange, int innerRange = 0)
     {
         ViSpace space = SpaceControllor.CurrentSpace.GameSpace;
         ViProvider<ViInt3> posProvider = new ViSimpleProvider<ViInt3>(pos);

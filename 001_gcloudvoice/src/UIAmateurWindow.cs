@@ -118,7 +118,7 @@ public class UIAmateurWindow : UIBaseWindow
     }
 
     //Click here执行事件。多个事件，清空当前绑定
-    public void AddClickHereEvent(UIEventListener.VoidDelegate clickEvent, bool clearOld)
+    public void AddClickHereEvent(UIEventListener.VoidDelegate clickEvent, bool clearOld = false)
     {
         if (clearOld)
         {
@@ -136,7 +136,7 @@ public class UIAmateurWindow : UIBaseWindow
         ClickHere.GetComponent<UIEventListener>().onPress = null;
     }
 
-    public void AddClickAnyWhereEvent(UIEventListener.VoidDelegate clickEvent, bool clearOld)
+    public void AddClickAnyWhereEvent(UIEventListener.VoidDelegate clickEvent, bool clearOld = false)
     {
         if (clearOld)
         {

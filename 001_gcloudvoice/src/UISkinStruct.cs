@@ -26,7 +26,7 @@ public class UISkinStruct : UIBaseHeroStruct
             return;
         }
         ReceiveDataSkinProperty property = null;
-        bool isExist = Player.Instance.GetSkinProperty(ID, out property);
+        bool isExist = Player.Instance.GetSkinProperty(ID, ref property);
         if (isExist == false)
         {
             ViMask32.Add(ref State, (int)HeroSkinState.UnOwnSkin);

@@ -6,9 +6,10 @@ using vnxb;
 
 public struct PathFileStruct
 {
-    public string anifile;
-    public int AnimationStart;
-    public int AnimationDuration;
+    public string Path;
+    public string File;
+    public PathFileStruct(string path, string file) { Path = path; File = file; }
+    public bool IsEmpty() { return string.IsNullOrEmpty(File); }
 };
 
 public struct TravelExpressData {

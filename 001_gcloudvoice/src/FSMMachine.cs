@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// State machine of one owner. States are registered by id; a change asks the current state first,
+/// ends it, then starts the new one.
+/// </summary>
+public class FSMMachine<T>
+{
+    private T _owner;
+    private FSMState<T> _current;
+    private Dictionary<int, FSMState<T>> _states = new Dictionary<int, FSMState<T>>();
+
+    public FSMMachine(T owner)
+    {
+        _owner = owner;
+    }
+
+    public FSMState<T> CurrentState
+    {
+        get { return _current; }
+    }
+
+    /// <summary>
+    /// Id of the current state, -1 before the first change.
+    /// </summary>
+    public int State
+    {
+        get { return _current != null ? _current.State : -1; }
+    }
+
+    public void AddState(FSMState<T> state)
+    {
+        _states[state.State] = state;
+    }
+
+    public FSMState<T> GetState(int state)
+    {
+        FSMState<T> result;
+        _states.TryGetValue(state, out result);
+        return result;
+    }
+
+    /// <summary>
+    /// Re-entering the current state restarts it. Returns false for an unknown id or when the current
+    /// state refuses to be left.
+    /// </summary>
+    public bool ChangeState(int state)
+    {
+        FSMState<T> next = GetState(state);
+        if (next == null)
+        {
+            return false;
+        }
+
+        FSMState<T> old = _current;
+        if (old != null)
+        {
+            if (!old.CanTransition(_owner, next))
+            {
+                return false;
+            }
+            old.End(_owner);
+        }
+
+        _current = next;
+        next.Start(_owner);
+        // Start may already have moved the owner on (idle that finds a target attacks at once).
+        if (_current == next)
+        {
+            next.TransitionCompleted(_owner, old);
+        }
+        return true;
+    }
+
+    public void Destroy()
+    {
+        if (_current != null)
+        {
+            _current.End(_owner);
+            _current = null;
+        }
+
+        foreach (FSMState<T> state in _states.Values)
+        {
+            ViDeletableInterface deletable = state as ViDeletableInterface;
+            if (deletable != null)
+            {
+                deletable.Destroy();
+            }
+        }
+        _states.Clear();
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Outcome of fetching an icon (IconData.Result).
+/// </summary>
+public enum IconGetResult
+{
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Currency of a price (ItemPayStruct.Type); a buy button is named after the value it pays with.
+/// </summary>
+public enum ItemPayType
+{
+    JINBI = 0,
+    ZUANSHI,
+    DIANQUAN,
+}

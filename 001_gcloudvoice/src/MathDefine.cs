@@ -1,0 +1,7 @@
+/// <summary>
+/// Index constants.
+/// </summary>
+public enum MathDefine
+{
+    ARRAY_0 = 0,
+}

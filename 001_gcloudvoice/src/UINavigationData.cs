@@ -1,0 +1,7 @@
+/// <summary>
+/// Payload of the UI navigation delegate (UIDelegate.Dele&lt;UINavigationData&gt;, aliased in
+/// UIUser.cs).
+/// </summary>
+public class UINavigationData
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a float.
+/// </summary>
+public struct FloatProperty
+{
+    public float Value;
+}

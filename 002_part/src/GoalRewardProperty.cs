@@ -1,0 +1,8 @@
+/// <summary>
+/// Protocol record; GoalRewardPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// </summary>
+public struct GoalRewardProperty
+{
+    public uint ID;
+    public byte Level;
+}

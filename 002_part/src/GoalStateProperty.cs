@@ -1,0 +1,8 @@
+/// <summary>
+/// Protocol record; GoalStatePropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// </summary>
+public struct GoalStateProperty
+{
+    public long CompleteTime1970;
+    public byte State;
+}

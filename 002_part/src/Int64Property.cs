@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a long.
+/// </summary>
+public struct Int64Property
+{
+    public long Value;
+}

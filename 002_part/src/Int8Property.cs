@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a sbyte.
+/// </summary>
+public struct Int8Property
+{
+    public sbyte Value;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Protocol record; KeyboardValuePropertySerializer writes and reads its fields in this order.
+/// </summary>
+public struct KeyboardValueProperty
+{
+    public ushort Value0;
+    public ushort Value1;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a string.
+/// </summary>
+public struct StringProperty
+{
+    public string Value;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a uint.
+/// </summary>
+public struct UInt32Property
+{
+    public uint Value;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a ulong.
+/// </summary>
+public struct UInt64Property
+{
+    public ulong Value;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record wrapping a byte.
+/// </summary>
+public struct UInt8Property
+{
+    public byte Value;
+}

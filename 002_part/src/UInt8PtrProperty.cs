@@ -1,0 +1,7 @@
+/// <summary>
+/// Protocol record holding an optional UInt8Property.
+/// </summary>
+public struct UInt8PtrProperty
+{
+    public ViNormalDataPtr<UInt8Property> Value;
+}

@@ -1,0 +1,4 @@
+public interface ViDeletableInterface
+{
+	void Destroy();
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Event list that takes only deferred (ViAsynTupleCallback) listeners.
+/// </summary>
+public class ViEventAsynList : ViAsynEventTupleList
+{
+}

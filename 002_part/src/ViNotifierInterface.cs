@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the notifier types that a ViAsynNotifier holds.
+/// </summary>
+public interface ViNotifierInterface
+{
+}

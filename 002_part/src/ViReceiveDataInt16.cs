@@ -1,0 +1,3 @@
+public class ViReceiveDataInt16 : ViReceiveData<short>
+{
+}

@@ -1,0 +1,3 @@
+public class ViReceiveDataInt32 : ViReceiveData<int>
+{
+}

@@ -1,0 +1,3 @@
+public class ViReceiveDataInt64 : ViReceiveData<long>
+{
+}

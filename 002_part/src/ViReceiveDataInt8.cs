@@ -1,0 +1,3 @@
+public class ViReceiveDataInt8 : ViReceiveData<sbyte>
+{
+}

@@ -1,0 +1,3 @@
+public class ViReceiveDataUInt16 : ViReceiveData<ushort>
+{
+}

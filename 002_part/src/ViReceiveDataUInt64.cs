@@ -1,0 +1,3 @@
+public class ViReceiveDataUInt64 : ViReceiveData<ulong>
+{
+}

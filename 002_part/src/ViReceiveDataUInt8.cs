@@ -1,0 +1,3 @@
+public class ViReceiveDataUInt8 : ViReceiveData<byte>
+{
+}

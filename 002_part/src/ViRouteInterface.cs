@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the movers that carry a position along a path (ViRoute, ViDirRoute).
+/// </summary>
+public class ViRouteInterface
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// State of a config-table row.
+/// </summary>
+public enum ViSealDataState
+{
+	Normal = 0,
+}

@@ -1,0 +1,4 @@
+public static class ViTimeHelper
+{
+	public const int MillisecondPerSecond = 1000;
+}

@@ -1,0 +1,115 @@
+// Stands in for the Unity engine: JsonUtility over serialized fields, and the JSON form of prefabs and ScriptableObject assets.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    public static class JsonUtility
+    {
+        public static T FromJson<T>(string json) { return (T)FromJson(json, typeof(T)); }
+        public static object FromJson(string json, Type type)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(json)) return Read(doc.RootElement, type);
+        }
+
+        /// <summary>A value of the given type from JSON: the public and [SerializeField] fields of classes and structs, arrays, lists.</summary>
+        internal static object Read(JsonElement e, Type t)
+        {
+            if (e.ValueKind == JsonValueKind.Null || typeof(Object).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
+            if (t == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
+            if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
+            if (t.IsPrimitive || t == typeof(decimal)) return e.Deserialize(t);
+            if (t == typeof(byte[]) && e.ValueKind == JsonValueKind.String) return Convert.FromBase64String(e.GetString());
+            if (t.IsArray)
+            {
+                object[] items = e.EnumerateArray().Select(x => Read(x, t.GetElementType())).ToArray();
+                Array a = Array.CreateInstance(t.GetElementType(), items.Length);
+                Array.Copy(items, a, items.Length);
+                return a;
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList l = (IList)Activator.CreateInstance(t);
+                foreach (JsonElement x in e.EnumerateArray()) l.Add(Read(x, t.GetGenericArguments()[0]));
+                return l;
+            }
+            return Fill(e, Object.CreateLike(t));
+        }
+
+        /// <summary>Sets the fields of o named in the JSON object e; fields holding engine objects are left as they are.</summary>
+        internal static object Fill(JsonElement e, object o)
+        {
+            var fields = Object.SerializedFields(o.GetType()).GroupBy(f => f.Name).ToDictionary(g => g.Key, g => g.First());
+            foreach (JsonProperty p in e.EnumerateObject())
+                if (fields.TryGetValue(p.Name, out FieldInfo f) && !typeof(Object).IsAssignableFrom(f.FieldType))
+                    f.SetValue(o, Read(p.Value, f.FieldType));
+            return o;
+        }
+    }
+
+    /// <summary>
+    /// A prefab file is JSON: {"name": ..., "active": true, "layer": 0, "tag": ..., "localPosition": {"x":0,"y":0,"z":0},
+    /// "localRotation": {"x":0,"y":0,"z":0,"w":1}, "localScale": {...}, "components": [{"type": "BlobStream",
+    /// "fields": {"_data": "base64"}}], "children": [ ...the same form... ]}; every key is optional. A component
+    /// type is found by its full name in the loaded assemblies. The loaded prefab stays outside the scene:
+    /// its scripts get no messages until it is instantiated.
+    /// </summary>
+    internal static class Prefab
+    {
+        static readonly Dictionary<string, Type> _types = new Dictionary<string, Type>();
+
+        internal static Type FindType(string name)
+        {
+            Type t;
+            if (_types.TryGetValue(name, out t)) return t;
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                if ((t = a.GetType(name)) != null) break;
+            if (t == null) throw new InvalidOperationException("Unknown type in asset: " + name);
+            return _types[name] = t;
+        }
+
+        internal static GameObject Read(string json)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(json)) return Read(doc.RootElement, null);
+        }
+
+        static GameObject Read(JsonElement e, Transform parent)
+        {
+            JsonElement v;
+            var go = new GameObject(e.TryGetProperty("name", out v) ? v.GetString() : "GameObject");
+            go.MakeAsset();
+            if (e.TryGetProperty("active", out v)) go.SetActive(v.GetBoolean());
+            if (e.TryGetProperty("layer", out v)) go.layer = v.GetInt32();
+            if (e.TryGetProperty("tag", out v)) go.tag = v.GetString();
+            Transform t = go.transform;
+            if (parent != null) t.SetParent(parent, false);
+            if (e.TryGetProperty("localPosition", out v)) t.localPosition = (Vector3)JsonUtility.Read(v, typeof(Vector3));
+            if (e.TryGetProperty("localRotation", out v)) t.localRotation = (Quaternion)JsonUtility.Read(v, typeof(Quaternion));
+            if (e.TryGetProperty("localScale", out v)) t.localScale = (Vector3)JsonUtility.Read(v, typeof(Vector3));
+            if (e.TryGetProperty("components", out v))
+                foreach (JsonElement c in v.EnumerateArray())
+                {
+                    Component comp = go.AddComponent(FindType(c.GetProperty("type").GetString()));
+                    if (c.TryGetProperty("fields", out JsonElement f)) JsonUtility.Fill(f, comp);
+                }
+            if (e.TryGetProperty("children", out v))
+                foreach (JsonElement c in v.EnumerateArray()) Read(c, t);
+            return go;
+        }
+
+        internal static ScriptableObject ReadScriptable(string json)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(json))
+            {
+                JsonElement e = doc.RootElement;
+                ScriptableObject so = ScriptableObject.CreateInstance(FindType(e.GetProperty("type").GetString()));
+                if (e.TryGetProperty("fields", out JsonElement f)) JsonUtility.Fill(f, so);
+                return so;
+            }
+        }
+    }
+}
