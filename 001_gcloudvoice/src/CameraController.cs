@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the scene camera. The camera sits at the origin of its parent (the rig, which carries the
-/// view angle); the rig is placed Distance behind the LookAt point of the active position controller
-/// with the highest weight. The rig is moved only when that point moves, so a rig moved by hand (the
+/// view angle); the rig is placed Distance behind the Position of the active position controller
+/// with the highest weight (CursorCamera keeps it on its target). The rig is moved only when that point moves, so a rig moved by hand (the
 /// minimap) stays until the target moves or RecoverPosition is called. The shaker offsets the camera
 /// inside the rig.
 /// </summary>
@@ -157,7 +157,7 @@ public class CameraController
         }
 
         posDir.Update(deltaTime);
-        Vector3 rigPosition = MathConvert.Convert(posDir.LookAt) - _rig.forward * posDir.Distance;
+        Vector3 rigPosition = MathConvert.Convert(posDir.Position) - _rig.forward * posDir.Distance;
         if (force || !_placed || rigPosition != _rigPosition)
         {
             _rigPosition = rigPosition;

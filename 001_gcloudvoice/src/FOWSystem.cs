@@ -61,8 +61,8 @@ public class FOWSystem : MonoBehaviour
                 continue;
             }
 
-            ViInt3 center = shelter.WorldToTex(unit.Position);
-            int range = shelter.WorldToTex(unit.Position + new ViInt3(unit.Property.View, 0, 0)).x - center.x;
+            ViInt3 center = Cell(unit.Position);
+            int range = Cell(unit.Position + new ViInt3(unit.Property.View, 0, 0)).x - center.x;
             for (int z = Math.Max(center.z - range, 0); z <= Math.Min(center.z + range, height - 1); ++z)
             {
                 for (int x = Math.Max(center.x - range, 0); x <= Math.Min(center.x + range, width - 1); ++x)
@@ -78,5 +78,15 @@ public class FOWSystem : MonoBehaviour
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Shelter cell of a world position: WorldToTex works in map units, positions are 1000 to one
+    /// (as Shelter.IsBlock converts them).
+    /// </summary>
+    ViInt3 Cell(ViInt3 position)
+    {
+        ViInt3 tex = shelter.WorldToTex(position);
+        return new ViInt3(ViIntMath.Divide(tex.x, 1000), 0, ViIntMath.Divide(tex.z, 1000));
     }
 }

@@ -9,6 +9,8 @@ public class FSMMachine<T>
     private T _owner;
     private FSMState<T> _current;
     private Dictionary<int, FSMState<T>> _states = new Dictionary<int, FSMState<T>>();
+    private bool _changing;
+    private int _pending = -1;
 
     public FSMMachine(T owner)
     {
@@ -42,7 +44,9 @@ public class FSMMachine<T>
 
     /// <summary>
     /// Re-entering the current state restarts it. Returns false for an unknown id or when the current
-    /// state refuses to be left.
+    /// state refuses to be left. A change asked for while a state ends or starts (idle that finds a
+    /// target attacks at once) is made once that state has finished starting, as the states' Start
+    /// code goes on using the owner after asking.
     /// </summary>
     public bool ChangeState(int state)
     {
@@ -51,23 +55,32 @@ public class FSMMachine<T>
         {
             return false;
         }
-
-        FSMState<T> old = _current;
-        if (old != null)
+        if (_changing)
         {
-            if (!old.CanTransition(_owner, next))
-            {
-                return false;
-            }
-            old.End(_owner);
+            _pending = state;
+            return true;
         }
 
+        FSMState<T> old = _current;
+        if (old != null && !old.CanTransition(_owner, next))
+        {
+            return false;
+        }
+        _changing = true;
+        if (old != null)
+        {
+            old.End(_owner);
+        }
         _current = next;
         next.Start(_owner);
-        // Start may already have moved the owner on (idle that finds a target attacks at once).
-        if (_current == next)
+        next.TransitionCompleted(_owner, old);
+        _changing = false;
+
+        int pending = _pending;
+        _pending = -1;
+        if (pending >= 0)
         {
-            next.TransitionCompleted(_owner, old);
+            ChangeState(pending);
         }
         return true;
     }

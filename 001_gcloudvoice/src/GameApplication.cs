@@ -186,8 +186,10 @@ public class GameApplication
 
     void InitLog()
     {
-        // Log files go under persistentDataPath, and device info is the first entry written.
+        // Log files go under persistentDataPath; Normal logs over an hour old are dropped, and device
+        // info is the first entry written.
         LogHelper.Init(Application.persistentDataPath);
+        LogHelper.ClearLogs(LogCategory.Dirs[LogCategory.Normal]);
         NormalLogAssisstant.Active = true;
         NormalLogAssisstant.Begin();
         NormalLogAssisstant.Printf(BugAgent.GetDeviceInfo());

@@ -321,6 +321,8 @@ public class GameUnit : SpaceEntity
         {
             space.Update(this);
         }
+        // Both bodies take the speed now that the visual one exists (the property's first values raise no callback).
+        _entityControllor.SetMoveSpeed(_property.MoveSpeed);
         OpenViewDetector();
         JoinFactionView();
         Shelter shelter = SpaceControllor.CurrentSpace != null ? SpaceControllor.CurrentSpace.Shelter : null;

@@ -146,7 +146,7 @@ public class LocalCellGame
 	public void AddMessage(UInt16 funcID, ViIStream IS)
 	{
 		UInt16 from = 0;
-		_packetOS.Append(funcID);
+		_packetOS.Append((byte)funcID);
 		_packetOS.Append(from);
 		_packetOS.Append(IS.Buffer, IS.Current, IS.RemainLength);
 	}

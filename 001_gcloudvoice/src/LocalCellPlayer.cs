@@ -69,12 +69,34 @@ public class LocalCellPlayer
 		return null;
 	}
 
+	/// <summary>
+	/// The local server's side of the player's RakNet messages (CellPlayerRakNetInvoker): start,
+	/// pause and continue the game, or queue an input for the next tick.
+	/// </summary>
 	public void OnMessage(UInt16 funcID, ViIStream IS)
 	{
 		LocalCellGame cellGame = GetCellGame();
 		if (cellGame == null)
 		{
 			return;
+		}
+		switch (funcID)
+		{
+		case (UInt16)MessagePackRakNetDef.CLIENT_START:
+			cellGame.Start();
+			break;
+		case (UInt16)MessagePackRakNetDef.CLIENT_PAUSE:
+			cellGame.Pause();
+			break;
+		case (UInt16)MessagePackRakNetDef.CLIENT_CONTINUE:
+			cellGame.Continue();
+			break;
+		default:
+			if (funcID >= (UInt16)MessagePackRakNetDef.CLIENT_INPUT_MOVE && funcID <= (UInt16)MessagePackRakNetDef.CLIENT_INPUT_SALE_ITEM)
+			{
+				cellGame.AddMessage(funcID, IS);
+			}
+			break;
 		}
 	}
 }

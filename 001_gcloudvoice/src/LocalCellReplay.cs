@@ -153,6 +153,12 @@ public class LocalCellReplay : LocalCellGame
 
 	private bool ReadPacket()
 	{
+		// Nothing new is read while the current record's frame has not yet been reached.
+		if(_frameNum < _nextFrameNum)
+		{
+			return true;
+		}
+
 		// When only the tail remains, there is no more input. The target becomes the total frame
 		// count, and the remaining ticks run as plain syncs.
 		if (_IS.RemainLength == _tailLength)
@@ -161,12 +167,6 @@ public class LocalCellReplay : LocalCellGame
 			return true;
 		}
 		
-		// Nothing new is read while the current record's frame has not yet been reached.
-		if(_frameNum < _nextFrameNum)
-		{
-			return true;
-		}
-
 		_IS.Read(out _nextFrameNum);
 		Int32 length;
 		_IS.Read(out length);

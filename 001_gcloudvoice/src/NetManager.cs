@@ -164,7 +164,12 @@ public class NetManager : ViDeletableInterface
 
     public void ConnectToCell()
     {
-        if (GameRoom.Instance != null)
+        if (GameClient.Instance.IsOffline || GameClient.Instance.IsReplay)
+        {
+            // A local or replay game has no cell server: the loaded client starts the local one.
+            CellPlayerRakNetInvoker.StartGame();
+        }
+        else if (GameRoom.Instance != null)
         {
             var property = GameRoom.Instance.Property;
 
@@ -410,6 +415,7 @@ public class NetManager : ViDeletableInterface
         OS.Append((byte)GameNetMessageDef.GAME_LOGIN);
         OS.Append(CellPlayer.Instance.ID);
         _gameRakNetwork.Send(OS.Cache, OS.Length, PacketPriority.HIGH_PRIORITY, PacketReliability.RELIABLE_ORDERED);
+        CellPlayer.Instance.StartPing();
 
         ViDebuger.Notice("onconnect");
     }

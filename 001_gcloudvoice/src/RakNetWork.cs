@@ -95,6 +95,17 @@ public class RakNetWork
         {
             _peer.Send(buff, length, priority, reliability, '\0', _guid, false);
         }
+        else if ((GameClient.Instance.IsOffline || GameClient.Instance.IsReplay) && CellPlayer.Instance != null && CellPlayer.Instance.RPC.Active)
+        {
+            // Offline and replay games have no RakNet link: the local server reads the message as a
+            // call of the CellPlayer, [u16 message id][u64 entity id][payload] (LocalServer.OnMessage).
+            ViRPCInvoker rpc = CellPlayer.Instance.RPC;
+            rpc.ResetSendStream();
+            rpc.OS.Append((ushort)buff[0]);
+            rpc.OS.Append(CellPlayer.Instance.ID);
+            rpc.OS.Append(buff, 1, length - 1);
+            rpc.SendMessage();
+        }
     }
 
     void OnTimeConnectCallback(ViTimeNodeInterface node)

@@ -115,14 +115,11 @@ public class ViGeographicObject
 	}
 
 	/// <summary>
-	/// Turns dir about the up axis by angle degrees, in place.
+	/// The ref form of the above: callers pass a fresh or reused vector (Spell_Static_func,
+	/// EntityTraces) and read back the unit direction of angle.
 	/// </summary>
 	public static void RotateY(int angle, ref ViInt3 dir)
 	{
-		int s = Sin(angle);
-		int c = Cos(angle);
-		int x = (int)(((long)dir.x * c + (long)dir.z * s) / 1000);
-		int z = (int)(((long)dir.z * c - (long)dir.x * s) / 1000);
-		dir = new ViInt3(x, dir.y, z);
+		RotateY((long)angle, out dir);
 	}
 }

@@ -83,9 +83,14 @@ public struct ViInt3
 		return ViGeographicObject.AngleInt(this);
 	}
 
+	/// <summary>
+	/// Worked out in 64 bits and clamped to the int range, so the sign that callers test stays
+	/// right for vectors between distant positions.
+	/// </summary>
 	public static int Dot(ViInt3 a, ViInt3 b)
 	{
-		return a.x * b.x + a.y * b.y + a.z * b.z;
+		long dot = (long)a.x * b.x + (long)a.y * b.y + (long)a.z * b.z;
+		return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, dot));
 	}
 
 	public static long DotXZLong(ref ViInt3 a, ref ViInt3 b)

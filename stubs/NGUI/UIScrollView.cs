@@ -1,6 +1,10 @@
 // Stands in for NGUI's UIScrollView: drags its panel's content under the clip region and measures it.
 using UnityEngine;
 
+/// <summary>
+/// A scroll view lives on the panel whose content it moves; adding one adds the panel.
+/// </summary>
+[RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
 {
     public enum Movement

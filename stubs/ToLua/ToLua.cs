@@ -260,7 +260,8 @@ namespace LuaInterface
                 case LuaType.Nil:
                     return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
                 case LuaType.Number:
-                    return (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr)) || t.IsEnum || t == typeof(object);
+                    // An enum value is userdata, so a number picks the int overload beside an enum one.
+                    return (t.IsPrimitive && t != typeof(bool) && t != typeof(IntPtr)) || t == typeof(object);
                 case LuaType.String:
                     return t == typeof(string) || t == typeof(byte[]) || t == typeof(object);
                 case LuaType.Boolean:

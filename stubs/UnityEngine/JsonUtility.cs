@@ -40,13 +40,28 @@ namespace UnityEngine
             return Fill(e, Object.CreateLike(t));
         }
 
-        /// <summary>Sets the fields of o named in the JSON object e; fields holding engine objects are left as they are.</summary>
-        internal static object Fill(JsonElement e, object o)
+        /// <summary>
+        /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} gets
+        /// a blank texture of that size. Any other field holding engine objects (or an array of them) is left as it is,
+        /// unless links is given: then its value, a path inside the prefab (or a list of paths), is noted there and
+        /// set once the whole prefab is built (see Prefab.Link).
+        /// </summary>
+        internal static object Fill(JsonElement e, object o, List<Action<Transform>> links = null)
         {
             var fields = Object.SerializedFields(o.GetType()).GroupBy(f => f.Name).ToDictionary(g => g.Key, g => g.First());
             foreach (JsonProperty p in e.EnumerateObject())
-                if (fields.TryGetValue(p.Name, out FieldInfo f) && !typeof(Object).IsAssignableFrom(f.FieldType))
-                    f.SetValue(o, Read(p.Value, f.FieldType));
+            {
+                if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
+                Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+                if (!typeof(Object).IsAssignableFrom(t)) f.SetValue(o, Read(p.Value, f.FieldType));
+                else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
+                    f.SetValue(o, new Texture2D(p.Value.GetProperty("width").GetInt32(), p.Value.GetProperty("height").GetInt32()));   // a blank placeholder
+                else if (links != null)
+                {
+                    JsonElement v = p.Value.Clone();
+                    links.Add(root => f.SetValue(o, Prefab.Link(root, v, f.FieldType)));
+                }
+            }
             return o;
         }
     }
@@ -54,7 +69,8 @@ namespace UnityEngine
     /// <summary>
     /// A prefab file is JSON: {"name": ..., "active": true, "layer": 0, "tag": ..., "localPosition": {"x":0,"y":0,"z":0},
     /// "localRotation": {"x":0,"y":0,"z":0,"w":1}, "localScale": {...}, "components": [{"type": "BlobStream",
-    /// "fields": {"_data": "base64"}}], "children": [ ...the same form... ]}; every key is optional. A component
+    /// "fields": {"_data": "base64"}}], "children": [ ...the same form... ]}; every key is optional. A field holding
+    /// an engine object takes the path of an object inside the prefab (see Link). A component
     /// type is found by its full name in the loaded assemblies. The loaded prefab stays outside the scene:
     /// its scripts get no messages until it is instantiated.
     /// </summary>
@@ -74,10 +90,33 @@ namespace UnityEngine
 
         internal static GameObject Read(string json)
         {
-            using (JsonDocument doc = JsonDocument.Parse(json)) return Read(doc.RootElement, null);
+            var links = new List<Action<Transform>>();
+            GameObject root;
+            using (JsonDocument doc = JsonDocument.Parse(json)) root = Read(doc.RootElement, null, links);
+            foreach (Action<Transform> link in links) link(root.transform);
+            return root;
         }
 
-        static GameObject Read(JsonElement e, Transform parent)
+        /// <summary>
+        /// The object at path inside the prefab ("a/b"; "" is the prefab's root), as the field's type: the GameObject,
+        /// or its component of that type. A JSON list gives an array, one path an element.
+        /// </summary>
+        internal static object Link(Transform root, JsonElement v, Type type)
+        {
+            if (type.IsArray)
+            {
+                object[] items = v.EnumerateArray().Select(x => Link(root, x, type.GetElementType())).ToArray();
+                Array a = Array.CreateInstance(type.GetElementType(), items.Length);
+                Array.Copy(items, a, items.Length);
+                return a;
+            }
+            string path = v.GetString();
+            Transform t = path.Length == 0 ? root : root.Find(path);
+            if (t == null) throw new InvalidOperationException("No object '" + path + "' in prefab " + root.name);
+            return type == typeof(GameObject) ? t.gameObject : (object)t.GetComponent(type);
+        }
+
+        static GameObject Read(JsonElement e, Transform parent, List<Action<Transform>> links)
         {
             JsonElement v;
             var go = new GameObject(e.TryGetProperty("name", out v) ? v.GetString() : "GameObject");
@@ -94,10 +133,10 @@ namespace UnityEngine
                 foreach (JsonElement c in v.EnumerateArray())
                 {
                     Component comp = go.AddComponent(FindType(c.GetProperty("type").GetString()));
-                    if (c.TryGetProperty("fields", out JsonElement f)) JsonUtility.Fill(f, comp);
+                    if (c.TryGetProperty("fields", out JsonElement f)) JsonUtility.Fill(f, comp, links);
                 }
             if (e.TryGetProperty("children", out v))
-                foreach (JsonElement c in v.EnumerateArray()) Read(c, t);
+                foreach (JsonElement c in v.EnumerateArray()) Read(c, t, links);
             return go;
         }
 

@@ -32,7 +32,7 @@ namespace UnityEngine
         {
             try
             {
-                Uri uri = new Uri(url);
+                Uri uri = new Uri(AppArchivePath(url));
                 if (uri.IsFile)
                 {
                     _bytes = File.ReadAllBytes(uri.LocalPath);
@@ -68,6 +68,16 @@ namespace UnityEngine
             {
                 _error = e is FileNotFoundException || e is DirectoryNotFoundException ? "Couldn't open file " + url : e.Message;
             }
+        }
+
+        // An Android app's archive URL, jar:file://<archive>!/assets/<file>. Here the data folder stands for the app's
+        // archive, and its StreamingAssets folder for the archive's assets folder.
+        static string AppArchivePath(string url)
+        {
+            const string jar = "jar:file://", assets = "!/assets";
+            int cut = url.IndexOf(assets, StringComparison.Ordinal);
+            if (!url.StartsWith(jar, StringComparison.Ordinal) || cut < 0) return url;
+            return Path.Combine(url.Substring(jar.Length, cut - jar.Length), "StreamingAssets") + url.Substring(cut + assets.Length);
         }
 
         public string url { get; private set; }

@@ -1,4 +1,13 @@
-// Stands in for the Unity player: makes the start scene's object (a GameObject holding MainScript) and runs its frames.
+// Stands in for the Unity player: builds the start scene and runs its frames.
+// The game's main scene is not in the tree; the player builds its objects plainly (no art), each script's fields set
+// before its Awake as a scene load does:
+//  - "GlobalGameObject" holding GlobalGameObject, and a disabled ProfileAssisstant (the "profile" command turns it on).
+//    Its fields point at "SceneCamera" (a Camera), "UICamera" (a Camera with UICameraEffect_Blur), "UI Root" (NGUIRoot),
+//    "UIEnityNameRoot", "Avatar", and "MainBG", a UITexture under NGUIRoot;
+//  - under NGUIRoot, the windows that must be there before any asset bundle is on disk: the update window and the
+//    debug console (every log line opens it), instantiated from the prefabs of <data>/Scene, read as a bundle;
+//  - "MainScript" holding MainScript.
+// While it runs, UpdateServer.cs serves <data>/UpdateServer as the game's update server.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -37,9 +46,8 @@ public static class Program
         if (persistent != null) Application.persistentDataPath = persistent;
         Console.WriteLine("UnityPlayer: dataPath " + Application.dataPath + ", persistentDataPath " + Application.persistentDataPath + ", " + frames + " frames");
 
-        // The start scene: one object holding the game's MainScript (Awake and OnEnable come with AddComponent).
-        var main = new GameObject("MainScript");
-        main.AddComponent(Type.GetType("MainScript, Game", true));
+        LoadScene();
+        UpdateServer.Start(Path.Combine(Application.dataPath, "UpdateServer"));
 
         // Frames follow the real clock: each waits for its turn at Application.targetFrameRate (no wait when it
         // is not above 0), and Time.deltaTime is the real time since the previous frame.
@@ -60,8 +68,35 @@ public static class Program
             last = now;
         }
         PlayerLoop.Quit();
+        UpdateServer.Stop();
         Console.WriteLine("UnityPlayer: ran " + Time.frameCount + " frames in " + clock.Elapsed.TotalSeconds.ToString("F1") + " s");
         if (throwAway) Directory.Delete(Application.persistentDataPath, true);
         return 0;
+    }
+
+    // The start scene (see the top of this file). GlobalGameObject is built inactive and activated last, so that its
+    // Awake finds its fields set.
+    public static void LoadScene()
+    {
+        var global = new GameObject("GlobalGameObject");
+        global.SetActive(false);
+        var script = global.AddComponent<GlobalGameObject>();
+        global.AddComponent<ProfileAssisstant>().enabled = false;
+        script.SceneCamera = new GameObject("SceneCamera").AddComponent<Camera>();
+        script.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        script.UICamera.gameObject.AddComponent<UICameraEffect_Blur>();
+        script.NGUIRoot = new GameObject("UI Root");
+        script.UIEnityNameRoot = new GameObject("UIEnityNameRoot").transform;
+        script.Avatar = new GameObject("Avatar");
+        script.MainBG = new GameObject("MainBG").AddComponent<UITexture>();
+        script.MainBG.transform.SetParent(script.NGUIRoot.transform, false);
+
+        AssetBundle windows = AssetBundle.LoadFromFile(Path.Combine(Application.dataPath, "Scene"));
+        foreach (GameObject prefab in windows.LoadAllAssets<GameObject>())
+            UnityEngine.Object.Instantiate(prefab, script.NGUIRoot.transform).name = prefab.name;
+        windows.Unload(false);
+        global.SetActive(true);
+
+        new GameObject("MainScript").AddComponent<MainScript>();
     }
 }

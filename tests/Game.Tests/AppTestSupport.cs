@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using UnityEngine;
+
+static class AppTestSupport
+{
+    public static string FreshFolder()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "app-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(path);
+        return path;
+    }
+
+    // The start scene as the player makes it, writing under the given persistentDataPath.
+    public static void Start(string persistentDataPath)
+    {
+        Application.persistentDataPath = persistentDataPath;
+        Program.LoadScene();
+        PlayerLoop.Frame(0.03f);
+    }
+
+    public static void Quit()
+    {
+        PlayerLoop.Quit();
+        LogHelper.Destroy();
+    }
+
+    // A Player entity bound to an in-process link, as the execer sets one up when the server creates it.
+    public static ViIntranetNet StartPlayer(ulong id)
+    {
+        ViLocalPipe.Create();
+        ViIntranetNet net = new ViIntranetNet(null);
+        net.SetClient();
+        Player player = new Player();
+        player.Enable(id, 0);
+        player.Start();
+        player.RPC.Start(net, null);
+        return net;
+    }
+
+    // A hero as the space registers it, holding a fresh logic unit.
+    public class Hero : EntityControllor
+    {
+        readonly GameUnit _unit = new GameUnit();
+        public override GameUnit LogicEntity { get { return _unit; } }
+    }
+}

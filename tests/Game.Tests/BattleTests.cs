@@ -1,0 +1,263 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// Jobs 23-28 and 33: the battle (space, units, spells), its input, HUD, fog, camera, AI and GM panel.
+public class BattleTests : IDisposable
+{
+    readonly Player _player;
+
+    public BattleTests()
+    {
+        ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
+        BattleWorld.Rows();
+        UiTestSupport.Scene();
+        ViewControllerManager.Start();
+        NetManager.Instance.Init(10);
+        _player = BattleWorld.Player();
+    }
+
+    public void Dispose()
+    {
+        BattleWorld.End();
+        ViewControllerManager.End();
+        NetManager.Instance.Destroy();
+        _player.PreEnd();
+        PlayerLoop.Quit();
+    }
+
+    // Issue 9 and job 23: on a map built from config data, two units of opposing factions move, one casts its spell
+    // on the other, whose HP drops by the spell's data (300), and at 0 HP the unit enters its death state.
+    [Fact]
+    public void UnitsMoveCastAndDie()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        Assert.True(a.IsEnemy(b));
+        a.Move(new ViInt3(12000, 0, 12000));
+        b.Move(new ViInt3(16000, 0, 16000));
+        BattleWorld.Logic(40);
+        Assert.Equal(new ViInt3(12000, 0, 12000), a.Position);
+        Assert.Equal(new ViInt3(16000, 0, 16000), b.Position);
+
+        BattleWorld.Cast(a, b, 2);
+        Assert.Equal(700, b.Property.HP);
+        for (int i = 0; i < 3; ++i)
+        {
+            Assert.False(b.IsDead());
+            BattleWorld.Cast(a, b, 2);
+        }
+        Assert.Equal(0, b.Property.HP);
+        Assert.True(b.IsDead());
+        Assert.Equal(GameUnitState.STATE_TO_DEATH, b.FSMState);
+    }
+
+    // Job 23: an aura spell (VALUE_MOD on the move speed) slows the enemy hero by its data and lets go when its time
+    // is up.
+    [Fact]
+    public void SlowAuraHoldsForItsTime()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        a.Move(new ViInt3(15000, 0, 15000));
+        BattleWorld.Logic(40);
+        BattleWorld.Cast(a, b, 2, 1);
+        Assert.Equal(3000, b.Property.MoveSpeed);
+        Assert.Equal(3000, b.MoveSpeed);
+        BattleWorld.Logic(12);
+        Assert.Equal(5000, b.Property.MoveSpeed);
+    }
+
+    // Job 33: the GM panel of the fight UI gives the player's hero gold, a level, and invincibility that stops damage.
+    [Fact]
+    public void GmPanelGivesGoldLevelAndInvincibility()
+    {
+        BattleWorld.Start();
+        UIGmWindow gm = UiTestSupport.Window<UIGmWindow>();
+        ViewControllerManager.ViewGameManager.EnterGame();
+        GameUnit hero = PlayerController.Instance.Player;
+        int gold = hero.Property.Gold, level = hero.Property.Level;
+
+        gm.AddGoldMsg();
+        gm.UpgradeClickMsg();
+        GameObject toggle = UiTestSupport.Child(gm.GMPanel, "Invincible");
+        toggle.AddComponent<UILabel>();
+        toggle.AddComponent<UIToggle>().value = true;
+        gm.AddHpMpMsg(toggle);
+        Assert.Equal(gold + 1000000, hero.Property.Gold);
+        Assert.Equal(level + 1, hero.Property.Level);
+
+        GameUnit enemy = EntityManage.Instance.GetHero(2);
+        BattleWorld.Cast(enemy, hero, 30);
+        Assert.Equal(1000, hero.Property.HP);
+        toggle.GetComponent<UIToggle>().value = false;
+        gm.AddHpMpMsg(toggle);
+        BattleWorld.Cast(enemy, hero, 2);
+        Assert.Equal(700, hero.Property.HP);
+    }
+
+    // Job 25: the fight HUD's top bar (QuickChat window) counts the player's kill and its side's kills when its hero
+    // kills the enemy hero (GameStatics through the HeroDie event).
+    [Fact]
+    public void HudCountsTheKill()
+    {
+        BattleWorld.Start();
+        UIQuickChatWindow hud = UiTestSupport.Window<UIQuickChatWindow>();
+        ViewControllerManager.ViewGameManager.EnterGame();
+        GameUnit hero = PlayerController.Instance.Player, enemy = EntityManage.Instance.GetHero(2);
+        for (int i = 0; i < 4; ++i) BattleWorld.Cast(hero, enemy, 30);
+        Assert.True(enemy.IsDead());
+        Assert.Equal("1", hud.KValue.text);
+        Assert.Equal("1", hud.LeftAllK.text);
+        Assert.Equal("0", hud.RightAllK.text);
+    }
+
+    // Job 27: the camera rig follows the player's hero (CursorCamera on its visual position) at the camera distance.
+    [Fact]
+    public void CameraFollowsThePlayer()
+    {
+        BattleWorld.Start();
+        GameUnit hero = PlayerController.Instance.Player;
+        Transform rig = CameraController.Instance.Camera.transform.parent;
+        BattleWorld.Frame(100);
+        Assert.Equal(new Vector3(5f, 0f, 5f + 1f - 7.5f), rig.position);
+        hero.Move(new ViInt3(9000, 0, 5000));
+        for (int i = 0; i < 10; ++i)
+        {
+            BattleWorld.Logic(1);
+            BattleWorld.Frame(100);
+        }
+        Assert.Equal(9000, hero.Position.x);
+        Assert.InRange(rig.position.x, 8.5f, 9f);
+        Assert.Equal(5f + 1f - 7.5f, rig.position.z);
+    }
+
+    // Job 26: the fog of war of the player's side (FOWSystem over the shelter map) shows what its hero sees, not what
+    // stands behind a wall or out of view range, and the enemy hero is seen only once it comes into view.
+    [Fact]
+    public void FogShowsWhatTheSideSees()
+    {
+        BattleWorld.Start((8, 3), (8, 4), (8, 5), (8, 6), (8, 7));
+        GameUnit enemy = EntityManage.Instance.GetHero(2);
+        BattleWorld.Logic(1);
+        BattleWorld.Frame(100);
+        byte[] fog = FOWSystem.instance.Visible;
+        Assert.Equal(255, fog[5 * 40 + 5]);
+        Assert.Equal(255, fog[9 * 40 + 5]);
+        Assert.Equal(0, fog[5 * 40 + 10]);
+        Assert.Equal(0, fog[20 * 40 + 20]);
+        Assert.False(enemy.IsViewed(1));
+        enemy.Move(new ViInt3(5000, 0, 12000));
+        BattleWorld.Logic(40);
+        Assert.True(enemy.IsViewed(1));
+    }
+
+    // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat) chases the enemy hero that
+    // comes into its probe range and attacks it (50 a blow).
+    [Fact]
+    public void RobotHeroChasesAndAttacks()
+    {
+        BattleWorld.Start(true);
+        GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
+        hero.Move(new ViInt3(16000, 0, 16000));
+        BattleWorld.Logic(60);
+        Assert.Equal(GameUnitState.STATE_ATTACK_ENTITY, robot.FSMState);
+        Assert.True(robot.InAttackRange(hero));
+        Assert.True(hero.Property.HP < 1000 && hero.Property.HP % 50 == 0);
+    }
+
+    // The damage rule: a physics blow passes DefBase / (DefBase + defence) of its value, the attacker's penetration
+    // lowers that defence, and magic and holy blows ignore physics defence.
+    [Fact]
+    public void DefenceAndPenetrationScaleDamage()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        b.ModifyProperty(EntityPropertyDef.PhysicsDef0, 602000);
+        b.DoPhysicsDamage(new DamageStruct(a.ID, 0, 300, DmgType.Physics), null);
+        Assert.Equal(850, b.Property.HP);
+        b.DoMagicDamage(new DamageStruct(a.ID, 0, 300, DmgType.Magic), null);
+        b.DoMagicDamage(new DamageStruct(a.ID, 0, 300, DmgType.PhysicsHoliness), null);
+        Assert.Equal(250, b.Property.HP);
+        a.ModifyProperty(EntityPropertyDef.PhysicsPenetrate0, 301000);
+        b.DoPhysicsDamage(new DamageStruct(a.ID, 0, 300, DmgType.Physics), null);
+        Assert.Equal(50, b.Property.HP);
+    }
+
+    // Moving rests on the navigator: a hero sent through a wall walks around its end, never on a blocked cell.
+    [Fact]
+    public void HeroWalksAroundAWall()
+    {
+        (int, int)[] wall = new (int, int)[30];
+        for (int z = 0; z < 30; ++z) wall[z] = (10, z);
+        SpaceControllor space = BattleWorld.Start(wall);
+        GameUnit hero = EntityManage.Instance.GetHero(1);
+        hero.Move(new ViInt3(15000, 0, 5000));
+        int top = 0;
+        for (int i = 0; i < 200 && hero.Position != new ViInt3(15000, 0, 5000); ++i)
+        {
+            BattleWorld.Logic(1);
+            Assert.False(space.Navigator.IsBlock(hero.Position));
+            top = Math.Max(top, hero.Position.z);
+        }
+        Assert.Equal(new ViInt3(15000, 0, 5000), hero.Position);
+        Assert.True(top >= 30000);
+    }
+
+    // Lockstep rests on every client computing the same battle from the same seed: runs of a fight whose blows miss
+    // half the time give the same HP trace and sync sums from one seed, and another trace from another seed.
+    [Fact]
+    public void SameSeedSameBattle()
+    {
+        string first = Fight(7), again = Fight(7), other = Fight(8);
+        Assert.Equal(first, again);
+        Assert.NotEqual(first, other);
+    }
+
+    static string Fight(uint seed)
+    {
+        BattleWorld.Start(true);
+        LogicRandom.Seed = seed;
+        GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
+        robot.SetProperty(EntityPropertyDef.PhysicsMissProbability, 500);
+        hero.Move(new ViInt3(16000, 0, 16000));
+        string trace = "";
+        for (int i = 0; i < 10; ++i)
+        {
+            BattleWorld.Logic(20);
+            trace += hero.Property.HP + "/" + (hero.GetSyncData() + robot.GetSyncData()) + " ";
+        }
+        BattleWorld.End();
+        return trace;
+    }
+}
+
+// Job 24 runs in the local game (the player's keys go through the local server's lockstep ticks).
+public class BattleInputTests : IDisposable
+{
+    public void Dispose()
+    {
+        Input.SetKey(KeyCode.W, false);
+        Match.End();
+    }
+
+    // Job 24: holding W (InputManager -> WSADMove -> CellPlayerRakNetInvoker) walks the player's hero north on the
+    // next ticks; releasing it stops the hero.
+    [Fact]
+    public void KeysMoveThePlayersHero()
+    {
+        Match.Start();
+        GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
+        Match.Until(() => FrameSynchr.Instance.LogicFrame > 2);
+        ViInt3 start = Match.Hero.Position;
+
+        Input.SetKey(KeyCode.W, true);
+        Match.Until(() => Match.Hero.Position.z > start.z + 1000);
+        Assert.Equal(start.x, Match.Hero.Position.x);
+        Input.SetKey(KeyCode.W, false);
+        Match.Until(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
+        ViInt3 stop = Match.Hero.Position;
+        for (int i = 0; i < 10; ++i) Match.Frame();
+        Assert.Equal(stop, Match.Hero.Position);
+    }
+}

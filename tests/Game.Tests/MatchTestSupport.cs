@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using RakNet;
+using UnityEngine;
+
+// Support for MatchTests: the client as GameApplication runs it after start-up, with the battle's config rows and
+// map bundles, and the loading window the match opens.
+static class Match
+{
+    /// <summary>
+    /// A fresh world: the network and UI start-up (Lobby.Start), the typed commands, the NetManager links as the
+    /// login sets them up, and the client of Client().
+    /// </summary>
+    public static void Start()
+    {
+        Lobby.Start(0);
+        CommandManager.End();
+        CommandManager.Start();
+        NetManager.Instance.Init(10);
+        Client();
+    }
+
+    /// <summary>
+    /// The client platform, a fresh persistentDataPath with its log folders (GameApplication.InitLog), space 1
+    /// with hero 1 (BattleWorld), and the loading window with its item templates. GameApplication drives
+    /// GameClient from here on, as after its resources are loaded.
+    /// </summary>
+    public static void Client()
+    {
+        ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
+        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        LogHelper.Init(Application.persistentDataPath);
+        Updated(true);
+        BattleWorld.Rows();
+        BattleWorld.Bundles();
+        UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
+        UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
+        UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);
+    }
+
+    public static void End()
+    {
+        try
+        {
+            ViewControllerManager.End();
+            GameClient.Instance.DestroySpace();
+        }
+        finally
+        {
+            NetManager.Instance.Destroy();
+            PlayerLoop.Quit();
+            Updated(false);
+        }
+    }
+
+    // GameApplication's switch from the updater to GameClient, set once its resources are loaded.
+    static void Updated(bool value)
+    {
+        typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, value);
+    }
+
+    /// <summary>One frame of the game at 30 fps, as MainScript runs GameApplication.</summary>
+    public static void Frame()
+    {
+        PlayerLoop.Frame(1 / 30f);
+        GameApplication.Instance.Update();
+        GameApplication.Instance.LateUpdate();
+    }
+
+    /// <summary>Runs frames until done() holds (300 frames at most).</summary>
+    public static void Until(Func<bool> done)
+    {
+        for (int i = 0; !done(); ++i)
+        {
+            if (i == 300) throw new TimeoutException();
+            Frame();
+        }
+    }
+
+    public static GameUnit Hero
+    {
+        get { return EntityManage.Instance.GetHero(1); }
+    }
+
+    /// <summary>The UDP port a started RakNetWork's peer is bound to.</summary>
+    public static ushort Port(RakNetWork end)
+    {
+        RakPeerInterface peer = (RakPeerInterface)typeof(RakNetWork).GetField("_peer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(end);
+        string address = peer.GetExternalID(null).ToString();
+        return ushort.Parse(address.Substring(address.IndexOf('|') + 1));
+    }
+
+    /// <summary>Runs the ends' Update until done() holds (5 s at most).</summary>
+    public static void Pump(Func<bool> done, params RakNetWork[] ends)
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!done())
+        {
+            if (watch.ElapsedMilliseconds > 5000) throw new TimeoutException();
+            foreach (RakNetWork end in ends) end.Update();
+            Thread.Sleep(5);
+        }
+    }
+
+    /// <summary>The next packet the server peer got with that message id, or null; the others are dropped.</summary>
+    public static Packet Receive(RakPeerInterface server, GameNetMessageDef id)
+    {
+        for (Packet packet = server.Receive(); packet != null; packet = server.Receive())
+        {
+            if (packet.data[0] == (byte)id) return packet;
+        }
+        return null;
+    }
+
+    /// <summary>A server lockstep frame: GAME_TICK, the frame number, then the players' commands.</summary>
+    public static void Tick(RakPeerInterface server, RakNetGUID client, uint frame, byte[] commands)
+    {
+        ViOStream OS = new ViOStream();
+        OS.Append((byte)GameNetMessageDef.GAME_TICK);
+        OS.Append(frame);
+        if (commands != null) OS.Append(commands);
+        server.Send(OS.Cache, OS.Length, PacketPriority.HIGH_PRIORITY, PacketReliability.RELIABLE_ORDERED, '\0', client, false);
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using System.Text;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+
+static class StartTestSupport
+{
+    public static readonly string Data = Application.dataPath;
+    static readonly List<string> _folders = new List<string>();
+    static string _persistent;
+
+    // A fresh temporary folder, deleted by Quit.
+    public static string FreshFolder()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "start-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(path);
+        _folders.Add(path);
+        return path;
+    }
+
+    // A copy of Game/Data whose Resources/config names a free port of this machine, where the player's update server
+    // stand-in serves the given folder; and a fresh persistentDataPath.
+    public static void UseData(string updateServer)
+    {
+        string data = FreshFolder();
+        Copy(Data, data);
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        File.WriteAllText(Path.Combine(data, "Resources", "config.json"), "{\"UpdateServerURL\": \"http://127.0.0.1:" + port + "\"}");
+        Application.dataPath = data;
+        _persistent = Application.persistentDataPath;
+        Application.persistentDataPath = FreshFolder();
+        UpdateServer.Start(updateServer);
+        Fresh();
+    }
+
+    // The game's singletons as a fresh process has them: no windows or bundles of an earlier run, one batch of
+    // tables, and no update callback subscribed by an earlier start.
+    public static void Fresh()
+    {
+        ResourceManagerInstance.ExecGC();
+        typeof(UIResourceController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(GameDataManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new GameDataManager());
+        GameUpdator.Instance.UpdateCompletedCallback = null;
+    }
+
+    public static void Copy(string from, string to)
+    {
+        foreach (string d in Directory.GetDirectories(from, "*", SearchOption.AllDirectories)) Directory.CreateDirectory(d.Replace(from, to));
+        foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories)) File.Copy(f, f.Replace(from, to), true);
+    }
+
+    // Runs frames (with the real clock, for the update's threads) until done holds; false after about 20 s.
+    public static bool RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 2000; i++)
+        {
+            PlayerLoop.Frame(1f / 30);
+            if (done()) return true;
+            Thread.Sleep(10);
+        }
+        return false;
+    }
+
+    public static GameObject Window(string name)
+    {
+        GameObject w = UIResourceController.Instance.GetWindow(name);
+        return w != null && w.activeSelf ? w : null;
+    }
+
+    // The update server's folder: config.txt naming the latest res version.
+    public static string Server(string latestResVersion)
+    {
+        string server = FreshFolder(), android = Path.Combine(server, "Res", "android");
+        Directory.CreateDirectory(android);
+        File.WriteAllText(Path.Combine(android, "config.txt"), "lastest-res-version:" + latestResVersion
+            + "\nminimal-app-version:1.0.0\nminimal-res-version:1.0.0\nlastest-res-date:2020-01-01 00:00\n");
+        return server;
+    }
+
+    // The vibstream bundle's table file of the login window's servers, holding one row (id, name) on this machine.
+    public static byte[] ServerTable(int id, string name)
+    {
+        ViOStream OS = new ViOStream();
+        OS.Append(1);
+        OS.Append(id); OS.Append(name); OS.Append(0); OS.Append("127.0.0.1"); OS.Append(8371); OS.Append(0);
+        return Encoding.UTF8.GetBytes("{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \""
+            + Convert.ToBase64String(OS.Cache, 0, OS.Length) + "\"}}]}");
+    }
+
+    public static byte[] Zip(string name, byte[] content)
+    {
+        var ms = new MemoryStream();
+        using (var zip = new ZipArchive(ms, ZipArchiveMode.Create))
+        using (Stream s = zip.CreateEntry(name).Open()) s.Write(content, 0, content.Length);
+        return ms.ToArray();
+    }
+
+    // Writes a file of a bundle folder under url (the stand-in's bundle form).
+    public static void Write(string url, string path, string text)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(url + path));
+        File.WriteAllText(url + path, text);
+    }
+
+    // Runs the loading ticks that GameApplication.Update runs, until done holds (at most 10 ticks).
+    public static bool Tick(Func<bool> done)
+    {
+        for (int i = 0; i < 10 && !done(); i++)
+        {
+            ResourceRequestInterface.UpdateAll(0);
+            ResourceManagerInstance.Update();
+        }
+        return done();
+    }
+
+    public static void Quit()
+    {
+        PlayerLoop.Quit();
+        UpdateServer.Stop();
+        LogHelper.Destroy();
+        Application.dataPath = Data;
+        if (_persistent != null) Application.persistentDataPath = _persistent;
+        _persistent = null;
+        foreach (string f in _folders) Directory.Delete(f, true);
+        _folders.Clear();
+    }
+}
