@@ -3,9 +3,9 @@ using UnityEngine;
 using UnityEngine.Audio;
 
 /// <summary>
-/// Sound entry point of the EBank system: owns an object with the music and voice sources and one
-/// mixer group per MixerType, mutes the master and music volume, and passes sound events and
-/// bank loads on to SoundEventManager and BankManager.
+/// Sound entry point of the EBank system: owns an object for sound events posted with no object, a child
+/// of it with the music and voice sources, and one mixer group per MixerType; mutes the master and music
+/// volume, and passes sound events and bank loads on to SoundEventManager and BankManager.
 /// </summary>
 public class SoundManager : Singleton<SoundManager>
 {
@@ -18,9 +18,12 @@ public class SoundManager : Singleton<SoundManager>
     public override void Init()
     {
         _root = new GameObject("SoundManager");
-        _music = _root.AddComponent<AudioSource>();
+        // The music and voice sources sit on a child, apart from the sources that events posted with no object use.
+        GameObject tracks = new GameObject("Tracks");
+        tracks.transform.SetParent(_root.transform, false);
+        _music = tracks.AddComponent<AudioSource>();
         _music.playOnAwake = false;
-        _voice = _root.AddComponent<AudioSource>();
+        _voice = tracks.AddComponent<AudioSource>();
         _voice.playOnAwake = false;
 
         string[] names = Enum.GetNames(typeof(MixerType));

@@ -229,7 +229,8 @@ namespace UnityEngine
 
         /// <summary>
         /// "assetbundlemanifest" -> AssetBundleManifest; *.prefab -> GameObject (JSON, see Prefab.Read);
-        /// *.asset -> ScriptableObject (JSON {"type": ..., "fields": {...}}); *.png, *.jpg -> Texture2D; else TextAsset.
+        /// *.asset -> ScriptableObject (JSON {"type": ..., "fields": {...}}); *.png, *.jpg -> Texture2D; *.wav, *.ogg, *.mp3 ->
+        /// a blank AudioClip; else TextAsset.
         /// </summary>
         internal static Object Read(string fileName, byte[] bytes)
         {
@@ -240,6 +241,7 @@ namespace UnityEngine
             else if (ext == ".prefab") o = Prefab.Read(Encoding.UTF8.GetString(bytes));
             else if (ext == ".asset") o = Prefab.ReadScriptable(Encoding.UTF8.GetString(bytes));
             else if (ext == ".png" || ext == ".jpg") o = Texture2D.FromFile(bytes);
+            else if (ext == ".wav" || ext == ".ogg" || ext == ".mp3") o = new AudioClip();   // a blank placeholder
             else o = new TextAsset(bytes);
             o.name = baseName;
             return o;

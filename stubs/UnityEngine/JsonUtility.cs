@@ -19,6 +19,7 @@ namespace UnityEngine
         /// <summary>A value of the given type from JSON: the public and [SerializeField] fields of classes and structs, arrays, lists.</summary>
         internal static object Read(JsonElement e, Type t)
         {
+            if (t == typeof(AudioClip) && e.ValueKind == JsonValueKind.String) return new AudioClip { name = e.GetString() };   // a blank placeholder
             if (e.ValueKind == JsonValueKind.Null || typeof(Object).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
             if (t == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
             if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
@@ -42,7 +43,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} gets
-        /// a blank texture of that size. Any other field holding engine objects (or an array of them) is left as it is,
+        /// a blank texture of that size; an AudioClip field (or an array or list of them) given as a name (a list of names)
+        /// gets a blank clip of that name. Any other field holding engine objects (or an array of them) is left as it is,
         /// unless links is given: then its value, a path inside the prefab (or a list of paths), is noted there and
         /// set once the whole prefab is built (see Prefab.Link).
         /// </summary>
@@ -53,7 +55,7 @@ namespace UnityEngine
             {
                 if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
                 Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-                if (!typeof(Object).IsAssignableFrom(t)) f.SetValue(o, Read(p.Value, f.FieldType));
+                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip)) f.SetValue(o, Read(p.Value, f.FieldType));
                 else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
                     f.SetValue(o, new Texture2D(p.Value.GetProperty("width").GetInt32(), p.Value.GetProperty("height").GetInt32()));   // a blank placeholder
                 else if (links != null)
