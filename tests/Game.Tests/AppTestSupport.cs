@@ -1,28 +1,13 @@
 using System;
-using System.IO;
 using UnityEngine;
 
 static class AppTestSupport
 {
-    public static string FreshFolder()
+    // The start scene as the player makes it, and its first frame.
+    public static void Start()
     {
-        string path = Path.Combine(Path.GetTempPath(), "app-test-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(path);
-        return path;
-    }
-
-    // The start scene as the player makes it, writing under the given persistentDataPath.
-    public static void Start(string persistentDataPath)
-    {
-        Application.persistentDataPath = persistentDataPath;
         Program.LoadScene();
         PlayerLoop.Frame(0.03f);
-    }
-
-    public static void Quit()
-    {
-        PlayerLoop.Quit();
-        LogHelper.Destroy();
     }
 
     // A Player entity bound to an in-process link, as the execer sets one up when the server creates it.

@@ -7,21 +7,21 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-public class AppTests
+public class AppTests : GameTest
 {
     // MainScript starts the game as the player does: past GameQuality, the log set-up drops Normal logs over an hour old
     // and opens a new one that starts with the device info; the framework's messages follow.
     [Fact]
     public void StartOpensTheNormalLogWithDeviceInfoAndDropsOldLogs()
     {
-        string pdp = AppTestSupport.FreshFolder(), normal = Path.Combine(pdp, "Normal");
+        string normal = Path.Combine(Application.persistentDataPath, "Normal");
         Directory.CreateDirectory(normal);
         string old = Path.Combine(normal, "20000101_000000.log"), recent = Path.Combine(normal, "20000101_000001.log");
         File.WriteAllText(old, "");
         File.SetCreationTime(old, DateTime.Now.AddHours(-2));
         File.WriteAllText(recent, "");
-        AppTestSupport.Start(pdp);
-        AppTestSupport.Quit();
+        AppTestSupport.Start();
+        PlayerLoop.Quit();
         Assert.False(File.Exists(old));
         string log = Assert.Single(Directory.GetFiles(normal, "*.log"), f => f != recent);
         string text = File.ReadAllText(log);
@@ -34,38 +34,30 @@ public class AppTests
     [Fact]
     public void TypedCommandLinesReachTheirHandles()
     {
-        AppTestSupport.Start(AppTestSupport.FreshFolder());
-        try
-        {
-            Assert.True(CommandManager.Exec("Frame 20"));
-            Assert.Equal(20, Application.targetFrameRate);
-            Assert.False(CommandManager.Exec("nosuchcommand 1"));
-            Assert.False(CommandManager.Exec(".ModLevel 5"));
+        AppTestSupport.Start();
+        Assert.True(CommandManager.Exec("Frame 20"));
+        Assert.Equal(20, Application.targetFrameRate);
+        Assert.False(CommandManager.Exec("nosuchcommand 1"));
+        Assert.False(CommandManager.Exec(".ModLevel 5"));
 
-            ViIntranetNet net = AppTestSupport.StartPlayer(0x1234);
-            Assert.True(CommandManager.Exec(".ModLevel 5"));
-            ViIStream IS = new ViIStream();
-            IS.Init(net.OS.Cache, 4, net.OS.Length - 4);
-            IS.Read(out byte licence);
-            IS.Read(out ushort header);
-            IS.Read(out ushort command);
-            IS.Read(out ulong id);
-            IS.Read(out short level);
-            Assert.Equal((60035, 0, 0x1234UL, 5, 0), (header, command, id, level, IS.RemainLength));
-            Assert.False(CommandManager.Exec(".ModLevel 5 6"));
-        }
-        finally
-        {
-            Player.Instance?.PreEnd();
-            AppTestSupport.Quit();
-        }
+        ViIntranetNet net = AppTestSupport.StartPlayer(0x1234);
+        Assert.True(CommandManager.Exec(".ModLevel 5"));
+        ViIStream IS = new ViIStream();
+        IS.Init(net.OS.Cache, 4, net.OS.Length - 4);
+        IS.Read(out byte licence);
+        IS.Read(out ushort header);
+        IS.Read(out ushort command);
+        IS.Read(out ulong id);
+        IS.Read(out short level);
+        Assert.Equal((60035, 0, 0x1234UL, 5, 0), (header, command, id, level, IS.RemainLength));
+        Assert.False(CommandManager.Exec(".ModLevel 5 6"));
     }
 
     // File logging: the Normal log writes its lines; the Sync log writes only while Active.
     [Fact]
     public void LogFilesAreWrittenAndTheSyncLogOnlyWhenActive()
     {
-        string root = AppTestSupport.FreshFolder();
+        string root = Application.persistentDataPath;
         LogHelper.Init(root);
         NormalLogAssisstant.Active = true;
         NormalLogAssisstant.Begin();
@@ -77,19 +69,11 @@ public class AppTests
         SyncLogAssisstant.Begin();
         Assert.Empty(Directory.GetFiles(root + "/Sync"));
         SyncLogAssisstant.Active = true;
-        try
-        {
-            SyncLogAssisstant.Begin();
-            EntityManage.Instance.Heros[0] = new AppTestSupport.Hero();
-            SyncLogAssisstant.PrintBegin();
-            SyncLogAssisstant.PrintfEnd();
-            SyncLogAssisstant.End();
-        }
-        finally
-        {
-            SyncLogAssisstant.Active = false;
-            EntityManage.Instance.Heros.Remove(0);
-        }
+        SyncLogAssisstant.Begin();
+        EntityManage.Instance.Heros[0] = new AppTestSupport.Hero();
+        SyncLogAssisstant.PrintBegin();
+        SyncLogAssisstant.PrintfEnd();
+        SyncLogAssisstant.End();
         LogHelper.Destroy();
         Assert.Equal("hello\r\n", File.ReadAllText(Directory.GetFiles(root + "/Normal")[0]));
         string sync = File.ReadAllText(Directory.GetFiles(root + "/Sync")[0]);
@@ -141,7 +125,7 @@ public class AppTests
         var logs = new List<string>();
         Application.LogCallback onLog = (text, stack, type) => logs.Add(text);
         Application.logMessageReceived += onLog;
-        AppTestSupport.Start(AppTestSupport.FreshFolder());
+        AppTestSupport.Start();
         try
         {
             Assert.True(CommandManager.Exec("purchase"));
@@ -159,7 +143,6 @@ public class AppTests
         finally
         {
             Application.logMessageReceived -= onLog;
-            AppTestSupport.Quit();
         }
     }
 }

@@ -65,7 +65,7 @@ static class BattleWorld
     // a scene holding the camera rig, and the two maps (40 x 40 cells) as BlobStreams.
     public static string Bundles(params (int x, int z)[] blocked)
     {
-        string dir = _dir = Directory.CreateTempSubdirectory().FullName;
+        string dir = TestSetup.Folder();
         string blob = "{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \"" + Convert.ToBase64String(Map(40, 40, blocked)) + "\"}}]}";
         Asset(dir, UnityAssisstant.GROUP_RES + "/scene/map/map.prefab", "{\"name\": \"map\", \"components\": [{\"type\": \"SceneConfig\", \"fields\": {\"lightingMap\": {\"width\": 4, \"height\": 4}}}], \"children\": [{\"name\": \"rig\", \"children\": [{\"name\": \"camera\", "
             + "\"components\": [{\"type\": \"UnityEngine.Camera\"}, {\"type\": \"MobileBloom\"}]}]}]}");
@@ -139,11 +139,7 @@ static class BattleWorld
         if (SpaceControllor.CurrentSpace != null) SpaceControllor.CurrentSpace.Destroy();
         SpaceControllor.CurrentSpace = null;
         ResourceManagerInstance.ExecGC();
-        if (_dir != null) Directory.Delete(_dir, true);
-        _dir = null;
     }
-
-    static string _dir;
 
     static void Asset(string dir, string path, string text)
     {

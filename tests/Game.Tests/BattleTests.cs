@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // Jobs 23-28 and 33: the battle (space, units, spells), its input, HUD, fog, camera, AI and GM panel.
-public class BattleTests : IDisposable
+public class BattleTests : GameTest
 {
     readonly Player _player;
 
@@ -17,13 +17,11 @@ public class BattleTests : IDisposable
         _player = BattleWorld.Player();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         BattleWorld.End();
-        ViewControllerManager.End();
-        NetManager.Instance.Destroy();
         _player.PreEnd();
-        PlayerLoop.Quit();
+        base.Dispose();
     }
 
     // Issue 9 and job 23: on a map built from config data, two units of opposing factions move, one casts its spell
@@ -233,14 +231,8 @@ public class BattleTests : IDisposable
 }
 
 // Job 24 runs in the local game (the player's keys go through the local server's lockstep ticks).
-public class BattleInputTests : IDisposable
+public class BattleInputTests : GameTest
 {
-    public void Dispose()
-    {
-        Input.SetKey(KeyCode.W, false);
-        Match.End();
-    }
-
     // Job 24: holding W (InputManager -> WSADMove -> CellPlayerRakNetInvoker) walks the player's hero north on the
     // next ticks; releasing it stops the hero.
     [Fact]

@@ -1,7 +1,7 @@
 // Test-only: plays the game's login/base server on loopback, in the wire format of the game's own
 // ViExternalNet (u32 length, then the body) and ViRPCExecerManager/ViRPCInvoker (see their headers).
 using System;
-using System.Diagnostics;
+using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -13,6 +13,7 @@ sealed class LobbyServer : IDisposable
         PARTY_ID = 0x0900000000000004, FRIENDS_ID = 0x0600000000000006, ROOM_ID = 0x0A00000000000005;
     readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
     public TcpClient Link;
+    Socket _client;
 
     public LobbyServer()
     {
@@ -21,15 +22,16 @@ sealed class LobbyServer : IDisposable
 
     public int Port { get { return ((IPEndPoint)_listener.LocalEndpoint).Port; } }
 
-    /// <summary>Runs game frames until the client opens a link to this server.</summary>
+    /// <summary>Runs game frames until the client has opened a link to this server.</summary>
     public void Accept()
     {
         Lobby.Until(() => _listener.Pending());
         Link = _listener.AcceptTcpClient();
         Link.NoDelay = true;
+        Lobby.Until(() => (_client = Client()) != null);
     }
 
-    /// <summary>Sends [u32 space ID][u16 funcID][body] and runs frames until one that starts 20 ms later, which reads it.</summary>
+    /// <summary>Sends [u32 space ID][u16 funcID][body]; once the client's socket holds it all, runs the frames that read and handle it.</summary>
     public void Send(ushort funcID, Action<ViOStream> body)
     {
         ViOStream OS = new ViOStream();
@@ -40,9 +42,20 @@ sealed class LobbyServer : IDisposable
         BitConverter.TryWriteBytes(frame, OS.Length);
         Array.Copy(OS.Cache, 0, frame, 4, OS.Length);
         Link.GetStream().Write(frame, 0, frame.Length);
-        Stopwatch watch = Stopwatch.StartNew();
-        Lobby.Until(() => watch.ElapsedMilliseconds > 20);
-        Lobby.Pump();
+        TestSetup.Until(() => _client.Available >= frame.Length, () => Thread.Sleep(1));
+        for (int i = 0; i < 10; i++) Lobby.Pump();
+    }
+
+    // The game's end of the link, once connected: the socket of a NetManager link whose local port is the far end's of Link.
+    Socket Client()
+    {
+        foreach (string link in new[] { "_network", "_baseNetwork", "_gameNetwork" })
+        {
+            ViNet net = ((NetWork)typeof(NetManager).GetField(link, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(NetManager.Instance)).Net;
+            Socket socket = net == null ? null : ((TcpClient)typeof(ViExternalNet).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(net)).Client;
+            if ((socket?.LocalEndPoint as IPEndPoint)?.Port == ((IPEndPoint)Link.Client.RemoteEndPoint).Port) return socket;
+        }
+        return null;
     }
 
     /// <summary>An entity entering with the properties its property struct writes.</summary>
@@ -82,17 +95,19 @@ sealed class LobbyServer : IDisposable
         return IS;
     }
 
-    /// <summary>True when, within a few frames, the client called this method (other calls are read and dropped).</summary>
+    /// <summary>
+    /// True when the client called this method before a ping the player is made to send now (the link keeps the
+    /// order; other calls are read and dropped).
+    /// </summary>
     public bool Sent(ushort method)
     {
-        Stopwatch watch = Stopwatch.StartNew();
-        Lobby.Until(() => watch.ElapsedMilliseconds > 20);
+        PlayerCenterInvoker.Ping(Player.Instance, 0);
         bool sent = false;
-        while (Link.Available > 0)
+        for (ushort funcID = 0; funcID != (ushort)PlayerCenterMethod.METHOD_19_Ping;)
         {
             ViIStream IS = Receive();
             IS.Read(out byte licence);
-            IS.Read(out ushort funcID);
+            IS.Read(out funcID);
             sent |= funcID == method;
         }
         return sent;
@@ -124,8 +139,6 @@ sealed class LobbyServer : IDisposable
 
     public void Dispose()
     {
-        ViewControllerManager.End();
-        NetManager.Instance.Destroy();
         if (Link != null) Link.Close();
         _listener.Stop();
     }
@@ -144,13 +157,7 @@ static class Lobby
 
     public static void Until(Func<bool> done)
     {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            if (watch.ElapsedMilliseconds > 5000) throw new TimeoutException();
-            Pump();
-            Thread.Sleep(1);
-        }
+        TestSetup.Until(done, () => { Pump(); Thread.Sleep(1); });
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-public class LobbyTests
+public class LobbyTests : GameTest
 {
     [Fact]
     public void Job7_LoginReachesTheRowsServerAndLogsInAtTheReconnectAddress()

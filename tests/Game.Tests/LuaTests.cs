@@ -4,8 +4,8 @@ using LuaInterface;
 using Xunit;
 
 // Job 5: the Lua VM as GameApplication starts it (LuaManager, the game's wraps bound by LuaBinder,
-// DelegateFactory) and spells driven by Lua tables. Each test starts a fresh state and ends it.
-public class LuaTests : IDisposable
+// DelegateFactory) and spells driven by Lua tables. Each test starts a fresh state (GameTest ends it).
+public class LuaTests : GameTest
 {
     readonly LuaState _lua;
     readonly List<string> _notices = new List<string>();
@@ -16,13 +16,6 @@ public class LuaTests : IDisposable
         ViDebuger.NoticeCallback = _notices.Add;
         LuaManager.Instance.Start();
         _lua = LuaManager.Instance.luaState;
-    }
-
-    public void Dispose()
-    {
-        ViDebuger.NoticeCallback = null;
-        ViDebuger.WarningCallback = null;
-        LuaManager.Instance.End();
     }
 
     object[] Call(string body, params object[] args)

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Reflection;
 using System.Threading;
 using RakNet;
@@ -11,55 +9,32 @@ using UnityEngine;
 static class Match
 {
     /// <summary>
-    /// A fresh world: the network and UI start-up (Lobby.Start), the typed commands, the NetManager links as the
-    /// login sets them up, and the client of Client().
+    /// The network and UI start-up (Lobby.Start), the typed commands, the NetManager links as the login sets them
+    /// up, and the client of Client().
     /// </summary>
     public static void Start()
     {
         Lobby.Start(0);
-        CommandManager.End();
         CommandManager.Start();
         NetManager.Instance.Init(10);
         Client();
     }
 
     /// <summary>
-    /// The client platform, a fresh persistentDataPath with its log folders (GameApplication.InitLog), space 1
+    /// The client platform, the log folders under persistentDataPath (GameApplication.InitLog), space 1
     /// with hero 1 (BattleWorld), and the loading window with its item templates. GameApplication drives
     /// GameClient from here on, as after its resources are loaded.
     /// </summary>
     public static void Client()
     {
         ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
         LogHelper.Init(Application.persistentDataPath);
-        Updated(true);
+        typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, true);
         BattleWorld.Rows();
         BattleWorld.Bundles();
         UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
         UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
         UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);
-    }
-
-    public static void End()
-    {
-        try
-        {
-            ViewControllerManager.End();
-            GameClient.Instance.DestroySpace();
-        }
-        finally
-        {
-            NetManager.Instance.Destroy();
-            PlayerLoop.Quit();
-            Updated(false);
-        }
-    }
-
-    // GameApplication's switch from the updater to GameClient, set once its resources are loaded.
-    static void Updated(bool value)
-    {
-        typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, value);
     }
 
     /// <summary>One frame of the game at 30 fps, as MainScript runs GameApplication.</summary>
@@ -70,14 +45,10 @@ static class Match
         GameApplication.Instance.LateUpdate();
     }
 
-    /// <summary>Runs frames until done() holds (300 frames at most).</summary>
+    /// <summary>Runs frames until done() holds.</summary>
     public static void Until(Func<bool> done)
     {
-        for (int i = 0; !done(); ++i)
-        {
-            if (i == 300) throw new TimeoutException();
-            Frame();
-        }
+        TestSetup.Until(done, Frame);
     }
 
     public static GameUnit Hero
@@ -93,16 +64,10 @@ static class Match
         return ushort.Parse(address.Substring(address.IndexOf('|') + 1));
     }
 
-    /// <summary>Runs the ends' Update until done() holds (5 s at most).</summary>
+    /// <summary>Runs the ends' Update until done() holds.</summary>
     public static void Pump(Func<bool> done, params RakNetWork[] ends)
     {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done())
-        {
-            if (watch.ElapsedMilliseconds > 5000) throw new TimeoutException();
-            foreach (RakNetWork end in ends) end.Update();
-            Thread.Sleep(5);
-        }
+        TestSetup.Until(done, () => { foreach (RakNetWork end in ends) end.Update(); Thread.Sleep(5); });
     }
 
     /// <summary>The next packet the server peer got with that message id, or null; the others are dropped.</summary>

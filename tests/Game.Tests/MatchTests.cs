@@ -6,14 +6,14 @@ using UnityEngine;
 using Xunit;
 
 // Jobs 22, 29 and 30 (online match, offline local game, replay) and issue 11's RakNet link.
-public class MatchTests : IDisposable
+public class MatchTests : GameTest
 {
     readonly List<IDisposable> _servers = new List<IDisposable>();
 
-    public void Dispose()
+    public override void Dispose()
     {
-        Match.End();
         _servers.ForEach(server => server.Dispose());
+        base.Dispose();
     }
 
     // Issue 11: two RakNetWork ends on loopback; one connects to the other and sends a packet, which arrives after

@@ -1,26 +1,22 @@
-using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Job 4's sounds: the events of bundle audio/soundevents (SoundEventManager.LoadEvent) play the clips of the banks in
-// audio/banks/<bank> (SoundManager.LoadBank). Each test starts with no objects, fresh sound singletons and its own
-// bundle folder: a UI bank (clips open, click) and a music bank (clip theme), with one event on each.
-public class SoundTests : IDisposable
+// audio/banks/<bank> (SoundManager.LoadBank). Each test starts fresh (GameTest) with its own bundle folder: a UI bank
+// (clips open, click) and a music bank (clip theme), with one event on each.
+public class SoundTests : GameTest
 {
-    readonly string _url = ResourceManager.URL, _dir = Directory.CreateTempSubdirectory().FullName;
+    readonly string _dir;
 
     public SoundTests()
     {
+        _dir = TestSetup.Folder();
         Write("audio/soundevents/SoundEvents.asset", "{\"type\": \"SoundEventInfoAsset\", \"fields\": {\"Events\": ["
             + "{\"EventName\": \"Click\", \"SoundType\": \"LowerBGM\", \"Loop\": true, \"Bank\": \"SoundTests_UI\", \"Index\": 1},"
             + "{\"EventName\": \"Theme\", \"SoundType\": \"BGM\", \"Loop\": true, \"Bank\": \"SoundTests_Music\"}]}}");
         Write("audio/banks/soundtests_ui/SoundTests_UI.asset", "{\"type\": \"SoundBank\", \"fields\": {\"MixerType\": \"UI\", \"Clips\": [\"open\", \"click\"]}}");
         Write("audio/banks/soundtests_music/SoundTests_Music.asset", "{\"type\": \"SoundBank\", \"fields\": {\"MixerType\": \"Music\", \"Clips\": [\"theme\"]}}");
-        PlayerLoop.Quit();
-        Singleton<SoundEventManager>.DestroyInstance();
-        Singleton<SoundManager>.DestroyInstance();
-        ResourceManagerInstance.ExecGC();
         ResourceManager.URL = _dir + "/";
 
         SoundEventManager.instance.LoadEvent();
@@ -31,16 +27,6 @@ public class SoundTests : IDisposable
             ResourceManagerInstance.Update();
             ResourceRequestInterface.UpdateAll(0);
         }
-    }
-
-    public void Dispose()
-    {
-        BankManager.UnloadBank("SoundTests_UI", true);
-        BankManager.UnloadBank("SoundTests_Music", true);
-        ResourceManagerInstance.ExecGC();
-        ResourceManager.URL = _url;
-        Directory.Delete(_dir, true);
-        PlayerLoop.Quit();
     }
 
     // A sound event posted for an object plays its bank's clip there, as the event and the bank's mixer say.

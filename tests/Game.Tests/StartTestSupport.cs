@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Reflection;
 using System.Text;
 using System.Net;
 using System.Net.Sockets;
@@ -11,45 +10,19 @@ using UnityEngine;
 
 static class StartTestSupport
 {
-    public static readonly string Data = Application.dataPath;
-    static readonly List<string> _folders = new List<string>();
-    static string _persistent;
-
-    // A fresh temporary folder, deleted by Quit.
-    public static string FreshFolder()
-    {
-        string path = Path.Combine(Path.GetTempPath(), "start-test-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(path);
-        _folders.Add(path);
-        return path;
-    }
-
     // A copy of Game/Data whose Resources/config names a free port of this machine, where the player's update server
-    // stand-in serves the given folder; and a fresh persistentDataPath.
+    // stand-in serves the given folder.
     public static void UseData(string updateServer)
     {
-        string data = FreshFolder();
-        Copy(Data, data);
+        string data = TestSetup.Folder();
+        Copy(TestSetup.Data, data);
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
         File.WriteAllText(Path.Combine(data, "Resources", "config.json"), "{\"UpdateServerURL\": \"http://127.0.0.1:" + port + "\"}");
         Application.dataPath = data;
-        _persistent = Application.persistentDataPath;
-        Application.persistentDataPath = FreshFolder();
         UpdateServer.Start(updateServer);
-        Fresh();
-    }
-
-    // The game's singletons as a fresh process has them: no windows or bundles of an earlier run, one batch of
-    // tables, and no update callback subscribed by an earlier start.
-    public static void Fresh()
-    {
-        ResourceManagerInstance.ExecGC();
-        typeof(UIResourceController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        typeof(GameDataManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new GameDataManager());
-        GameUpdator.Instance.UpdateCompletedCallback = null;
     }
 
     public static void Copy(string from, string to)
@@ -58,16 +31,10 @@ static class StartTestSupport
         foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories)) File.Copy(f, f.Replace(from, to), true);
     }
 
-    // Runs frames (with the real clock, for the update's threads) until done holds; false after about 20 s.
-    public static bool RunUntil(Func<bool> done)
+    // Runs frames, giving the update's threads time between them, until done holds.
+    public static void RunUntil(Func<bool> done)
     {
-        for (int i = 0; i < 2000; i++)
-        {
-            PlayerLoop.Frame(1f / 30);
-            if (done()) return true;
-            Thread.Sleep(10);
-        }
-        return false;
+        TestSetup.Until(done, () => { PlayerLoop.Frame(1f / 30); Thread.Sleep(10); });
     }
 
     public static GameObject Window(string name)
@@ -79,7 +46,7 @@ static class StartTestSupport
     // The update server's folder: config.txt naming the latest res version.
     public static string Server(string latestResVersion)
     {
-        string server = FreshFolder(), android = Path.Combine(server, "Res", "android");
+        string server = TestSetup.Folder(), android = Path.Combine(server, "Res", "android");
         Directory.CreateDirectory(android);
         File.WriteAllText(Path.Combine(android, "config.txt"), "lastest-res-version:" + latestResVersion
             + "\nminimal-app-version:1.0.0\nminimal-res-version:1.0.0\nlastest-res-date:2020-01-01 00:00\n");
@@ -120,17 +87,5 @@ static class StartTestSupport
             ResourceManagerInstance.Update();
         }
         return done();
-    }
-
-    public static void Quit()
-    {
-        PlayerLoop.Quit();
-        UpdateServer.Stop();
-        LogHelper.Destroy();
-        Application.dataPath = Data;
-        if (_persistent != null) Application.persistentDataPath = _persistent;
-        _persistent = null;
-        foreach (string f in _folders) Directory.Delete(f, true);
-        _folders.Clear();
     }
 }

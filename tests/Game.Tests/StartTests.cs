@@ -2,29 +2,22 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class StartTests
+public class StartTests : GameTest
 {
     // Job 1: the player's scene and MainScript, frame by frame: boot, the update check (the app's own data is released
     // from Assets.zip), the bundles, tables and UI, up to the login window.
     [Fact]
     public void MainScriptRunsTheStartToTheLoginWindow()
     {
-        StartTestSupport.UseData(Path.Combine(StartTestSupport.Data, "UpdateServer"));
-        try
-        {
-            Program.LoadScene();
-            Assert.True(StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Login) != null));
-            UILoginWindow login = StartTestSupport.Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
-            Assert.Equal(("app:1.0.0", "res:1.0.0"), (login.App_VERSION.text, login.Res_VERSION.text));
-            Assert.Equal("10.local", login.ServerGrid.GetComponentInChildren<UILabel>().text);
-            Assert.NotNull(UIResourceController.Instance.GetAtlas(UIResourceName.UICommonAtlas));
-            Assert.Null(StartTestSupport.Window(UIResourceName.WIN_GameUpdate));
-            Assert.Null(StartTestSupport.Window(UIResourceName.WIN_Loading));
-        }
-        finally
-        {
-            StartTestSupport.Quit();
-        }
+        StartTestSupport.UseData(Path.Combine(TestSetup.Data, "UpdateServer"));
+        Program.LoadScene();
+        StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Login) != null);
+        UILoginWindow login = StartTestSupport.Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
+        Assert.Equal(("app:1.0.0", "res:1.0.0"), (login.App_VERSION.text, login.Res_VERSION.text));
+        Assert.Equal("10.local", login.ServerGrid.GetComponentInChildren<UILabel>().text);
+        Assert.NotNull(UIResourceController.Instance.GetAtlas(UIResourceName.UICommonAtlas));
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_GameUpdate));
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_Loading));
     }
 
     // Job 2: the server names a newer res version, so its package for the local one is fetched. A package that fails
@@ -40,26 +33,19 @@ public class StartTests
             + good.Length + ", \"MD5Value\": \"" + ResourceUpdate.MD5FromBytes(good) + "\", \"deleteAssets\": []}");
         File.WriteAllBytes(Path.Combine(package, "Package.zip"), StartTestSupport.Zip("x", new byte[1]));
         StartTestSupport.UseData(server);
-        try
-        {
-            Program.LoadScene();
-            UIGameUpdateWindow update = UIResourceController.Instance.GetWindow(UIResourceName.WIN_GameUpdate).GetComponent<UIGameUpdateWindow>();
-            Assert.True(StartTestSupport.RunUntil(() => update.UpdateMessageBox.activeSelf));
-            Assert.Equal("更新包有错，是否重新下载", update.MessageLabel.text);
-            string version = Path.Combine(Application.persistentDataPath, "version");
-            Assert.Contains("res-version:1.0.0", File.ReadAllText(version));
+        Program.LoadScene();
+        UIGameUpdateWindow update = UIResourceController.Instance.GetWindow(UIResourceName.WIN_GameUpdate).GetComponent<UIGameUpdateWindow>();
+        StartTestSupport.RunUntil(() => update.UpdateMessageBox.activeSelf);
+        Assert.Equal("更新包有错，是否重新下载", update.MessageLabel.text);
+        string version = Path.Combine(Application.persistentDataPath, "version");
+        Assert.Contains("res-version:1.0.0", File.ReadAllText(version));
 
-            File.WriteAllBytes(Path.Combine(package, "Package.zip"), good);
-            update.OnBtnYesMsg();
-            Assert.True(StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Login) != null));
-            UILoginWindow login = StartTestSupport.Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
-            Assert.Equal(("res:1.0.1", "10.updated"), (login.Res_VERSION.text, login.ServerGrid.GetComponentInChildren<UILabel>().text));
-            Assert.Contains("res-version:1.0.1", File.ReadAllText(version));
-        }
-        finally
-        {
-            StartTestSupport.Quit();
-        }
+        File.WriteAllBytes(Path.Combine(package, "Package.zip"), good);
+        update.OnBtnYesMsg();
+        StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Login) != null);
+        UILoginWindow login = StartTestSupport.Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
+        Assert.Equal(("res:1.0.1", "10.updated"), (login.Res_VERSION.text, login.ServerGrid.GetComponentInChildren<UILabel>().text));
+        Assert.Contains("res-version:1.0.1", File.ReadAllText(version));
     }
 
     // Job 3: ResourceManagerInstance loads the three group manifests, then a bundle with the dependency its manifest
@@ -68,51 +54,43 @@ public class StartTests
     [Fact]
     public void BundlesLoadWithTheirDependenciesAndTheGCFreesThemOnceUnused()
     {
-        string url = StartTestSupport.FreshFolder() + "/", hash = " 0123456789abcdef0123456789abcdef";
+        string url = TestSetup.Folder() + "/", hash = " 0123456789abcdef0123456789abcdef";
         StartTestSupport.Write(url, "vib/vib/AssetBundleManifest", "");
         StartTestSupport.Write(url, "res/res/AssetBundleManifest", "");
         StartTestSupport.Write(url, "pro/pro/AssetBundleManifest", "ui/icon" + hash + "\nui/panel" + hash + " ui/icon\nui/broken" + hash + " ui/gone\n");
         StartTestSupport.Write(url, "pro/ui/icon/Icon.prefab", "{}");
         StartTestSupport.Write(url, "pro/ui/panel/Panel.prefab", "{\"name\": \"Panel\"}");
         StartTestSupport.Write(url, "pro/ui/broken/Broken.prefab", "{}");
-        StartTestSupport.Fresh();
         ResourceManager.URL = url;
-        try
-        {
-            bool ready = false;
-            ResourceManagerInstance.ReadyCallback = () => ready = true;
-            ResourceManagerInstance.Start();
-            Assert.True(StartTestSupport.Tick(() => ready));
+        bool ready = false;
+        ResourceManagerInstance.ReadyCallback = () => ready = true;
+        ResourceManagerInstance.Start();
+        Assert.True(StartTestSupport.Tick(() => ready));
 
-            var first = new ResourceRequest<GameObject>();
-            var second = new ResourceRequest<GameObject>();
-            first.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
-            second.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
-            Assert.True(StartTestSupport.Tick(() => first.TObject != null && second.TObject != null));
-            var bundles = ResourceManagerInstance.Instance.ResList;
-            Assert.Equal(("Panel", 2, 1), (first.TObject.name, bundles["ui/panel"].RefCount, bundles["ui/icon"].RefCount));
+        var first = new ResourceRequest<GameObject>();
+        var second = new ResourceRequest<GameObject>();
+        first.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
+        second.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
+        Assert.True(StartTestSupport.Tick(() => first.TObject != null && second.TObject != null));
+        var bundles = ResourceManagerInstance.Instance.ResList;
+        Assert.Equal(("Panel", 2, 1), (first.TObject.name, bundles["ui/panel"].RefCount, bundles["ui/icon"].RefCount));
 
-            first.End();
-            ResourceManagerInstance.AsynExecGC();
-            StartTestSupport.Tick(() => false);
-            Assert.True(bundles.ContainsKey("ui/panel"));
-            second.End();
-            ResourceManagerInstance.AsynExecGC();
-            StartTestSupport.Tick(() => false);
-            Assert.False(bundles.ContainsKey("ui/panel") || bundles.ContainsKey("ui/icon"));
-            first.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
-            Assert.True(StartTestSupport.Tick(() => first.TObject != null));
-            first.End();
+        first.End();
+        ResourceManagerInstance.AsynExecGC();
+        StartTestSupport.Tick(() => false);
+        Assert.True(bundles.ContainsKey("ui/panel"));
+        second.End();
+        ResourceManagerInstance.AsynExecGC();
+        StartTestSupport.Tick(() => false);
+        Assert.False(bundles.ContainsKey("ui/panel") || bundles.ContainsKey("ui/icon"));
+        first.Start("ui", "Panel", UnityAssisstant.GROUP_PRO);
+        Assert.True(StartTestSupport.Tick(() => first.TObject != null));
+        first.End();
 
-            var broken = new ResourceRequest<GameObject>(true);
-            bool failed = false;
-            broken.Start("ui", "Broken", r => failed = r.Object == null, UnityAssisstant.GROUP_PRO);
-            Assert.True(StartTestSupport.Tick(() => failed));
-            broken.End();
-        }
-        finally
-        {
-            StartTestSupport.Quit();
-        }
+        var broken = new ResourceRequest<GameObject>(true);
+        bool failed = false;
+        broken.Start("ui", "Broken", r => failed = r.Object == null, UnityAssisstant.GROUP_PRO);
+        Assert.True(StartTestSupport.Tick(() => failed));
+        broken.End();
     }
 }

@@ -10,11 +10,10 @@ using Xunit;
 static class UiTestSupport
 {
     /// <summary>
-    /// A fresh world with the main scene's GlobalGameObject: the UI camera, the main background and the NGUI root.
+    /// The main scene's GlobalGameObject: the UI camera, the main background and the NGUI root.
     /// </summary>
     public static void Scene()
     {
-        PlayerLoop.Quit();
         var go = new GameObject("GlobalGameObject");
         go.SetActive(false);
         var global = go.AddComponent<GlobalGameObject>();

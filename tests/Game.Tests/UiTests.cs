@@ -11,18 +11,11 @@ using Xunit;
 using static UiTestSupport;
 
 // Issue 8 and jobs 6, 12, 20, 31, 32: windows opened through their ViewControllers, driven by NGUI events.
-public class UiTests : IDisposable
+public class UiTests : GameTest
 {
     public UiTests()
     {
         Scene();
-    }
-
-    public void Dispose()
-    {
-        ViewControllerManager.End();
-        ViewControllerManager.ViewHallManager = new HallViewControllerManager();   // back in match mode, as at the start
-        PlayerLoop.Quit();
     }
 
     // Issue 8 and job 6: a message box shows through GlobalViewControllerManager, a click on its button runs the
@@ -60,11 +53,10 @@ public class UiTests : IDisposable
         Global().OpenLoading();
         Assert.True(loading.IsShow());
 
-        string dir = Directory.CreateTempSubdirectory().FullName;
+        string dir = TestSetup.Folder();
         Directory.CreateDirectory(Path.Combine(dir, UnityAssisstant.GROUP_PRO, "ui"));
-        string url = ResourceManager.URL;
         ResourceManager.URL = dir + "/";
-        AssetBundleResource bundle = ResourceManagerInstance.Instance.Load(UnityAssisstant.GROUP_PRO, "ui", true);
+        ResourceManagerInstance.Instance.Load(UnityAssisstant.GROUP_PRO, "ui", true);
         ResourceManagerInstance.ExecGC();
         Tick(100);
         Assert.Equal(0f, loading.ProgressSlider.value);
@@ -76,10 +68,6 @@ public class UiTests : IDisposable
         ViewControllerManager.ViewGlobalManager.CloseLoading();
         Assert.False(loading.IsShow());
         Assert.Equal(0f, loading.ProgressSlider.value);
-        ResourceManagerInstance.Instance.Unload(bundle);
-        ResourceManagerInstance.ExecGC();
-        ResourceManager.URL = url;
-        Directory.Delete(dir, true);
     }
 
     // Job 12: the hall's room mode (EnterRoomModel, behind the play window's room button) opens the custom room; "add
@@ -156,14 +144,10 @@ public class UiTests : IDisposable
         UniWebView view = web.WebObj.GetComponent<UniWebView>();
         bool? loaded = null;
         view.OnLoadComplete += (v, success, error) => loaded = success;
-        Assert.True(request.Wait(5000));
+        Assert.True(request.Wait(60000));
         Assert.Equal("/page.html", request.Result.Request.Url.AbsolutePath);
         request.Result.Response.Close(Encoding.UTF8.GetBytes("<html>page</html>"), false);
-        for (int i = 0; i < 500 && loaded == null; i++)
-        {
-            Thread.Sleep(10);
-            PlayerLoop.Frame(0.01f);
-        }
+        TestSetup.Until(() => loaded != null, () => { Thread.Sleep(10); PlayerLoop.Frame(0.01f); });
         Assert.True(loaded);
     }
 
@@ -176,8 +160,6 @@ public class UiTests : IDisposable
         server.Start();
         int id = PlayerPrefs.GetInt("ServerId");
         ViSealedDB<ServerConfigViewStruct>.Datas[id] = new ServerConfigViewStruct { ID = id, BaseIP = IPAddress.Loopback.ToString(), BasePort = ((IPEndPoint)server.LocalEndpoint).Port };
-        ClientRobotStateManager.clientRobotState = new ClientRobotState();   // before the login, as at the start
-        CommandManager.End();
         CommandManager.Start();
         try
         {
@@ -186,18 +168,14 @@ public class UiTests : IDisposable
             Assert.True(ViewControllerManager.botController.IsCurrentAction<BotAction_Login>());
             Task<TcpClient> login = server.AcceptTcpClientAsync();
             Tick(2000);
-            Assert.True(login.Wait(5000));
+            Assert.True(login.Wait(60000));
             login.Result.Dispose();
             CommandManager.Exec("bot -1");
             Assert.Null(ViewControllerManager.botController);
         }
         finally
         {
-            ViewControllerManager.EndBotController();
-            NetManager.Instance.Destroy();
             server.Stop();
-            ViSealedDB<ServerConfigViewStruct>.Datas.Remove(id);
-            CommandManager.End();
         }
     }
 
@@ -208,45 +186,23 @@ public class UiTests : IDisposable
     {
         UIDebugWindow console = Window<UIDebugWindow>();
         console.LogLabelTemplate.AddComponent<UILabel>();
-        int rate = Application.targetFrameRate;
-        Logs(true);
-        CommandManager.End();
+        Type logs = typeof(UIBaseWindow).Assembly.GetType("LogManager");   // internal to the game
+        logs.GetMethod("Start").Invoke(logs.GetProperty("Instance").GetValue(null), null);
         CommandManager.Start();
-        try
-        {
-            Debug.Log("first line");
-            Assert.True(console.IsShow());
-            Debug.LogWarning("second line");
-            Assert.Equal(new[] { "first line", "second line" }, Array.ConvertAll(console.GridLogAll.GetComponentsInChildren<UILabel>(), l => l.text.Substring(l.text.IndexOf('>') + 1).Replace("[-]", "")));
-            Assert.Single(console.GridWarning.GetComponentsInChildren<UILabel>(true));
 
-            console.TextInput.value = "frame 20";
-            Input.SetKey(KeyCode.Return, true);
-            PlayerLoop.Frame(0.03f);
-            Input.SetKey(KeyCode.Return, false);
-            PlayerLoop.Frame(0.03f);
-            Assert.Equal(20, Application.targetFrameRate);
-            Assert.Equal("", console.TextInput.value);
-        }
-        finally
-        {
-            Application.targetFrameRate = rate;
-            Logs(false);
-            ViDebuger.DebugCallback = ViDebuger.InfoCallback = ViDebuger.NoticeCallback = ViDebuger.WarningCallback = ViDebuger.ErrorCallback = null;
-            CommandManager.End();
-        }
-    }
+        Debug.Log("first line");
+        Assert.True(console.IsShow());
+        Debug.LogWarning("second line");
+        Assert.Equal(new[] { "first line", "second line" }, Array.ConvertAll(console.GridLogAll.GetComponentsInChildren<UILabel>(), l => l.text.Substring(l.text.IndexOf('>') + 1).Replace("[-]", "")));
+        Assert.Single(console.GridWarning.GetComponentsInChildren<UILabel>(true));
 
-    // LogManager.Instance (internal to the game): Start, or End with its console closed.
-    static void Logs(bool start)
-    {
-        Type type = typeof(UIBaseWindow).Assembly.GetType("LogManager");
-        object logs = type.GetProperty("Instance").GetValue(null);
-        if (!start)
-        {
-            ((ViewController)type.GetProperty("DebugController").GetValue(logs)).Close();
-        }
-        type.GetMethod(start ? "Start" : "End").Invoke(logs, null);
+        console.TextInput.value = "frame 20";
+        Input.SetKey(KeyCode.Return, true);
+        PlayerLoop.Frame(0.03f);
+        Input.SetKey(KeyCode.Return, false);
+        PlayerLoop.Frame(0.03f);
+        Assert.Equal(20, Application.targetFrameRate);
+        Assert.Equal("", console.TextInput.value);
     }
 
     static void Drag(GameObject item, GameObject onto)

@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 // The Vi framework (issues 4, 5, 6) and job 4's sealed tables, through the game's own callers.
-public class ViTests
+public class ViTests : GameTest
 {
     public ViTests()
     {
@@ -273,41 +273,31 @@ public class ViTests
             OS.Append(id); OS.Append("server" + id); OS.Append(0);           // ID, Name, State
             OS.Append("127.0.0.1"); OS.Append(9000 + id); OS.Append(id == 10 ? 11 : 0);   // BaseIP, BasePort, Merge
         }
-        string url = Path.Combine(Path.GetTempPath(), "vitest-" + Guid.NewGuid().ToString("N")) + "/";
+        string url = TestSetup.Folder() + "/";
         string section = GameDataManager.Instance.AssetBundleSectionName("ServerConfigViewStruct");
         string file = Path.Combine(url, UnityAssisstant.GROUP_VIB, "vibstream", section.ToLower());
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         File.WriteAllText(file, "{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \""
             + Convert.ToBase64String(OS.Cache, 0, OS.Length) + "\"}}]}");
-        string oldUrl = ResourceManager.URL;
         ResourceManager.URL = url;
-        try
+        var loader = new SealedDataLoader<ServerConfigViewStruct>();
+        var list = new ResourceRequestList();
+        bool done = false;
+        list.CompleteCallback = () => done = true;
+        loader.Load("VIBStream", section);
+        loader.AttachTo(list);
+        for (int i = 0; i < 5 && !done; ++i)
         {
-            var loader = new SealedDataLoader<ServerConfigViewStruct>();
-            var list = new ResourceRequestList();
-            bool done = false;
-            list.CompleteCallback = () => done = true;
-            loader.Load("VIBStream", section);
-            loader.AttachTo(list);
-            for (int i = 0; i < 5 && !done; ++i)
-            {
-                ResourceManagerInstance.Update();
-                ResourceRequestInterface.UpdateAll(0);
-            }
-            Assert.True(done);
+            ResourceManagerInstance.Update();
             ResourceRequestInterface.UpdateAll(0);
+        }
+        Assert.True(done);
+        ResourceRequestInterface.UpdateAll(0);
 
-            ServerConfigViewStruct main = ViSealedDB<ServerConfigViewStruct>.GetData(10);
-            Assert.Equal("server10", main.Name);
-            Assert.Equal(9010, main.BasePort);
-            Assert.Same(ViSealedDB<ServerConfigViewStruct>.Data(11), main.Merge.PData);
-            Assert.Null(main.Merge.PData.Merge.PData);
-        }
-        finally
-        {
-            ResourceManagerInstance.Instance.FreeUseless();
-            ResourceManager.URL = oldUrl;
-            Directory.Delete(url, true);
-        }
+        ServerConfigViewStruct main = ViSealedDB<ServerConfigViewStruct>.GetData(10);
+        Assert.Equal("server10", main.Name);
+        Assert.Equal(9010, main.BasePort);
+        Assert.Same(ViSealedDB<ServerConfigViewStruct>.Data(11), main.Merge.PData);
+        Assert.Null(main.Merge.PData.Merge.PData);
     }
 }
