@@ -201,7 +201,7 @@ public class HttpDownloader
         HttpDownloader.activeThreads[0] = new Thread(help.AsyDownLoad);
         HttpDownloader.activeThreads[0].Start();
         resourceUpdate.DownloadingProgressCallBack((float)0);
-        while (HttpDownloader.activeThreads[0].ThreadState != ThreadState.Stopped && HttpDownloader.activeThreads[0].ThreadState != ThreadState.Aborted)
+        while (errorOccued || HttpDownloader.activeThreads[0].ThreadState != ThreadState.Stopped && HttpDownloader.activeThreads[0].ThreadState != ThreadState.Aborted)
         {
             if (errorOccued)
             {
