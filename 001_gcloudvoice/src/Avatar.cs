@@ -276,26 +276,10 @@ public class Avatar : ViDeletableInterface
         _anim = visual.GetComponentInChildren<Animation>();
         for (int i = 0; i < _attachNodes.Length; ++i)
         {
-            _attachNodes[i] = FindNode(visual.transform, AvatarAttachNodeName.AttachNodeNameList[i]);
+            GameObject node = UnityAssisstant.GetChild(visual, AvatarAttachNodeName.AttachNodeNameList[i]);
+            _attachNodes[i] = node != null ? node.transform : null;
         }
         AvatarEffectManager.VisualLoadedUpdateEffect(this);
-    }
-
-    static Transform FindNode(Transform parent, string name)
-    {
-        foreach (Transform child in parent)
-        {
-            if (child.name == name)
-            {
-                return child;
-            }
-            Transform found = FindNode(child, name);
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
     }
 
     /// <summary>

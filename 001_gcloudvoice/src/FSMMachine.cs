@@ -95,11 +95,7 @@ public class FSMMachine<T>
 
         foreach (FSMState<T> state in _states.Values)
         {
-            ViDeletableInterface deletable = state as ViDeletableInterface;
-            if (deletable != null)
-            {
-                deletable.Destroy();
-            }
+            ViDeleter.Destroy(state as ViDeletableInterface);
         }
         _states.Clear();
     }

@@ -376,11 +376,7 @@ public class GameUnit : SpaceEntity
 
     public override void Destroy()
     {
-        if (Active)
-        {
-            Active = false;
-            OnLeaveSpace(_space);
-        }
+        SetActive(false);
         CancelFightListen();
         for (int i = 0; i < _stateNotifiers.Count; ++i)
         {

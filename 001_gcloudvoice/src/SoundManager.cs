@@ -88,8 +88,8 @@ public class SoundManager : Singleton<SoundManager>
     }
 
     /// <summary>
-    /// Loads (or references again) a bank; bankType is the group it is held for until the bank
-    /// asset, once loaded, states its own.
+    /// Loads a bank, or hands back the handle of one already loaded; bankType is the group it is
+    /// held for until the bank asset, once loaded, states its own.
     /// </summary>
     public BankHandle LoadBank(string bankName, BankType bankType)
     {

@@ -28,7 +28,6 @@ public class UIHUDSpriteText : MonoBehaviour
         }
 
         GameObject go = UnityAssisstant.InstantiateAsChild(TextTemplate.gameObject, transform);
-        UIHelp.UpdateObjectVisible(go, true);
         go.transform.position = pos;
 
         Entry entry = new Entry();

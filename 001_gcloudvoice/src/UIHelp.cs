@@ -10,10 +10,7 @@ public static class UIHelp
     /// </summary>
     public static void UpdateObjectVisible(GameObject go, bool visible)
     {
-        if (go != null && go.activeSelf != visible)
-        {
-            go.SetActive(visible);
-        }
+        UnityAssisstant.SetActive(go, visible);
     }
 
     public static void UpdateObjectsVisible(GameObject[] gos, bool visible)

@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 
 /// <summary>
 /// Fixed-width little-endian integer conversion for the frame headers (length prefixes, frame
@@ -9,19 +10,16 @@ public static class ViBitConverter
 {
     public static void GetBytes(int value, byte[] bytes)
     {
-        GetBytes((uint)value, bytes);
+        BinaryPrimitives.WriteInt32LittleEndian(bytes, value);
     }
 
     public static void GetBytes(uint value, byte[] bytes)
     {
-        bytes[0] = (byte)value;
-        bytes[1] = (byte)(value >> 8);
-        bytes[2] = (byte)(value >> 16);
-        bytes[3] = (byte)(value >> 24);
+        BinaryPrimitives.WriteUInt32LittleEndian(bytes, value);
     }
 
     public static UInt32 ToUInt32(byte[] bytes, int offset)
     {
-        return (uint)bytes[offset] | ((uint)bytes[offset + 1] << 8) | ((uint)bytes[offset + 2] << 16) | ((uint)bytes[offset + 3] << 24);
+        return BinaryPrimitives.ReadUInt32LittleEndian(bytes.AsSpan(offset));
     }
 }

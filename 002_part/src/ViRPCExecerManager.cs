@@ -56,7 +56,6 @@ public class ViRPCExecerManager
 	public ushort OTHER_PROPERTY_MASK;
 
 	private bool _endEntitiesOnEnd;
-	private ViNet _net;
 	private ViRPCLicence _licence = new ViRPCLicence();
 	private ViEntityManager _entityManager = new ViEntityManager();
 	private Dictionary<uint, ViRPCExecer> _execers = new Dictionary<uint, ViRPCExecer>();
@@ -75,14 +74,8 @@ public class ViRPCExecerManager
 		set { _licence.Ignore = value; }
 	}
 
-	public ViEntityManager EntityManager
-	{
-		get { return _entityManager; }
-	}
-
 	public void Start(ViNet net)
 	{
-		_net = net;
 		_entityManager.SetNet(net, _licence);
 	}
 
@@ -98,7 +91,6 @@ public class ViRPCExecerManager
 			}
 		}
 		_licence.Clear();
-		_net = null;
 		_entityManager.SetNet(null, _licence);
 	}
 

@@ -76,7 +76,7 @@ public class ViSealedData
 		if (type == typeof(long)) { long v; if (!IS.Read(out v)) return false; value = v; return true; }
 		if (type == typeof(ulong)) { ulong v; if (!IS.Read(out v)) return false; value = v; return true; }
 		if (type == typeof(float)) { float v; if (!IS.Read(out v)) return false; value = v; return true; }
-		if (type == typeof(bool)) { byte v; if (!IS.Read(out v)) return false; value = v != 0; return true; }
+		if (type == typeof(bool)) { bool v; if (!IS.Read(out v)) return false; value = v; return true; }
 		if (type == typeof(string)) { string v; if (!IS.Read(out v)) return false; value = v; return true; }
 		if (type.IsEnum)
 		{

@@ -1,8 +1,8 @@
 # Builds Game/Data/StreamingAssets/Assets.zip and Game/Data/Resources/files.json from the asset tree beside it (python3 build_data.py).
-import hashlib, json, os, zipfile, io, sys
-ROOT = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', 'Data')
-TABLES = "ServerConfigViewStruct SpaceConfigStruct SpaceStruct AvatarStruct NPCRouteStruct NPCBirthPositionStruct NPCBirthControllorStruct EntityStruct HeroStruct FreeHeroStruct EntitySkinStruct EntityInfoStruct GrowthStruct SpellStruct AttackStruct HitEffectStruct AuraStruct AuraTypeStruct AuraChannelStruct StateConditionStruct ViSealedDataTypeStruct VisualHitEffectStruct VisualSpellStruct VisualSkillStruct VisualAuraStruct SpaceItemStruct SpaceItemCompositionStruct HeroEquipStruct SpellUpgradeStruct SpaceRewardStruct AtlasStruct GameMessageStruct ColorStruct SkillDmgDesStruct SkillAdditionDesStruct NormalPreLoadingStruct HerolPreLoadingStruct VisualProgressStruct AvatarDurationVisualStruct AnimCrossFadeStruct ForbidedStringStruct GoalStruct GoalUpgradeStruct GoalRewardStruct SpaceLootStruct CameraShakeStruct AmateurScriptConf AmateurMainLineConf AmateurSpecialTipConf AIStruct AIRouteStruct ItemStruct ItemMarketStruct HeroExchangeStruct SkinExchangeStruct EntityMessageStruct AccumulativeLoginActivityStruct".split()
+import base64, hashlib, json, os, zipfile, io
 HERE = os.path.dirname(os.path.abspath(__file__))
+ROOT = os.path.join(HERE, '..', 'Data')
+TABLES = "ServerConfigViewStruct SpaceConfigStruct SpaceStruct AvatarStruct NPCRouteStruct NPCBirthPositionStruct NPCBirthControllorStruct EntityStruct HeroStruct FreeHeroStruct EntitySkinStruct EntityInfoStruct GrowthStruct SpellStruct AttackStruct HitEffectStruct AuraStruct AuraTypeStruct AuraChannelStruct StateConditionStruct ViSealedDataTypeStruct VisualHitEffectStruct VisualSpellStruct VisualSkillStruct VisualAuraStruct SpaceItemStruct SpaceItemCompositionStruct HeroEquipStruct SpellUpgradeStruct SpaceRewardStruct AtlasStruct GameMessageStruct ColorStruct SkillDmgDesStruct SkillAdditionDesStruct NormalPreLoadingStruct HerolPreLoadingStruct VisualProgressStruct AvatarDurationVisualStruct AnimCrossFadeStruct ForbidedStringStruct GoalStruct GoalUpgradeStruct GoalRewardStruct SpaceLootStruct CameraShakeStruct AmateurScriptConf AmateurMainLineConf AmateurSpecialTipConf AIStruct AIRouteStruct ItemStruct ItemMarketStruct HeroExchangeStruct SkinExchangeStruct EntityMessageStruct AccumulativeLoginActivityStruct".split()
 SRC = os.path.join(HERE, 'assets')   # <group>/<bundle path>/<asset files>: a folder holding files is a bundle
 
 def j(o): return json.dumps(o, ensure_ascii=False, separators=(',', ':'))
@@ -19,7 +19,6 @@ ROWS = {  # table -> rows as bytes (ViSealedData.cs's header: the public fields 
 for t in TABLES:
     rows = ROWS.get(t, [])
     blob = i32(len(rows)) + b''.join(rows)   # [i32 row count] + rows
-    import base64
     tables['assets/vibprefab/%s.prefab' % t] = (j({"name": t, "components": [{"type": "BlobStream", "fields": {"_data": base64.b64encode(blob).decode()}}]}) + '\n').encode()
 groups['vib']['vibstream'] = tables
 for g in os.listdir(SRC):

@@ -40,7 +40,7 @@ public abstract class UITweener : MonoBehaviour
     {
         _started = false;
         _factor = (_direction == Direction.Reverse) ? 1f : 0f;
-        Sample(_factor, false);
+        OnUpdate(_factor, false);
     }
 
     /// <summary>
@@ -73,18 +73,13 @@ public abstract class UITweener : MonoBehaviour
         float step = duration > 0f ? delta / duration : 1f;
         _factor = Mathf.Clamp(_factor + (int)_direction * step, 0f, 1f);
         bool finished = (_direction == Direction.Forward) ? _factor >= 1f : _factor <= 0f;
-        Sample(_factor, finished);
+        OnUpdate(_factor, finished);
 
         if (finished)
         {
             enabled = false;
             EventDelegate.Execute(onFinished);
         }
-    }
-
-    void Sample(float factor, bool isFinished)
-    {
-        OnUpdate(factor, isFinished);
     }
 
     protected abstract void OnUpdate(float factor, bool isFinished);

@@ -99,35 +99,23 @@ namespace LuaInterface
 
         public bool CheckBoolean()
         {
-            Lua lua = luaState.lua;
-            if (lua.Type(_next) != LuaType.Boolean)
-            {
-                throw ToLua.ArgError(lua, _next, "boolean");
-            }
-            return lua.ToBoolean(_next++);
+            bool value = LuaDLL.luaL_checkboolean(luaState.lua.Handle, _next);
+            _next++;
+            return value;
         }
 
         public double CheckNumber()
         {
-            Lua lua = luaState.lua;
-            double? d = lua.ToNumberX(_next);
-            if (d == null)
-            {
-                throw ToLua.ArgError(lua, _next, "number");
-            }
+            double value = LuaDLL.luaL_checknumber(luaState.lua.Handle, _next);
             _next++;
-            return d.Value;
+            return value;
         }
 
         public LuaTable CheckLuaTable()
         {
-            Lua lua = luaState.lua;
-            LuaType type = lua.Type(_next);
-            if (type != LuaType.Table && type != LuaType.Nil)
-            {
-                throw ToLua.ArgError(lua, _next, "table");
-            }
-            return (LuaTable)ToLua.ToObject(lua, _next++);
+            LuaTable value = ToLua.CheckLuaTable(luaState.lua.Handle, _next);
+            _next++;
+            return value;
         }
 
         /// <summary>

@@ -315,9 +315,7 @@ return wrap, finish, find, function(t, k) return t[k] end, debug.traceback
         public void BeginStaticLibs(string name)
         {
             NewClass(name);
-            lua.PushString(name);
-            lua.PushCopy(-2);
-            SetGlobal();
+            SetField((long)LuaRegistryIndex.Globals, name);
             _open.Push(name);
         }
 
@@ -374,24 +372,17 @@ return wrap, finish, find, function(t, k) return t[k] end, debug.traceback
         {
             name = name ?? t.Name;
             _open.Push(name);
-            if (t.IsNested)
-            {
-                lua.RawGetInteger(LuaRegistry.Index, ClassRef(t.DeclaringType));
-                lua.PushString(name);
-                lua.PushCopy(-3);
-                lua.RawSet(-3);
-                lua.Pop(1);
-                return;
-            }
-            lua.PushString(name);
-            lua.PushCopy(-2);
-            SetGlobal();
+            SetField(t.IsNested ? ClassRef(t.DeclaringType) : (long)LuaRegistryIndex.Globals, name);
         }
 
-        void SetGlobal()
+        /// <summary>
+        /// Sets field name of the table at registry[table] to the value on the stack's top, which stays there.
+        /// </summary>
+        void SetField(long table, string name)
         {
-            lua.RawGetInteger(LuaRegistry.Index, (long)LuaRegistryIndex.Globals);
-            lua.Insert(-3);
+            lua.RawGetInteger(LuaRegistry.Index, table);
+            lua.PushString(name);
+            lua.PushCopy(-3);
             lua.RawSet(-3);
             lua.Pop(1);
         }

@@ -21,7 +21,8 @@ namespace LuaInterface
 
         internal static object ToObject(Lua lua, int stackPos)
         {
-            switch (lua.Type(stackPos))
+            LuaType type = lua.Type(stackPos);
+            switch (type)
             {
                 case LuaType.Boolean:
                     return lua.ToBoolean(stackPos);
@@ -34,7 +35,7 @@ namespace LuaInterface
                     LuaState state = LuaState.Get(lua.Handle);
                     lua.PushCopy(stackPos);
                     int reference = lua.Ref(LuaRegistry.Index);
-                    return lua.Type(stackPos) == LuaType.Table ? new LuaTable(state, reference) : (object)new LuaFunction(state, reference);
+                    return type == LuaType.Table ? new LuaTable(state, reference) : (object)new LuaFunction(state, reference);
                 case LuaType.UserData:
                     int index = ObjectTranslator.Index(lua, stackPos);
                     return index < 0 ? null : LuaState.Get(lua.Handle).translator.Get(index);
@@ -271,8 +272,7 @@ namespace LuaInterface
                 case LuaType.Function:
                     return t == typeof(LuaFunction) || typeof(Delegate).IsAssignableFrom(t) || t == typeof(object);
                 case LuaType.UserData:
-                    int index = ObjectTranslator.Index(lua, stackPos);
-                    object o = index < 0 ? null : LuaState.Get(lua.Handle).translator.Get(index);
+                    object o = ToLua.ToObject(lua, stackPos);
                     return o == null ? !t.IsValueType : t.IsInstanceOfType(o);
                 default:
                     return false;

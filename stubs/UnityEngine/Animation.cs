@@ -37,8 +37,6 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        internal bool _queued;
-        readonly List<Transform> _mixing = new List<Transform>();
         public static implicit operator bool(AnimationState s) { return s != null; }
         public AnimationClip clip { get; internal set; }
         public string name { get; internal set; }
@@ -49,9 +47,9 @@ namespace UnityEngine
         public int layer { get; set; }
         public float length { get { return clip.length; } }
         public WrapMode wrapMode { get; set; }
-        /// <summary>Limits the state to a bone subtree; kept as a list here.</summary>
-        public void AddMixingTransform(Transform mix) { if (!_mixing.Contains(mix)) _mixing.Add(mix); }
-        public void RemoveMixingTransform(Transform mix) { _mixing.Remove(mix); }
+        /// <summary>Limits the state to a bone subtree; no clip is sampled here, so there is nothing to limit.</summary>
+        public void AddMixingTransform(Transform mix) { }
+        public void RemoveMixingTransform(Transform mix) { }
     }
 
     /// <summary>The legacy animation component: its states by clip name (no clip data is loaded here); Play marks a state playing and stops the others.</summary>
@@ -74,22 +72,22 @@ namespace UnityEngine
             AnimationState s = this[name];
             if (s == null) return false;
             foreach (AnimationState o in _states)
-                if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) { o.enabled = false; o._queued = false; }
+                if (o != s && (mode == PlayMode.StopAll || o.layer == s.layer)) o.enabled = false;
             s.enabled = true;
             s.time = 0f;
             return true;
         }
         public void CrossFade(string name) { Play(name); }
         public void CrossFade(string name, float fadeLength) { Play(name); }
-        /// <summary>Plays at once when nothing plays; else the state waits queued (no clip time runs here).</summary>
+        /// <summary>Plays at once when nothing plays; else it would wait for the playing clip to end, which never comes here (no clip time runs).</summary>
         public AnimationState CrossFadeQueued(string name)
         {
             AnimationState s = this[name];
             if (s == null) return null;
-            if (!isPlaying) Play(name); else s._queued = true;
+            if (!isPlaying) Play(name);
             return s;
         }
-        public void Stop() { foreach (AnimationState s in _states) { s.enabled = false; s._queued = false; s.time = 0f; } }
+        public void Stop() { foreach (AnimationState s in _states) { s.enabled = false; s.time = 0f; } }
         public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.enabled = false; s.time = 0f; } }
     }
 }

@@ -180,8 +180,7 @@ namespace UnityEngine
         }
         internal void ActivateTree()
         {
-            foreach (Transform t in transform.Children) t.gameObject.ClearBuilding();
-            _building = false;
+            ClearBuilding();
             RefreshTree();
         }
         void ClearBuilding()

@@ -68,7 +68,7 @@ namespace UnityEngine
         static List<MonoBehaviour> Behaviours()
         {
             var list = new List<MonoBehaviour>();
-            foreach (GameObject go in GameObject.All.ToArray())
+            foreach (GameObject go in GameObject.All)
                 foreach (Component c in go.ComponentList)
                     if (c is MonoBehaviour mb) list.Add(mb);
             return list;
@@ -90,7 +90,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in all)
                 if (mb._on && mb._started && !mb._destroyed) Send(mb, "LateUpdate", null);
             RunCoroutines(true);
-            RunDestroys(false);
+            RunDestroys();
         }
 
         /// <summary>Ends the run: OnApplicationQuit to every script, then OnDisable/OnDestroy as the objects go.</summary>
@@ -101,10 +101,10 @@ namespace UnityEngine
         }
 
         internal static void DestroyLater(Object obj, float due) { _destroys.Add(new KeyValuePair<Object, float>(obj, due)); }
-        static void RunDestroys(bool all)
+        static void RunDestroys()
         {
             foreach (var d in _destroys.ToArray())
-                if (all || d.Value <= Time.time) { _destroys.Remove(d); Object.DestroyImmediate(d.Key); }
+                if (d.Value <= Time.time) { _destroys.Remove(d); Object.DestroyImmediate(d.Key); }
         }
 
         internal static void AddInvoke(MonoBehaviour owner, string name, float time)
@@ -164,7 +164,7 @@ namespace UnityEngine
         {
             foreach (Coroutine c in _coroutines.ToArray())
             {
-                if (c.Done || !_coroutines.Contains(c)) continue;
+                if (c.Done) continue;   // stopped or ended earlier in this pass
                 object w = c.Wait;
                 if (w is WaitForEndOfFrame != endOfFrame) continue;
                 bool ready;

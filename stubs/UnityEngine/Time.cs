@@ -9,7 +9,7 @@ namespace UnityEngine
 
         public static float deltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float timeSinceLevelLoad { get; private set; }
+        public static float timeSinceLevelLoad { get { return time; } }   // no level is loaded after the start
         public static int frameCount { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
@@ -22,7 +22,6 @@ namespace UnityEngine
             frameCount++;
             deltaTime = dt * timeScale;
             time += deltaTime;
-            timeSinceLevelLoad += deltaTime;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 
 // Config rows and a small map for the battle tests, set up as the game's data loader and space creation would.
@@ -48,7 +47,7 @@ static class BattleWorld
     }
 
     // A width x height grid map (map units = cells) with the given cells blocked, in the navmap/shelter layout.
-    public static byte[] Map(int width, int height, params (int x, int z)[] blocked)
+    static ViOStream Map(int width, int height, params (int x, int z)[] blocked)
     {
         ViOStream os = new ViOStream();
         os.Append(width);
@@ -56,23 +55,19 @@ static class BattleWorld
         for (int z = 0; z < height; ++z)
             for (int x = 0; x < width; ++x)
                 os.Append(Array.IndexOf(blocked, (x, z)) >= 0 ? 1 : 0);
-        byte[] data = new byte[os.Length];
-        Array.Copy(os.Cache, data, os.Length);
-        return data;
+        return os;
     }
 
     // The scene, navmap and shelter bundles space 1 names, in a fresh folder that ResourceManager.URL points at:
     // a scene holding the camera rig, and the two maps (40 x 40 cells) as BlobStreams.
-    public static string Bundles(params (int x, int z)[] blocked)
+    public static void Bundles(params (int x, int z)[] blocked)
     {
-        string dir = TestSetup.Folder();
-        string blob = "{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \"" + Convert.ToBase64String(Map(40, 40, blocked)) + "\"}}]}";
-        Asset(dir, UnityAssisstant.GROUP_RES + "/scene/map/map.prefab", "{\"name\": \"map\", \"components\": [{\"type\": \"SceneConfig\", \"fields\": {\"lightingMap\": {\"width\": 4, \"height\": 4}}}], \"children\": [{\"name\": \"rig\", \"children\": [{\"name\": \"camera\", "
+        string url = TestSetup.Folder() + "/", blob = StartTestSupport.Blob(Map(40, 40, blocked));
+        StartTestSupport.Write(url, UnityAssisstant.GROUP_RES + "/scene/map/map.prefab", "{\"name\": \"map\", \"components\": [{\"type\": \"SceneConfig\", \"fields\": {\"lightingMap\": {\"width\": 4, \"height\": 4}}}], \"children\": [{\"name\": \"rig\", \"children\": [{\"name\": \"camera\", "
             + "\"components\": [{\"type\": \"UnityEngine.Camera\"}, {\"type\": \"MobileBloom\"}]}]}]}");
-        Asset(dir, UnityAssisstant.GROUP_PRO + "/scene/nav/nav.prefab", blob);
-        Asset(dir, UnityAssisstant.GROUP_PRO + "/scene/shelter/shelter.prefab", blob);
-        ResourceManager.URL = dir + "/";
-        return dir;
+        StartTestSupport.Write(url, UnityAssisstant.GROUP_PRO + "/scene/nav/nav.prefab", blob);
+        StartTestSupport.Write(url, UnityAssisstant.GROUP_PRO + "/scene/shelter/shelter.prefab", blob);
+        ResourceManager.URL = url;
     }
 
     // Space 1 as a match builds it (CellGame.OnReady -> GameClient.CreateSpace, two heroes of row 1, one a side),
@@ -139,12 +134,6 @@ static class BattleWorld
         if (SpaceControllor.CurrentSpace != null) SpaceControllor.CurrentSpace.Destroy();
         SpaceControllor.CurrentSpace = null;
         ResourceManagerInstance.ExecGC();
-    }
-
-    static void Asset(string dir, string path, string text)
-    {
-        Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, path)));
-        File.WriteAllText(Path.Combine(dir, path), text);
     }
 
     // Space 1 (40 x 40 map units, fogged, one hero seat a side, lanes and AI paths) and hero row 1: 1000 HP, speed

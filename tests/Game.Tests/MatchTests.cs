@@ -8,14 +8,6 @@ using Xunit;
 // Jobs 22, 29 and 30 (online match, offline local game, replay) and issue 11's RakNet link.
 public class MatchTests : GameTest
 {
-    readonly List<IDisposable> _servers = new List<IDisposable>();
-
-    public override void Dispose()
-    {
-        _servers.ForEach(server => server.Dispose());
-        base.Dispose();
-    }
-
     // Issue 11: two RakNetWork ends on loopback; one connects to the other and sends a packet, which arrives after
     // the connection notice.
     [Fact]
@@ -112,9 +104,7 @@ public class MatchTests : GameTest
     [Fact]
     public void Job22_OnlineMatchLogsIntoTheGameServerAndRunsItsRakNetTicks()
     {
-        LobbyServer lobby = Lobby.Login("tester"), game = new LobbyServer();
-        _servers.Add(lobby);
-        _servers.Add(game);
+        using LobbyServer lobby = Lobby.Login("tester"), game = new LobbyServer();
         Match.Client();
         lobby.EnterHall(new PlayerProperty { GUName = "tester" });
         RakPeerInterface cell = RakPeerInterface.GetInstance();

@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -22,11 +21,7 @@ public class SoundTests : GameTest
         SoundEventManager.instance.LoadEvent();
         BankHandle ui = SoundManager.instance.LoadBank("SoundTests_UI", BankType.Global);
         BankHandle music = SoundManager.instance.LoadBank("SoundTests_Music", BankType.Global);
-        for (int i = 0; i < 5 && !(ui.IsLoaded && music.IsLoaded); ++i)
-        {
-            ResourceManagerInstance.Update();
-            ResourceRequestInterface.UpdateAll(0);
-        }
+        StartTestSupport.Tick(() => ui.IsLoaded && music.IsLoaded);
     }
 
     // A sound event posted for an object plays its bank's clip there, as the event and the bank's mixer say.
@@ -59,8 +54,6 @@ public class SoundTests : GameTest
 
     void Write(string path, string text)
     {
-        path = Path.Combine(_dir, UnityAssisstant.GROUP_PRO, path);
-        Directory.CreateDirectory(Path.GetDirectoryName(path));
-        File.WriteAllText(path, text);
+        StartTestSupport.Write(_dir + "/", UnityAssisstant.GROUP_PRO + "/" + path, text);
     }
 }

@@ -59,8 +59,13 @@ static class StartTestSupport
         ViOStream OS = new ViOStream();
         OS.Append(1);
         OS.Append(id); OS.Append(name); OS.Append(0); OS.Append("127.0.0.1"); OS.Append(8371); OS.Append(0);
-        return Encoding.UTF8.GetBytes("{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \""
-            + Convert.ToBase64String(OS.Cache, 0, OS.Length) + "\"}}]}");
+        return Encoding.UTF8.GetBytes(Blob(OS));
+    }
+
+    // A bundle asset holding what OS wrote as a BlobStream (the stand-in's form of a binary table or map).
+    public static string Blob(ViOStream OS)
+    {
+        return "{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \"" + Convert.ToBase64String(OS.Cache, 0, OS.Length) + "\"}}]}";
     }
 
     public static byte[] Zip(string name, byte[] content)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Xunit;
 
 // The Vi framework (issues 4, 5, 6) and job 4's sealed tables, through the game's own callers.
@@ -198,16 +197,8 @@ public class ViTests : GameTest
     [Fact]
     public void TheWordFilterMasksTheWordsOfItsTable()
     {
-        var OS = new ViOStream();
-        string[] words = { "笨蛋", "bad", "badword" };
-        OS.Append(words.Length);
-        for (int i = 0; i < words.Length; ++i)
-        {
-            OS.Append(i + 1); OS.Append(words[i]); OS.Append(0);   // ID, Name, State
-        }
-        var IS = new ViIStream();
-        IS.Init(OS.Cache, 0, OS.Length);
-        ViSealedDB<ForbidedStringStruct>.Load(IS, false);
+        BattleWorld.Rows(new ForbidedStringStruct { ID = 1, Name = "笨蛋" }, new ForbidedStringStruct { ID = 2, Name = "bad" },
+            new ForbidedStringStruct { ID = 3, Name = "badword" });
         WordFilterInstance.Start();
         Assert.Equal("你是**吗 *******x ***", WordFilterInstance.Instance.Filter("你是笨蛋吗 badwordx bad"));
     }
@@ -275,10 +266,7 @@ public class ViTests : GameTest
         }
         string url = TestSetup.Folder() + "/";
         string section = GameDataManager.Instance.AssetBundleSectionName("ServerConfigViewStruct");
-        string file = Path.Combine(url, UnityAssisstant.GROUP_VIB, "vibstream", section.ToLower());
-        Directory.CreateDirectory(Path.GetDirectoryName(file));
-        File.WriteAllText(file, "{\"components\": [{\"type\": \"BlobStream\", \"fields\": {\"_data\": \""
-            + Convert.ToBase64String(OS.Cache, 0, OS.Length) + "\"}}]}");
+        StartTestSupport.Write(url, UnityAssisstant.GROUP_VIB + "/vibstream/" + section.ToLower(), StartTestSupport.Blob(OS));
         ResourceManager.URL = url;
         var loader = new SealedDataLoader<ServerConfigViewStruct>();
         var list = new ResourceRequestList();
@@ -286,12 +274,7 @@ public class ViTests : GameTest
         list.CompleteCallback = () => done = true;
         loader.Load("VIBStream", section);
         loader.AttachTo(list);
-        for (int i = 0; i < 5 && !done; ++i)
-        {
-            ResourceManagerInstance.Update();
-            ResourceRequestInterface.UpdateAll(0);
-        }
-        Assert.True(done);
+        Assert.True(StartTestSupport.Tick(() => done));
         ResourceRequestInterface.UpdateAll(0);
 
         ServerConfigViewStruct main = ViSealedDB<ServerConfigViewStruct>.GetData(10);

@@ -47,7 +47,7 @@ namespace RakNet
         class Attempt
         {
             public IPEndPoint EndPoint;
-            public byte[] Request;
+            public byte[] Request;     // the CONNECT body: the password
             public int Tries;
             public long Next;
         }
@@ -79,7 +79,7 @@ namespace RakNet
             if (peer == null || peer._socket == null) return;
             lock (peer._lock)
             {
-                foreach (Connection c in peer._connections.Values) peer.SendRaw(c.EndPoint, BYE, null, 0, 0);
+                foreach (Connection c in peer._connections.Values) peer.SendRaw(c.EndPoint, BYE, null, 0);
                 peer._connections.Clear();
                 peer._attempts.Clear();
                 peer._running = false;
@@ -132,11 +132,7 @@ namespace RakNet
             {
                 if (_connections.ContainsKey(endPoint)) return ConnectionAttemptResult.ALREADY_CONNECTED_TO_ENDPOINT;
                 if (_attempts.Exists(a => a.EndPoint.Equals(endPoint))) return ConnectionAttemptResult.CONNECTION_ATTEMPT_ALREADY_IN_PROGRESS;
-                byte[] password = Password(passwordData, passwordDataLength);
-                byte[] request = new byte[8 + password.Length];
-                BinaryPrimitives.WriteUInt64LittleEndian(request, _guid.g);
-                password.CopyTo(request, 8);
-                _attempts.Add(new Attempt { EndPoint = endPoint, Request = request });
+                _attempts.Add(new Attempt { EndPoint = endPoint, Request = Password(passwordData, passwordDataLength) });
             }
             return ConnectionAttemptResult.CONNECTION_ATTEMPT_STARTED;
         }
@@ -147,7 +143,7 @@ namespace RakNet
             {
                 Connection c = Find(target);
                 if (c == null) return;
-                if (sendDisconnectionNotification) SendRaw(c.EndPoint, BYE, null, 0, 0);
+                if (sendDisconnectionNotification) SendRaw(c.EndPoint, BYE, null, 0);
                 _connections.Remove(c.EndPoint);
             }
         }
@@ -163,13 +159,13 @@ namespace RakNet
             if (length <= 0) return;
             lock (_lock)
             {
-                foreach (Connection c in new List<Connection>(_connections.Values))
+                foreach (Connection c in _connections.Values)
                 {
                     bool isTarget = systemIdentifier != null && c.Guid.g == systemIdentifier.g;
                     if (isTarget == broadcast) continue;
                     if (reliability == PacketReliability.UNRELIABLE)
                     {
-                        SendRaw(c.EndPoint, DATA, data, length, 0);
+                        SendRaw(c.EndPoint, DATA, data, length);
                         continue;
                     }
                     byte[] datagram = new byte[5 + length];
@@ -237,13 +233,13 @@ namespace RakNet
             }
         }
 
-        // [kind][body]; an ACCEPT or REFUSE carries this peer's guid before the body.
-        void SendRaw(IPEndPoint to, byte kind, byte[] body, int bodyLength, ulong guid)
+        // [kind][body]; a CONNECT, ACCEPT or REFUSE carries this peer's guid before the body.
+        void SendRaw(IPEndPoint to, byte kind, byte[] body, int bodyLength)
         {
-            int prefix = kind == ACCEPT || kind == REFUSE ? 8 : 0;
+            int prefix = kind == CONNECT || kind == ACCEPT || kind == REFUSE ? 8 : 0;
             byte[] datagram = new byte[1 + prefix + bodyLength];
             datagram[0] = kind;
-            if (prefix == 8) BinaryPrimitives.WriteUInt64LittleEndian(datagram.AsSpan(1), guid);
+            if (prefix == 8) BinaryPrimitives.WriteUInt64LittleEndian(datagram.AsSpan(1), _guid.g);
             if (bodyLength > 0) Buffer.BlockCopy(body, 0, datagram, 1 + prefix, bodyLength);
             Transmit(to, datagram);
             Connection c;
@@ -296,19 +292,19 @@ namespace RakNet
                 ulong guid = BinaryPrimitives.ReadUInt64LittleEndian(buffer.AsSpan(1));
                 if (c != null && c.Guid.g != guid)
                 {
-                    SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_ALREADY_CONNECTED }, 1, _guid.g);
+                    SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_ALREADY_CONNECTED }, 1);
                     return;
                 }
                 if (!buffer.AsSpan(9, n - 9).SequenceEqual(_incomingPassword))
                 {
-                    SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_INVALID_PASSWORD }, 1, _guid.g);
+                    SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_INVALID_PASSWORD }, 1);
                     return;
                 }
                 if (c == null)
                 {
                     if (_connections.Count >= _maxConnections)
                     {
-                        SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_NO_FREE_INCOMING_CONNECTIONS }, 1, _guid.g);
+                        SendRaw(from, REFUSE, new[] { (byte)DefaultMessageIDTypes.ID_NO_FREE_INCOMING_CONNECTIONS }, 1);
                         return;
                     }
                     c = new Connection { EndPoint = from, Guid = new RakNetGUID(guid), LastHeard = Now };
@@ -317,7 +313,7 @@ namespace RakNet
                 }
                 // a repeated request means the acceptance was lost: answer it again
                 byte[] seen = Encoding.ASCII.GetBytes(from.ToString());
-                SendRaw(from, ACCEPT, seen, seen.Length, _guid.g);
+                SendRaw(from, ACCEPT, seen, seen.Length);
                 return;
             }
 
@@ -387,7 +383,7 @@ namespace RakNet
                 }
                 a.Tries++;
                 a.Next = now + CONNECT_INTERVAL_MS;
-                SendRaw(a.EndPoint, CONNECT, a.Request, a.Request.Length, 0);
+                SendRaw(a.EndPoint, CONNECT, a.Request, a.Request.Length);
             }
             foreach (Connection c in new List<Connection>(_connections.Values))
             {
@@ -404,7 +400,7 @@ namespace RakNet
                     pending.Sort();
                     foreach (uint seq in pending) Transmit(c.EndPoint, c.Unacked[seq]);
                 }
-                if (now - c.LastSent >= KEEPALIVE_MS) SendRaw(c.EndPoint, ALIVE, null, 0, 0);
+                if (now - c.LastSent >= KEEPALIVE_MS) SendRaw(c.EndPoint, ALIVE, null, 0);
             }
         }
     }
