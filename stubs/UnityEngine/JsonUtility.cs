@@ -16,8 +16,11 @@ namespace UnityEngine
             using (JsonDocument doc = JsonDocument.Parse(json)) return Read(doc.RootElement, type);
         }
 
-        /// <summary>A value of the given type from JSON: the public and [SerializeField] fields of classes and structs, arrays, lists.</summary>
-        internal static object Read(JsonElement e, Type t)
+        /// <summary>
+        /// A value of the given type from JSON: the public and [SerializeField] fields of classes and structs, arrays,
+        /// lists; links (see Fill) also gathers the engine object fields of the classes inside.
+        /// </summary>
+        internal static object Read(JsonElement e, Type t, List<Action<Transform>> links = null)
         {
             if (t == typeof(AudioClip) && e.ValueKind == JsonValueKind.String) return new AudioClip { name = e.GetString() };   // a blank placeholder
             if (e.ValueKind == JsonValueKind.Null || typeof(Object).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
@@ -27,7 +30,7 @@ namespace UnityEngine
             if (t == typeof(byte[]) && e.ValueKind == JsonValueKind.String) return Convert.FromBase64String(e.GetString());
             if (t.IsArray)
             {
-                object[] items = e.EnumerateArray().Select(x => Read(x, t.GetElementType())).ToArray();
+                object[] items = e.EnumerateArray().Select(x => Read(x, t.GetElementType(), links)).ToArray();
                 Array a = Array.CreateInstance(t.GetElementType(), items.Length);
                 Array.Copy(items, a, items.Length);
                 return a;
@@ -35,10 +38,10 @@ namespace UnityEngine
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
             {
                 IList l = (IList)Activator.CreateInstance(t);
-                foreach (JsonElement x in e.EnumerateArray()) l.Add(Read(x, t.GetGenericArguments()[0]));
+                foreach (JsonElement x in e.EnumerateArray()) l.Add(Read(x, t.GetGenericArguments()[0], links));
                 return l;
             }
-            return Fill(e, Object.CreateLike(t));
+            return Fill(e, Object.CreateLike(t), links);
         }
 
         /// <summary>
@@ -55,7 +58,7 @@ namespace UnityEngine
             {
                 if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
                 Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip)) f.SetValue(o, Read(p.Value, f.FieldType));
+                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip)) f.SetValue(o, Read(p.Value, f.FieldType, links));
                 else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
                     f.SetValue(o, new Texture2D(p.Value.GetProperty("width").GetInt32(), p.Value.GetProperty("height").GetInt32()));   // a blank placeholder
                 else if (links != null)
@@ -101,7 +104,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The object at path inside the prefab ("a/b"; "" is the prefab's root), as the field's type: the GameObject,
-        /// or its component of that type. A JSON list gives an array, one path an element.
+        /// (also for a field typed Object), or its component of that type. A JSON list gives an array, one path an element.
         /// </summary>
         internal static object Link(Transform root, JsonElement v, Type type)
         {
@@ -115,7 +118,7 @@ namespace UnityEngine
             string path = v.GetString();
             Transform t = path.Length == 0 ? root : root.Find(path);
             if (t == null) throw new InvalidOperationException("No object '" + path + "' in prefab " + root.name);
-            return type == typeof(GameObject) ? t.gameObject : (object)t.GetComponent(type);
+            return type == typeof(GameObject) || type == typeof(Object) ? t.gameObject : (object)t.GetComponent(type);
         }
 
         static GameObject Read(JsonElement e, Transform parent, List<Action<Transform>> links)
