@@ -25,6 +25,16 @@ static class StartTestSupport
         UpdateServer.Start(updateServer);
     }
 
+    // The program's start on the shipped data (a copy whose update server is the player's stand-in), run to the login
+    // window: the scene, MainScript, the update (the app's data released) and the bundles, tables and UI.
+    public static UILoginWindow Login()
+    {
+        UseData(Path.Combine(TestSetup.Data, "UpdateServer"));
+        Program.LoadScene();
+        RunUntil(() => Window(UIResourceName.WIN_Login) != null);
+        return Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
+    }
+
     public static void Copy(string from, string to)
     {
         foreach (string d in Directory.GetDirectories(from, "*", SearchOption.AllDirectories)) Directory.CreateDirectory(d.Replace(from, to));

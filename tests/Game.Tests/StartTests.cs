@@ -9,10 +9,7 @@ public class StartTests : GameTest
     [Fact]
     public void MainScriptRunsTheStartToTheLoginWindow()
     {
-        StartTestSupport.UseData(Path.Combine(TestSetup.Data, "UpdateServer"));
-        Program.LoadScene();
-        StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Login) != null);
-        UILoginWindow login = StartTestSupport.Window(UIResourceName.WIN_Login).GetComponent<UILoginWindow>();
+        UILoginWindow login = StartTestSupport.Login();
         Assert.Equal(("app:1.0.0", "res:1.0.0"), (login.App_VERSION.text, login.Res_VERSION.text));
         Assert.Equal("10.local", login.ServerGrid.GetComponentInChildren<UILabel>().text);
         Assert.NotNull(UIResourceController.Instance.GetAtlas(UIResourceName.UICommonAtlas));
