@@ -1,4 +1,5 @@
-// Stands in for NGUI's UIInput: a text value that fires onChange, and the one selected input.
+// Stands in for NGUI's UIInput: a text value that fires onChange, submitted (the return key) to onSubmit, and the one
+// selected input.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -7,6 +8,7 @@ public class UIInput : MonoBehaviour
     static UIInput _selection;
 
     public List<EventDelegate> onChange = new List<EventDelegate>();
+    public List<EventDelegate> onSubmit = new List<EventDelegate>();
 
     string _value = "";
 
@@ -45,6 +47,14 @@ public class UIInput : MonoBehaviour
                 _selection = null;
             }
         }
+    }
+
+    /// <summary>
+    /// Hands the typed text on, as the return key does.
+    /// </summary>
+    public void Submit()
+    {
+        EventDelegate.Execute(onSubmit);
     }
 
     void OnSelect(bool selected)

@@ -2,12 +2,14 @@
 // The game's main scene is not in the tree; the player builds its objects plainly (no art), each script's fields set
 // before its Awake as a scene load does:
 //  - "GlobalGameObject" holding GlobalGameObject, and a disabled ProfileAssisstant (the "profile" command turns it on).
-//    Its fields point at "SceneCamera" (a Camera), "UICamera" (a Camera with UICameraEffect_Blur), "UI Root" (NGUIRoot),
+//    Its fields point at "SceneCamera" (a Camera), "UICamera" (an orthographic Camera with UICameraEffect_Blur and
+//    NGUI's UICamera), "UI Root" (NGUIRoot),
 //    "UIEnityNameRoot", "Avatar", and "MainBG", a UITexture under NGUIRoot;
 //  - under NGUIRoot, the windows that must be there before any asset bundle is on disk: the update window and the
 //    debug console (every log line opens it), instantiated from the prefabs of <data>/Scene, read as a bundle;
 //  - "MainScript" holding MainScript.
-// While it runs, UpdateServer.cs serves <data>/UpdateServer as the game's update server.
+// While it runs, UpdateServer.cs serves <data>/UpdateServer as the game's update server, and PlayerInput.cs does the
+// user's actions read from standard input between the frames.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -21,7 +23,9 @@ public static class Program
         + "                looked for upward from the current folder, then from the program's folder\n"
         + "  --persistent  the writable folder (Application.persistentDataPath); default: a fresh temporary\n"
         + "                folder, deleted at the end\n"
-        + "  --frames      how many frames to run (default 300)";
+        + "  --frames      how many frames to run (default 300)\n"
+        + "standard input: a user's actions, one a line, done between frames (see PlayerInput.cs):\n"
+        + "  click <path> | input <path> <text> | press <path> | drag <path> <dx> <dy> | release <path> | key <KeyCode> | wait <seconds>";
 
     public static int Main(string[] args)
     {
@@ -48,6 +52,7 @@ public static class Program
 
         LoadScene();
         UpdateServer.Start(Path.Combine(Application.dataPath, "UpdateServer"));
+        PlayerInput input = new PlayerInput(Console.In);
 
         // Frames follow the real clock: each waits for its turn at Application.targetFrameRate (no wait when it
         // is not above 0), and Time.deltaTime is the real time since the previous frame.
@@ -63,6 +68,7 @@ public static class Program
                 if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
                 else next = clock.Elapsed.TotalSeconds;   // late: the next frame is timed from now
             }
+            input.Update();
             double now = clock.Elapsed.TotalSeconds;
             PlayerLoop.Frame((float)(now - last));
             last = now;
@@ -84,7 +90,10 @@ public static class Program
         global.AddComponent<ProfileAssisstant>().enabled = false;
         script.SceneCamera = new GameObject("SceneCamera").AddComponent<Camera>();
         script.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        script.UICamera.orthographic = true;
+        script.UICamera.orthographicSize = 1;
         script.UICamera.gameObject.AddComponent<UICameraEffect_Blur>();
+        script.UICamera.gameObject.AddComponent<global::UICamera>();
         script.NGUIRoot = new GameObject("UI Root");
         script.UIEnityNameRoot = new GameObject("UIEnityNameRoot").transform;
         script.Avatar = new GameObject("Avatar");
