@@ -3,7 +3,7 @@
 /// </summary>
 public enum ItemPayType
 {
-    JINBI = 0,
+    DIANQUAN = 0,
+    JINBI,
     ZUANSHI,
-    DIANQUAN,
 }

@@ -23,6 +23,7 @@ namespace UnityEngine
         internal static object Read(JsonElement e, Type t, List<Action<Transform>> links = null)
         {
             if (t == typeof(AudioClip) && e.ValueKind == JsonValueKind.String) return new AudioClip { name = e.GetString() };   // a blank placeholder
+            if (t == typeof(Material) && e.ValueKind == JsonValueKind.Object) return new Material(Shader.Find(e.GetProperty("shader").GetString()));   // a blank placeholder
             if (e.ValueKind == JsonValueKind.Null || typeof(Object).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
             if (t == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
             if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
@@ -47,7 +48,8 @@ namespace UnityEngine
         /// <summary>
         /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} gets
         /// a blank texture of that size; an AudioClip field (or an array or list of them) given as a name (a list of names)
-        /// gets a blank clip of that name. Any other field holding engine objects (or an array of them) is left as it is,
+        /// gets a blank clip of that name; a Material (or an array of them) given as {"shader"} gets a blank material of that
+        /// shader. Any other field holding engine objects (or an array or list of them) is left as it is,
         /// unless links is given: then its value, a path inside the prefab (or a list of paths), is noted there and
         /// set once the whole prefab is built (see Prefab.Link).
         /// </summary>
@@ -57,8 +59,8 @@ namespace UnityEngine
             foreach (JsonProperty p in e.EnumerateObject())
             {
                 if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
-                Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip)) f.SetValue(o, Read(p.Value, f.FieldType, links));
+                Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : IsList(f.FieldType) ? f.FieldType.GetGenericArguments()[0] : f.FieldType;
+                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip) || t == typeof(Material)) f.SetValue(o, Read(p.Value, f.FieldType, links));
                 else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
                     f.SetValue(o, new Texture2D(p.Value.GetProperty("width").GetInt32(), p.Value.GetProperty("height").GetInt32()));   // a blank placeholder
                 else if (links != null)
@@ -69,6 +71,8 @@ namespace UnityEngine
             }
             return o;
         }
+
+        internal static bool IsList(Type t) { return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>); }
     }
 
     /// <summary>
@@ -104,10 +108,16 @@ namespace UnityEngine
 
         /// <summary>
         /// The object at path inside the prefab ("a/b"; "" is the prefab's root), as the field's type: the GameObject,
-        /// (also for a field typed Object), or its component of that type. A JSON list gives an array, one path an element.
+        /// (also for a field typed Object), or its component of that type. A JSON list gives an array or a list, one path an element.
         /// </summary>
         internal static object Link(Transform root, JsonElement v, Type type)
         {
+            if (JsonUtility.IsList(type))
+            {
+                IList l = (IList)Activator.CreateInstance(type);
+                foreach (JsonElement x in v.EnumerateArray()) l.Add(Link(root, x, type.GetGenericArguments()[0]));
+                return l;
+            }
             if (type.IsArray)
             {
                 object[] items = v.EnumerateArray().Select(x => Link(root, x, type.GetElementType())).ToArray();

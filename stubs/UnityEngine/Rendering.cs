@@ -95,7 +95,7 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        Material[] _materials = new Material[0];
+        [SerializeField] Material[] _materials = new Material[0];
         public bool enabled { get; set; } = true;
         public Material sharedMaterial { get { return _materials.Length > 0 ? _materials[0] : null; } set { _materials = new[] { value }; } }
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
@@ -115,7 +115,9 @@ namespace UnityEngine
 
     public class MeshFilter : Component
     {
-        public Mesh mesh { get; set; }
+        Mesh _mesh;
+        /// <summary>As in Unity, a new empty mesh is made and assigned when the filter has none.</summary>
+        public Mesh mesh { get { return _mesh ?? (_mesh = new Mesh()); } set { _mesh = value; } }
     }
 
     public class Mesh : Object
