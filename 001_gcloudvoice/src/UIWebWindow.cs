@@ -310,7 +310,7 @@ public class UIWebWindow : UIBaseWindow
         }
         else
         {
-            if (url.StartsWith("http://") || url.StartsWith("https://"))
+            if (url.StartsWith("http://") || url.StartsWith("https://") || url.StartsWith("file://"))
             {
                 _webView.url = url;
             }
