@@ -80,7 +80,18 @@ public class PlayerInput
                 _lineSince = now;
             }
         }
-        if (Do(_line))
+        bool done;
+        try
+        {
+            done = Do(_line);
+        }
+        catch (Exception e)
+        {
+            // As in Unity, an exception in a handler the touch reached is logged and the player goes on.
+            UnityEngine.Debug.LogException(e);
+            done = true;
+        }
+        if (done)
         {
             _line = null;
         }
