@@ -44,12 +44,19 @@ namespace UnityEngine
             return Fill(e, Object.CreateLike(t), links);
         }
 
+        static Texture2D Blank(JsonElement e)   // a blank placeholder
+        {
+            return new Texture2D(e.GetProperty("width").GetInt32(), e.GetProperty("height").GetInt32());
+        }
+
+        internal static bool IsList(Type t) { return t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>); }
+
         /// <summary>
-        /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} gets
-        /// a blank texture of that size; an AudioClip field (or an array or list of them) given as a name (a list of names)
-        /// gets a blank clip of that name. Any other field holding engine objects (or an array of them) is left as it is,
-        /// unless links is given: then its value, a path inside the prefab (or a list of paths), is noted there and
-        /// set once the whole prefab is built (see Prefab.Link).
+        /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} (or an
+        /// array of them given as a list of such) gets a blank texture of that size; an AudioClip field (or an array or list
+        /// of them) given as a name (a list of names) gets a blank clip of that name. Any other field holding engine objects
+        /// (or an array or list of them) is left as it is, unless links is given: then its value, a path inside the prefab
+        /// (or a list of paths), is noted there and set once the whole prefab is built (see Prefab.Link).
         /// </summary>
         internal static object Fill(JsonElement e, object o, List<Action<Transform>> links = null)
         {
@@ -57,10 +64,17 @@ namespace UnityEngine
             foreach (JsonProperty p in e.EnumerateObject())
             {
                 if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
-                Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+                Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : IsList(f.FieldType) ? f.FieldType.GetGenericArguments()[0] : f.FieldType;
                 if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip)) f.SetValue(o, Read(p.Value, f.FieldType, links));
                 else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
-                    f.SetValue(o, new Texture2D(p.Value.GetProperty("width").GetInt32(), p.Value.GetProperty("height").GetInt32()));   // a blank placeholder
+                    f.SetValue(o, Blank(p.Value));
+                else if (f.FieldType.IsArray && t.IsAssignableFrom(typeof(Texture2D)) && p.Value.EnumerateArray().All(x => x.ValueKind == JsonValueKind.Object))
+                {
+                    JsonElement[] items = p.Value.EnumerateArray().ToArray();
+                    Array a = Array.CreateInstance(t, items.Length);
+                    for (int i = 0; i < items.Length; i++) a.SetValue(Blank(items[i]), i);
+                    f.SetValue(o, a);
+                }
                 else if (links != null)
                 {
                     JsonElement v = p.Value.Clone();
@@ -104,10 +118,17 @@ namespace UnityEngine
 
         /// <summary>
         /// The object at path inside the prefab ("a/b"; "" is the prefab's root), as the field's type: the GameObject,
-        /// (also for a field typed Object), or its component of that type. A JSON list gives an array, one path an element.
+        /// (also for a field typed Object), or its component of that type. A JSON list gives an array or a list, one path an
+        /// element.
         /// </summary>
         internal static object Link(Transform root, JsonElement v, Type type)
         {
+            if (JsonUtility.IsList(type))
+            {
+                IList l = (IList)Activator.CreateInstance(type);
+                foreach (JsonElement x in v.EnumerateArray()) l.Add(Link(root, x, type.GetGenericArguments()[0]));
+                return l;
+            }
             if (type.IsArray)
             {
                 object[] items = v.EnumerateArray().Select(x => Link(root, x, type.GetElementType())).ToArray();

@@ -115,6 +115,7 @@ static class TestSetup
         Singleton<SoundEventManager>.DestroyInstance();
         Singleton<AmateurDataManager>.DestroyInstance();
         Clear(typeof(BankManager), "m_CommonBankHandles");
+        Clear(typeof(RoleHintEx), "_prefabList");
         ClientRobotStateManager.clientRobotState = new ClientRobotState();
         ViewControllerManager.ViewGlobalManager = new GlobalViewControllerManager();
         ViewControllerManager.ViewLoginManager = new LoginViewControllerManager();

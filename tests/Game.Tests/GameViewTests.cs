@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// Issue 15's game windows: from the program's start, a match's windows open on their shipped prefabs through the game's
+// own controllers, and their buttons reach their handlers.
+public class GameViewTests : GameTest
+{
+    // The program's start to the login window, then what a match presupposes there: the login's links, the logged-in
+    // player, and the battle's rows (BattleWorld), its hero on offer as a hero with its entity info and with spells in
+    // the three slots the spell buttons show.
+    static void Start()
+    {
+        StartTestSupport.Login();
+        NetManager.Instance.Init(10);
+        BattleWorld.Player();
+        BattleWorld.Rows();
+        BattleWorld.Rows(new EntityInfoStruct { ID = 1, Icon = "hero_icon" });
+        EntityStruct entity = ViSealedDB<EntityStruct>.Data(BattleWorld.Hero);
+        entity.EntityInfo.Value = 1;
+        entity.PersonalSpell.Spells[2].SkillList.Array[0].Value = BattleWorld.Spell;
+        entity.PersonalSpell.Spells[3].SkillList.Array[0].Value = BattleWorld.SlowSpell;
+        BattleWorld.Rows(new VisualSkillStruct { ID = 1, Name = "slow" });
+        ViSealedDB<SpellStruct>.Data(BattleWorld.SlowSpell).Visual.Value = 1;
+        HeroStruct hero = new HeroStruct { ID = BattleWorld.Hero };
+        hero.HeroFKey.Value = BattleWorld.Hero;
+        BattleWorld.Rows(hero);
+    }
+
+    // The match entity as the game server creates it (CellGameProperty, as LocalCellGame writes it): space 1, one
+    // member a side, the player in the first seat. Its Start enters the game (ViewControllerManager.EnterGame).
+    static void Game()
+    {
+        CellGameProperty property = new CellGameProperty { GameID = 1, SpaceID = BattleWorld.Space, MatchFactionCount = 2, MatchMemberCount = 1 };
+        property.SpaceMemberList = new List<SpaceMemberProperty>();
+        foreach (string name in new[] { "tester", "rival" })
+        {
+            SpaceMemberProperty member = new SpaceMemberProperty { HeroID = BattleWorld.Hero };
+            member.Identification.NameAlias = name;
+            member.Identification.ID = name == "tester" ? Player.Instance.ID : 99;
+            property.SpaceMemberList.Add(member);
+        }
+        ViOStream OS = new ViOStream();
+        LocalCellGame.PropertyToOS(property, OS);
+        ViIStream IS = new ViIStream();
+        IS.Init(OS.Cache, 0, OS.Length);
+        CellGame game = new CellGame();
+        game.StartProperty(4, IS);
+        game.Start();
+    }
+
+    // The battle's map bundles (BattleWorld.Bundles) under the URL the start uses, where the window bundles are.
+    static void Bundles()
+    {
+        string url = ResourceManager.URL;
+        BattleWorld.Bundles();
+        StartTestSupport.Copy(ResourceManager.URL, url);
+        ResourceManager.URL = url;
+    }
+
+    // The battle BattleWorld.Start sets up (space 1 created, loaded and started), its bundles under the start's URL
+    // (BattleWorld.Start writes them once more elsewhere and points the URL there while it loads them).
+    static void Battle()
+    {
+        string url = ResourceManager.URL;
+        Bundles();
+        BattleWorld.Start();
+        ResourceManager.URL = url;
+    }
+
+    static T Open<T>(string name) where T : UIBaseWindow
+    {
+        StartTestSupport.RunUntil(() => StartTestSupport.Window(name) != null);
+        return StartTestSupport.Window(name).GetComponent<T>();
+    }
+
+    // Job 22's windows: the match entity's start opens the hero select window with the players' seats and the heroes
+    // on offer; a click on a hero selects it, the ready button starts the skin countdown and the chat phrases reach the
+    // chat. The space's creation opens the loading window with a card a player, and entering the game drops both.
+    [Fact]
+    public void MatchOpensTheHeroSelectAndLoadingWindows()
+    {
+        Start();
+        Game();
+        UISelectHeroWindow select = Open<UISelectHeroWindow>(UIResourceName.WIN_SelectHero);
+        Assert.Equal(1, select.LeftRoot.transform.childCount);
+        Assert.Equal(1, select.RightRoot.transform.childCount);
+        Assert.Equal("tester", select.LeftRoot.GetComponentInChildren<PlayerSelectScript>().PlayerName.text);
+        SelectHeroScript item = Assert.Single(select.HeroItemPanel.ItemList).GetComponent<SelectHeroScript>();
+
+        UiTestSupport.Click(item.gameObject);
+        Assert.True(item.IconMask.gameObject.activeSelf);
+        Assert.False(select.SelectHeroTip.activeSelf);
+        UiTestSupport.Click(select.transform.Find("ReadyButton").gameObject);
+        Assert.Equal(FormatTime.SimplePrint(500, 2), select.TimeLabel.text);
+        UiTestSupport.Click(select.transform.Find("ChatInput").gameObject);
+        Assert.True(select.QuickChatPanel.activeSelf);
+        UiTestSupport.Click(select.QuickChatPanel.transform.Find("Chat1").gameObject);
+        Assert.False(select.QuickChatPanel.activeSelf);
+        Assert.Equal("准备好了", select.ChatRoot.GetComponentInChildren<UILabel>().text);
+        UiTestSupport.Click(select.transform.Find("SkinPanel").gameObject);
+        Assert.True(select.HeroItemPanel.IsShow() && !select.HeroSkinPanel.IsShow());
+
+        Battle();
+        UILoadGameWindow load = Open<UILoadGameWindow>(UIResourceName.WIN_LoadGame);
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SelectHero));
+        Assert.Equal("tester", load.LeftRoot.GetComponentInChildren<LoadGameItemScript>().PlayerName.text);
+        Assert.Equal("rival", load.RightRoot.GetComponentInChildren<LoadGameItemScript>().PlayerName.text);
+
+        ViewControllerManager.ViewGameManager.EnterGame();
+        StartTestSupport.RunUntil(() => UIResourceController.Instance.GetWindow(UIResourceName.WIN_LoadGame) == null);
+        Assert.True(UIResourceController.Instance.GetWindow(UIResourceName.WIN_SelectHero) == null);
+    }
+
+    // Jobs 24, 25 and 33: the battle's start (EnterGame, as CellGame.OnStart calls it) opens the fight windows on their
+    // prefabs, and the start scene's HP bar templates are cloned for both heroes. The move stick turns the hero, the
+    // attack button plays its tap effect, a spell button shows its stick, and held for a second its skill tips; the
+    // HUD's quick buy plays its trails, it shows the stats and puts a sign on the minimap; the GM panel's cheats work; a
+    // press on the minimap moves the camera over the spot; a cast's progress bar shows for its time.
+    [Fact]
+    public void BattleOpensTheFightWindowsAndTheHpBars()
+    {
+        Start();
+        Game();
+        Battle();
+        ViewControllerManager.ViewGameManager.EnterGame();
+        UIOperateMoveWindow move = Open<UIOperateMoveWindow>(UIResourceName.WIN_OperateMove);
+        UIOperateSpellWindow spell = Open<UIOperateSpellWindow>(UIResourceName.WIN_OperateSpell);
+        UIQuickChatWindow hud = Open<UIQuickChatWindow>(UIResourceName.WIN_QuickChat);
+        UIGmWindow gm = Open<UIGmWindow>(UIResourceName.WIN_GM);
+        UIMiniMapWindow map = Open<UIMiniMapWindow>(UIResourceName.WIN_MiniMap);
+        StartTestSupport.RunUntil(() => map.WatchScript.transform.Find("PosRoot").childCount == 2);
+        GameUnit hero = PlayerController.Instance.Player, enemy = EntityManage.Instance.GetHero(2);
+
+        UIHeroHpBar[] bars = GlobalGameObject.Instance.UIEnityNameRoot.GetComponentsInChildren<UIHeroHpBar>(true);
+        Assert.Equal(2, bars.Length);
+        enemy.DoMagicDamage(new DamageStruct(hero.ID, 0, 300, DmgType.PhysicsHoliness), null);
+        StartTestSupport.RunUntil(() => Array.Exists(bars, bar => bar.HP.value == 0.7f));
+
+        int yaw = hero.EntityControllor.VisualYaw;
+        Press(move.TouchScript.gameObject, new Vector2(100, 100), true);
+        UICamera.lastEventPosition = new Vector2(300, 100);
+        UiTestSupport.Send(move.TouchScript.gameObject, "OnDrag", Vector2.zero);
+        Assert.NotEqual(yaw, hero.EntityControllor.VisualYaw);
+        Press(move.TouchScript.gameObject, new Vector2(300, 100), false);
+        Assert.Equal(Vector3.zero, move.TouchScript.ThumbTransform.localPosition);
+
+        Transform effect = spell.AttackTween.transform;
+        Press(spell.AttackHint.gameObject, Vector2.zero, true);
+        Assert.Equal(2, effect.childCount);
+        Press(spell.SpellHint1.gameObject, Vector2.zero, true);
+        Assert.True(spell.SpellHint1.TouchJoystic.activeSelf && spell.CancelSkillBtn.gameObject.activeSelf);
+        Assert.Equal("slow", Open<UISkillTipsWindow>(UIResourceName.WIN_SkillTips).SkillName.text);
+        Press(spell.SpellHint1.gameObject, Vector2.zero, false);
+        Assert.False(spell.SpellHint1.TouchJoystic.activeSelf || spell.CancelSkillBtn.gameObject.activeSelf);
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SkillTips));
+
+        Click(hud, "Recommend/Item1");
+        Assert.Equal(3, hud.RecommendList[0].BuyTxRoot.childCount);
+        Click(hud, "HeroInfoBtn");
+        Assert.True(hud.ShowHeroInfoPanel.activeSelf);
+        Assert.Contains("HP:  " + hero.Property.HP + "\r\n", hud.InfoLabel.text);
+        HeroSignPointItem self = Array.Find(map.GetComponentsInChildren<HeroSignPointItem>(), item => item.EntityID == hero.ID);
+        Click(hud, "Signs/0");
+        StartTestSupport.RunUntil(() => self.HeroIcon.transform.childCount == 1);
+
+        Click(gm, "GMOpenBtn");
+        Assert.True(gm.GMPanel.activeSelf);
+        int gold = hero.Property.Gold;
+        Click(gm, "GMPanel/AddGold");
+        Assert.Equal(gold + 1000000, hero.Property.Gold);
+        Click(gm, "GMPanel/Invincible");
+        Assert.Equal("关闭无敌", gm.GMPanel.transform.Find("Invincible").GetComponent<UILabel>().text);
+        BattleWorld.Cast(enemy, hero, 30);
+        Assert.Equal(1000, hero.Property.HP);
+
+        Transform rig = GlobalGameObject.Instance.SceneCamera.transform.parent;
+        Vector3 at = rig.localPosition;
+        UICamera.currentTouch.pos = new Vector2(40, 40);
+        UiTestSupport.Send(map.WatchScript.gameObject, "OnPress", true);
+        Assert.True(map.WatchScript.TargetSprite.gameObject.activeSelf);
+        Assert.NotEqual(at, rig.localPosition);
+
+        ViewControllerManager.ViewGameManager.InitProgress(500, "back", "icon", "", ProgressDirType.LeftToRight);
+        Assert.Equal("back", Open<UIProgressWindow>(UIResourceName.WIN_Progress).Label.text);
+        StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Progress) == null);
+    }
+
+    // Job 25's HUD windows and the game's end: the HUD's shop button opens the battle shop, whose category lists its
+    // item; a click on the item describes it and the compose button shows its recipe tree. The score table has a row a
+    // hero and switches its tabs, the hero info shows the hero and switches its panels. The setting window's exit ends
+    // the game on the result window (a defeat), whose exit leaves the battle.
+    [Fact]
+    public void HudWindowsWorkAndTheGameEndsOnTheResultWindow()
+    {
+        Start();
+        BattleWorld.Rows(new SpaceItemStruct { ID = 1, Name = "sword", ItemAttachMask = (int)SpaceItemAttachMask.PHYSIC, BuyPrice = 300000 });
+        SpaceItemCompositionStruct recipe = new SpaceItemCompositionStruct { ID = 1 };
+        recipe.DestItem.Value = 1;
+        BattleWorld.Rows(recipe);
+        Game();
+        Battle();
+        ViewControllerManager.ViewGameManager.EnterGame();
+        UIQuickChatWindow hud = Open<UIQuickChatWindow>(UIResourceName.WIN_QuickChat);
+        GameUnit hero = PlayerController.Instance.Player;
+
+        Click(hud, "Shop");
+        UISpaceItemWindow shop = Open<UISpaceItemWindow>(UIResourceName.WIN_SpaceItem);
+        Click(shop, "SpaceItemPanel/Menu/Attack");
+        UiTestSupport.Click(shop.SpaceItemPanel.ShopLowTrans.Find("1").gameObject);
+        Assert.Equal("sword", shop.ShopItemDesPanel.ItemName.text);
+        Click(shop, "Compose");
+        Assert.Equal(1, shop.ComposePanel.ComposeOneTrans.childCount);
+        Click(shop, "Close");
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SpaceItem));
+
+        Click(hud, "KDA");
+        UIFightScoreWindow score = Open<UIFightScoreWindow>(UIResourceName.WIN_FightScore);
+        PlayerDataScript row = score.LeftGrid.GetComponentInChildren<PlayerDataScript>();
+        Assert.Equal(1, score.RightGrid.transform.childCount);
+        Click(score, "Menu/Infos");
+        Assert.True(row.InfoObj.activeSelf && !row.ItemObj.activeSelf);
+        Click(hud, "HeroInfo");
+        UIHeroInfoWindow info = Open<UIHeroInfoWindow>(UIResourceName.WIN_HeroInfo);
+        Assert.Equal(hero.Info.Name, info.HeroName.text);
+        Click(info, "Menu/1");
+        Assert.True(info.GamePanel[1].activeSelf && !info.GamePanel[0].activeSelf);
+
+        Click(hud, "Setting");
+        Assert.True(hud.SettingPanel.activeSelf);
+        UISettingWindow setting = Open<UISettingWindow>(UIResourceName.WIN_Setting);
+        Click(setting, "Menu/1");
+        Click(setting, "Panels/1/ExitGame");
+        UIBattleResultWindow result = Open<UIBattleResultWindow>(UIResourceName.WIN_BattleResult);
+        Assert.True(result.DefeatObj.activeSelf && !result.VictoryObj.activeSelf);
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_QuickChat));
+        Click(result, "Exit");
+        Assert.Null(SpaceControllor.CurrentSpace);
+    }
+
+    // Job 30's playback: a recorded local game's replay opens the minimap and the playback bar (OpenVedioUI, no
+    // control windows); its buttons speed the replay up and down, pause it, and leave it.
+    [Fact]
+    public void ReplayOpensTheMinimapAndThePlaybackBar()
+    {
+        Start();
+        Bundles();
+        ReplayLogAssisstant.Active = true;
+        GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
+        StartTestSupport.RunUntil(() => FrameSynchr.Instance.LogicFrame > 2);
+        ViewControllerManager.ExitGame();
+        LogHelper.Destroy();
+
+        GameClient.Instance.CreateLocalReplay(Path.GetFileName(Assert.Single(Directory.GetFiles(LocalReplay.Dir))));
+        UIPlayVedioWindow bar = Open<UIPlayVedioWindow>(UIResourceName.WIN_PlayVedio);
+        Open<UIMiniMapWindow>(UIResourceName.WIN_MiniMap);
+        Assert.Null(StartTestSupport.Window(UIResourceName.WIN_OperateSpell));
+        Click(bar, "Add");
+        Assert.Equal("2×", bar.SpeedDes.text);
+        Click(bar, "Reduce");
+        Click(bar, "Reduce");
+        Assert.Equal("0.5×", bar.SpeedDes.text);
+        Click(bar, "Pause");
+        Assert.Equal("继续", bar.PauseBtn.GetComponentInChildren<UILabel>().text);
+        StartTestSupport.RunUntil(() => CellGame.Instance.Pause);
+        Click(bar, "Exit");
+        Assert.Null(SpaceControllor.CurrentSpace);
+    }
+
+    // Job 29's tutorial windows: a tutorial map's local game (createlocalgame 800) runs its main line in the tutorial
+    // window (UIResourceName.WIN_Amateur): the first step's info frame ends on a click on the mask, the next step opens
+    // the guide window with its aim, the next ends when the hero stands in its trigger area (the shipped trigger
+    // prefab), and the skip button ends the line as completed.
+    [Fact]
+    public void TutorialRunsInItsWindowAndTheGuideWindow()
+    {
+        Start();
+        Bundles();
+        SpaceStruct space = ViSealedDB<SpaceStruct>.Data(BattleWorld.Space);
+        space.ID = 800;
+        BattleWorld.Rows(space);
+        AmateurMainLineConf line = new AmateurMainLineConf { ID = 1 };
+        line.astTriggerTime[0].wType = (int)AmateurTriggerTimeType.newbieTalent;
+        line.astSkipCondition[0].wType = (int)AmateurSkipConditionType.NeverSkip;
+        BattleWorld.Rows(line);
+        BattleWorld.Rows(new AmateurScriptConf { ID = 1, wMainLineID = 1, wType = (int)AmateurScriptType.showInfoWindow, szTitle = "Move" },
+            new AmateurScriptConf { ID = 2, wMainLineID = 1, wType = (int)AmateurScriptType.showAim, szTitle = "Destroy the tower" },
+            new AmateurScriptConf { ID = 3, wMainLineID = 1, wType = (int)AmateurScriptType.moveToTriggerArea, Param0 = 5000, Param1 = 5000, Param2 = 3000 },
+            new AmateurScriptConf { ID = 4, wMainLineID = 1, wType = (int)AmateurScriptType.waitSomeTime, Param0 = 60000 });
+        // The tutorial data as the start builds it (GameClient.OnClientDataCompleted), from these rows.
+        Singleton<AmateurDataManager>.DestroyInstance();
+        Singleton<AmateurDataManager>.CreateInstance();
+
+        CommandManager.Exec("createlocalgame 800 " + BattleWorld.Hero);
+        UIAmateurWindow window = Open<UIAmateurWindow>(UIResourceName.WIN_Amateur);
+        StartTestSupport.RunUntil(() => window.BG.GetComponent<UIEventListener>().onClick != null);
+        Assert.True(window.InfoTexture.transform.parent.gameObject.activeSelf);
+        Assert.Equal("Move", window.InfoContent.text);
+        UiTestSupport.Click(window.BG);
+        UIGuideWindow guide = Open<UIGuideWindow>(UIResourceName.WIN_Guide);
+        Assert.Equal("Destroy the tower", guide.RemarkText.text);
+        StartTestSupport.RunUntil(() => AmateurManager.Instance.GetComponent<AmateurWaitSomeTime>() != null);
+        UiTestSupport.Click(window.SkipBtn.gameObject);
+        Assert.Null(AmateurManager.Instance.Amateur.MainLine);
+        Assert.True(AmateurManager.Instance.IsAmateurComplete(line.ID));
+    }
+
+    // A press (or release) on a stick or button at a screen position, as NGUI's UICamera sends it.
+    static void Press(GameObject go, Vector2 position, bool pressed)
+    {
+        UICamera.lastEventPosition = position;
+        UiTestSupport.Send(go, "OnPress", pressed);
+    }
+
+    static void Click(UIBaseWindow window, string path)
+    {
+        UiTestSupport.Click(window.transform.Find(path).gameObject);
+    }
+}
