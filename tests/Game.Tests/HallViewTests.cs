@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 using static UiTestSupport;
@@ -28,8 +29,9 @@ public class HallViewTests : GameTest
         Assert.Equal("Hero", role.NameAlias);
     }
 
-    // Job 6 and 20: the queued message boxes take their turns through the box's buttons; the center message shows its
-    // text; the web window loads the page typed in its input on its go button, and its close button closes it.
+    // Job 6 and 20: the queued message boxes take their turns through the box's buttons, each showing the buttons it
+    // has callbacks for; the center message shows its text; the web window loads its page (from this machine), then
+    // the page typed in its input on its go button, and its close button closes it.
     [Fact]
     public void GlobalWindowsShowMessagesAndTheWebWindowBrowsesAndCloses()
     {
@@ -40,8 +42,10 @@ public class HallViewTests : GameTest
         global.ShowMessageBox("t2", "second", null, Callback.Make(() => calls.Add("cancel")));
         GameObject box = Open(UIResourceName.WIN_MessageBox);
         Assert.Equal("first", box.GetComponent<UIMessageBoxWindow>().Text.text);
+        Assert.False(Find(box, "Box/BtnCancel").activeSelf);
         Click(Find(box, "Box/BtnApply"));
         Assert.Equal("second", box.GetComponent<UIMessageBoxWindow>().Text.text);
+        Assert.False(Find(box, "Box/BtnApply").activeSelf);
         Click(Find(box, "Box/BtnCancel"));
         Assert.Equal(new[] { "apply", "cancel" }, calls);
         Assert.False(box.activeSelf);
@@ -51,14 +55,16 @@ public class HallViewTests : GameTest
         global.AddTweenPosText("hello", "ffffff", 1f);
         Assert.Contains("hello", center.TweenCenterMsg.text);
 
-        string host = "127.0.0.1:" + FreePort();   // nothing listens there: each load fails at once
+        string host = "localhost:" + FreePort();
+        using var server = new HttpListener();
+        server.Prefixes.Add("http://" + host + "/");
+        server.Start();
         global.OpenWebView(host + "/first");
         GameObject web = Open(UIResourceName.WIN_Web);
-        UniWebView view = web.GetComponent<UIWebWindow>().WebObj.GetComponent<UniWebView>();
-        Assert.Equal("http://" + host + "/first", view.url);
+        Assert.Equal("/first", Request(server));
         Find(web, "URLInput").GetComponent<UIInput>().value = host + "/second";
         Click(Find(web, "GoButton"));
-        Assert.Equal("http://" + host + "/second", view.url);
+        Assert.Equal("/second", Request(server));
         Click(Find(web, "CloseButton"));
         Assert.False(web.activeSelf);
     }
@@ -110,7 +116,10 @@ public class HallViewTests : GameTest
         Click(Find(room, "AddTopAIBtn"));
         Assert.True(Find(room, "Top/0/AI").activeSelf);
         Click(Find(room, "LookRoom"));
-        Assert.Equal(3, Find(room, "RoomPanel/RoomGrid").transform.childCount);
+        Transform rooms = Find(room, "RoomPanel/RoomGrid").transform;
+        Assert.Equal(3, rooms.childCount);
+        Click(rooms.GetChild(0).gameObject);
+        Assert.False(Find(room, "RoomPanel").activeSelf);
         Click(Find(room, "ExitRoom"));
         Assert.True(play.activeSelf);
         Assert.False(room.activeSelf);
@@ -219,6 +228,45 @@ public class HallViewTests : GameTest
         Assert.Equal("hello", Find(chat, "MiniChatPanel/ChatItemRoot").GetComponentInChildren<ChatEmojiScript>().TextLabel.text);
     }
 
+    // Job 12's custom room: a player dragged onto an empty seat moves there through the window's controller, and the
+    // master mark goes with it; dropped on a computer's seat, it goes back where it came from.
+    [Fact]
+    public void DraggedPlayerMovesToTheSeatItIsDroppedOn()
+    {
+        using LobbyServer server = Login();
+        Friends(server);
+        server.EnterHall(new PlayerProperty());
+        Click(Find(Open(UIResourceName.WIN_PlayGame), "RoomButton"));
+        UICustomModeWindow room = Open(UIResourceName.WIN_CustomMode).GetComponent<UICustomModeWindow>();
+        PlayerReceiveProperty self = Player.Instance.Property;   // the room is a UI mock: nothing seats the player yet
+        room.AddPlayer(new UIPlayerStruct(0, ref self));
+        Click(Find(room.gameObject, "AddBottomAIBtn"));
+        InviteDragDropContainer first = room.TopContainerList[0], empty = room.TopContainerList[1], ai = room.BottomContainerList[0];
+        GameObject player = first.TargetPlayer;
+
+        Drag(player, empty.gameObject);
+        Assert.Same(player, empty.TargetPlayer);
+        Assert.Same(empty.transform, player.transform.parent);
+        Assert.True(empty.IsMaster && empty.IsHasPlayer);
+        Assert.False(first.IsMaster || first.IsHasPlayer);
+        Assert.Equal("player_master", empty.PlayerFrame.spriteName);
+
+        Drag(player, ai.gameObject);
+        Assert.Same(empty.transform, player.transform.parent);
+        Assert.Same(player, empty.TargetPlayer);
+        Assert.True(ai.IsAIPlayer && ai.AIRoot.activeSelf);
+    }
+
+    static void Drag(GameObject item, GameObject onto)
+    {
+        Send(item, "OnDragStart", null);
+        Send(item, "OnDrag", new Vector2(0f, -100f));
+        UICamera.hoveredObject = onto;
+        Send(onto, "OnDragOver", item);
+        Send(item, "OnDragEnd", null);
+        UICamera.hoveredObject = null;
+    }
+
     // The program's start to the login window, then the login through its button to this test's base server (the
     // shipped server row pointed at its port), which moves the link to its reconnect address as the login server does.
     static LobbyServer Login()
@@ -256,6 +304,15 @@ public class HallViewTests : GameTest
     {
         IS.Read(out game);
         IS.Read(out accept);
+    }
+
+    // Waits for the web view's request, answers it with an empty page and returns its path.
+    static string Request(HttpListener server)
+    {
+        Task<HttpListenerContext> request = server.GetContextAsync();
+        Assert.True(request.Wait(60000));
+        request.Result.Response.Close();
+        return request.Result.Request.Url.AbsolutePath;
     }
 
     static int FreePort()

@@ -5,8 +5,9 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
-// Support for UiTests: the start scene's UI objects, and window objects built in code in place of the missing
-// window prefabs.
+// Support for the UI tests: clicks and NGUI messages as UICamera sends them, and the app timers. For the tests of
+// windows whose prefabs are not shipped yet (lobby, match, battle, tutorial): the start scene's UI objects, and window
+// objects built in code in their place.
 static class UiTestSupport
 {
     /// <summary>
@@ -21,14 +22,6 @@ static class UiTestSupport
         global.MainBG = Child(go, "MainBG").AddComponent<UITexture>();
         global.NGUIRoot = Child(go, "UIRoot");
         go.SetActive(true);
-    }
-
-    /// <summary>The global overlays started as UIManager.Start does, with the always-open tips window in place.</summary>
-    public static GlobalViewControllerManager Global()
-    {
-        Window<UIGameTipsWindow>();
-        ViewControllerManager.ViewGlobalManager.Start();
-        return ViewControllerManager.ViewGlobalManager;
     }
 
     public static GameObject Child(GameObject parent, string name)
@@ -89,13 +82,6 @@ static class UiTestSupport
             f.SetValue(script, value);
         }
         return script;
-    }
-
-    /// <summary>A UIButton on go whose onClick runs handler, as a prefab wires a button to a window's *Msg method.</summary>
-    public static GameObject Button(GameObject go, EventDelegate.Callback handler)
-    {
-        EventDelegate.Add(go.AddComponent<UIButton>().onClick, handler);
-        return go;
     }
 
     /// <summary>A click on go as NGUI's UICamera sends it; an exception in a handler fails the test.</summary>
