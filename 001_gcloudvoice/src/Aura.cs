@@ -190,8 +190,9 @@ public struct ViDurationTimeStruct
 	
 public struct ViActiveDurationDate
 {
-	ViDurationDateStruct StartTime;
-	ViDurationDateStruct EndTime;
+	// Public: a config table's row reads its dates (ViSealedData reads public fields only).
+	public ViDurationDateStruct StartTime;
+	public ViDurationDateStruct EndTime;
 
 	/// <summary>
 	/// Either bound still at zero counts as empty.

@@ -7,14 +7,15 @@ public class BattleTests : GameTest
 {
     readonly Player _player;
 
+    // The program's start to the login window (the shipped tables loaded), a logged-in player, the match's load-game
+    // window, and the enemy hero's seat a few steps from the player's (the map has it at its far corner).
     public BattleTests()
     {
-        ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
-        BattleWorld.Rows();
-        UiTestSupport.Scene();
-        ViewControllerManager.Start();
-        NetManager.Instance.Init(10);
+        StartTestSupport.Login();
+        NetManager.Instance.Init(10);   // the links the login button sets up
         _player = BattleWorld.Player();
+        BattleWorld.LoadWindow();
+        BattleWorld.Seat(2, 20000, 20000);
     }
 
     public override void Dispose()
@@ -78,6 +79,7 @@ public class BattleTests : GameTest
 
         gm.AddGoldMsg();
         gm.UpgradeClickMsg();
+        int hp = hero.Property.HP;
         GameObject toggle = UiTestSupport.Child(gm.GMPanel, "Invincible");
         toggle.AddComponent<UILabel>();
         toggle.AddComponent<UIToggle>().value = true;
@@ -87,11 +89,11 @@ public class BattleTests : GameTest
 
         GameUnit enemy = EntityManage.Instance.GetHero(2);
         BattleWorld.Cast(enemy, hero, 30);
-        Assert.Equal(1000, hero.Property.HP);
+        Assert.Equal(hp, hero.Property.HP);
         toggle.GetComponent<UIToggle>().value = false;
         gm.AddHpMpMsg(toggle);
         BattleWorld.Cast(enemy, hero, 2);
-        Assert.Equal(700, hero.Property.HP);
+        Assert.Equal(hp - 300, hero.Property.HP);
     }
 
     // Job 25: the fight HUD's top bar (QuickChat window) counts the player's kill and its side's kills when its hero
@@ -131,27 +133,30 @@ public class BattleTests : GameTest
     }
 
     // Job 26: the fog of war of the player's side (FOWSystem over the shelter map) shows what its hero sees, not what
-    // stands behind a wall or out of view range, and the enemy hero is seen only once it comes into view.
+    // stands behind a wall or out of view range, and the enemy hero is seen only once it comes into view. The hero
+    // stands west of the map's rock at x 26-30, z 12-16; the enemy at its far corner.
     [Fact]
     public void FogShowsWhatTheSideSees()
     {
-        BattleWorld.Start((8, 3), (8, 4), (8, 5), (8, 6), (8, 7));
+        BattleWorld.Seat(1, 23000, 14000);
+        BattleWorld.Seat(2, 35000, 35000);
+        BattleWorld.Start();
         GameUnit enemy = EntityManage.Instance.GetHero(2);
         BattleWorld.Logic(1);
         BattleWorld.Frame(100);
         byte[] fog = FOWSystem.instance.Visible;
-        Assert.Equal(255, fog[5 * 40 + 5]);
-        Assert.Equal(255, fog[9 * 40 + 5]);
-        Assert.Equal(0, fog[5 * 40 + 10]);
-        Assert.Equal(0, fog[20 * 40 + 20]);
+        Assert.Equal(255, fog[14 * 40 + 23]);
+        Assert.Equal(255, fog[20 * 40 + 23]);
+        Assert.Equal(0, fog[14 * 40 + 32]);
+        Assert.Equal(0, fog[35 * 40 + 35]);
         Assert.False(enemy.IsViewed(1));
-        enemy.Move(new ViInt3(5000, 0, 12000));
+        enemy.Move(new ViInt3(23000, 0, 21000));
         BattleWorld.Logic(40);
         Assert.True(enemy.IsViewed(1));
     }
 
-    // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat) chases the enemy hero that
-    // comes into its probe range and attacks it (50 a blow).
+    // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat: the Mage) chases the enemy
+    // hero that comes into its probe range and attacks it (30 a blow).
     [Fact]
     public void RobotHeroChasesAndAttacks()
     {
@@ -161,7 +166,7 @@ public class BattleTests : GameTest
         BattleWorld.Logic(60);
         Assert.Equal(GameUnitState.STATE_ATTACK_ENTITY, robot.FSMState);
         Assert.True(robot.InAttackRange(hero));
-        Assert.True(hero.Property.HP < 1000 && hero.Property.HP % 50 == 0);
+        Assert.True(hero.Property.HP < 1000 && (1000 - hero.Property.HP) % 30 == 0);
     }
 
     // The damage rule: a physics blow passes DefBase / (DefBase + defence) of its value, the attacker's penetration
@@ -182,24 +187,25 @@ public class BattleTests : GameTest
         Assert.Equal(50, b.Property.HP);
     }
 
-    // Moving rests on the navigator: a hero sent through a wall walks around its end, never on a blocked cell.
+    // Moving rests on the navigator: a hero sent through the map's rock (x 26-30, z 12-16) walks around it, never on
+    // a blocked cell.
     [Fact]
     public void HeroWalksAroundAWall()
     {
-        (int, int)[] wall = new (int, int)[30];
-        for (int z = 0; z < 30; ++z) wall[z] = (10, z);
-        SpaceControllor space = BattleWorld.Start(wall);
+        BattleWorld.Seat(1, 22000, 14000);
+        SpaceControllor space = BattleWorld.Start();
         GameUnit hero = EntityManage.Instance.GetHero(1);
-        hero.Move(new ViInt3(15000, 0, 5000));
-        int top = 0;
-        for (int i = 0; i < 200 && hero.Position != new ViInt3(15000, 0, 5000); ++i)
+        Assert.True(space.Navigator.IsBlock(new ViInt3(28000, 0, 14000)));
+        hero.Move(new ViInt3(34000, 0, 14000));
+        bool around = false;
+        for (int i = 0; i < 200 && hero.Position != new ViInt3(34000, 0, 14000); ++i)
         {
             BattleWorld.Logic(1);
             Assert.False(space.Navigator.IsBlock(hero.Position));
-            top = Math.Max(top, hero.Position.z);
+            around |= hero.Position.z < 12000 || hero.Position.z >= 17000;
         }
-        Assert.Equal(new ViInt3(15000, 0, 5000), hero.Position);
-        Assert.True(top >= 30000);
+        Assert.Equal(new ViInt3(34000, 0, 14000), hero.Position);
+        Assert.True(around);
     }
 
     // Lockstep rests on every client computing the same battle from the same seed: runs of a fight whose blows miss
@@ -251,5 +257,45 @@ public class BattleInputTests : GameTest
         ViInt3 stop = Match.Hero.Position;
         for (int i = 0; i < 10; ++i) Match.Frame();
         Assert.Equal(stop, Match.Hero.Position);
+    }
+}
+
+// Issue 16: the battle on the shipped data from the program's start.
+public class LocalGameFromTheStartTests : GameTest
+{
+    // The createlocalgame command typed after the program's start (with the links the login button sets up and the
+    // logged-in player, as in the hall) builds space 1: the player's Knight, a robot's Mage in the empty seat, a tower
+    // a side, and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while
+    // the battle's logic frames run, with no exception on the way.
+    [Fact]
+    public void CreateLocalGameBuildsTheMapsHeroesTowersAndSoldiers()
+    {
+        StartTestSupport.Login();
+        NetManager.Instance.Init(10);
+        BattleWorld.Player();
+        BattleWorld.LoadWindow();
+        string error = null;
+        Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) error = error ?? text + "\n" + stack; };
+
+        CommandManager.Exec("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero);
+        StartTestSupport.RunUntil(() => EntityManage.Instance.Soldiers.Count == 4);
+        GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
+        Assert.Equal(BattleWorld.Hero, hero.Info.ID);
+        Assert.Same(hero, PlayerController.Instance.Player);
+        Assert.Equal(10210, robot.Info.ID);
+        Assert.True(SpaceControllor.CurrentSpace.RobotManager.IsRobot(robot));
+        Assert.Equal(2, EntityManage.Instance.Buildings.Count);
+        Assert.All(EntityManage.Instance.Buildings, tower => Assert.Equal(101, tower.LogicEntity.Info.ID));
+
+        GameUnit soldier = null;
+        foreach (EntityControllor unit in EntityManage.Instance.Soldiers.Values)
+            if (unit.LogicEntity.Faction == 1) soldier = unit.LogicEntity;
+        int z = soldier.Position.z;
+        uint frame = FrameSynchr.Instance.LogicFrame;
+        StartTestSupport.RunUntil(() => FrameSynchr.Instance.LogicFrame > frame + 20);
+        Assert.True(soldier.Position.z > z + 2000);
+        Assert.Equal(5000, soldier.Position.x);
+        StartTestSupport.RunUntil(() => soldier.Property.HP < 300);
+        Assert.Null(error);
     }
 }

@@ -30,8 +30,7 @@ static class Match
         ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
         LogHelper.Init(Application.persistentDataPath);
         typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, true);
-        BattleWorld.Rows();
-        BattleWorld.Bundles();
+        BattleWorld.Data();
         UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
         UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
         UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);

@@ -4,32 +4,26 @@ using Xunit;
 // Job 29's tutorial half: a tutorial map's local game (space 800) runs its first main line through AmateurManager.
 public class TutorialTests : GameTest
 {
-    // The createlocalgame command's game on map 800 enters the base tutorial, whose entry trigger time starts main
-    // line 1: its first step shows an info frame, and a click anywhere on the mask ends it and starts the next step.
+    // The createlocalgame command typed after the program's start, on map 800, enters the base tutorial, whose entry
+    // trigger time starts main line 1: its first step shows an info frame, and a click anywhere on the mask ends it
+    // and starts the next step.
     [Fact]
     public void Job29_TutorialGameRunsItsFirstMainLineStepByStep()
     {
-        Match.Start();
-        SpaceStruct space = ViSealedDB<SpaceStruct>.Data(BattleWorld.Space);
-        space.ID = 800;
-        BattleWorld.Rows(space);
-        AmateurMainLineConf line = new AmateurMainLineConf { ID = 1 };
-        line.astTriggerTime[0].wType = (int)AmateurTriggerTimeType.newbieTalent;
-        line.astSkipCondition[0].wType = (int)AmateurSkipConditionType.NeverSkip;
-        BattleWorld.Rows(line);
-        BattleWorld.Rows(new AmateurScriptConf { ID = 1, wMainLineID = 1, wType = (int)AmateurScriptType.showInfoWindow, szTitle = "Move" },
-            new AmateurScriptConf { ID = 2, wMainLineID = 1, wType = (int)AmateurScriptType.waitSomeTime, Param0 = 60000 });
+        StartTestSupport.Login();
+        NetManager.Instance.Init(10);   // the links the login button sets up (the local game plays over its local one)
+        BattleWorld.LoadWindow();
         UIAmateurWindow window = Window();
 
         CommandManager.Exec("createlocalgame 800 " + BattleWorld.Hero);
-        Match.Until(() => window.BG.GetComponent<UIEventListener>().onClick != null);
+        StartTestSupport.RunUntil(() => window.BG.GetComponent<UIEventListener>().onClick != null);
         Assert.True(Step<AmateurShowInfoWindow>().isGuiding);
         Assert.True(window.InfoTexture.transform.parent.gameObject.activeSelf);
 
         UiTestSupport.Click(window.BG);
-        Match.Until(() => Step<AmateurWaitSomeTime>() != null && Step<AmateurWaitSomeTime>().isGuiding);
+        StartTestSupport.RunUntil(() => Step<AmateurWaitSomeTime>() != null && Step<AmateurWaitSomeTime>().isGuiding);
         Assert.Null(Step<AmateurShowInfoWindow>());
-        Assert.Equal(line.ID, AmateurManager.Instance.Amateur.MainLine.ID);
+        Assert.Equal(1, AmateurManager.Instance.Amateur.MainLine.ID);
     }
 
     static T Step<T>() where T : AmateurBaseScript

@@ -197,9 +197,7 @@ public class ViTests : GameTest
     [Fact]
     public void TheWordFilterMasksTheWordsOfItsTable()
     {
-        BattleWorld.Rows(new ForbidedStringStruct { ID = 1, Name = "笨蛋" }, new ForbidedStringStruct { ID = 2, Name = "bad" },
-            new ForbidedStringStruct { ID = 3, Name = "badword" });
-        WordFilterInstance.Start();
+        StartTestSupport.Login();
         Assert.Equal("你是**吗 *******x ***", WordFilterInstance.Instance.Filter("你是笨蛋吗 badwordx bad"));
     }
 
@@ -254,33 +252,24 @@ public class ViTests : GameTest
 
     // ---- job 4: sealed config tables ----
 
+    // The start loads the shipped tables (Game/DataSource/tables, as TableWriter writes them) from the vibstream
+    // bundle, each row read field by field and formatted, and their foreign keys resolve to the rows they name.
     [Fact]
-    public void ASealedTableInTheVibStreamBundleLoadsAndItsForeignKeysResolve()
+    public void TheShippedTablesLoadAndTheirForeignKeysResolve()
     {
-        var OS = new ViOStream();
-        OS.Append(2);
-        foreach (int id in new[] { 10, 11 })
-        {
-            OS.Append(id); OS.Append("server" + id); OS.Append(0);           // ID, Name, State
-            OS.Append("127.0.0.1"); OS.Append(9000 + id); OS.Append(id == 10 ? 11 : 0);   // BaseIP, BasePort, Merge
-        }
-        string url = TestSetup.Folder() + "/";
-        string section = GameDataManager.Instance.AssetBundleSectionName("ServerConfigViewStruct");
-        StartTestSupport.Write(url, UnityAssisstant.GROUP_VIB + "/vibstream/" + section.ToLower(), StartTestSupport.Blob(OS));
-        ResourceManager.URL = url;
-        var loader = new SealedDataLoader<ServerConfigViewStruct>();
-        var list = new ResourceRequestList();
-        bool done = false;
-        list.CompleteCallback = () => done = true;
-        loader.Load("VIBStream", section);
-        loader.AttachTo(list);
-        Assert.True(StartTestSupport.Tick(() => done));
-        ResourceRequestInterface.UpdateAll(0);
+        StartTestSupport.Login();
 
-        ServerConfigViewStruct main = ViSealedDB<ServerConfigViewStruct>.GetData(10);
-        Assert.Equal("server10", main.Name);
-        Assert.Equal(9010, main.BasePort);
-        Assert.Same(ViSealedDB<ServerConfigViewStruct>.Data(11), main.Merge.PData);
-        Assert.Null(main.Merge.PData.Merge.PData);
+        Assert.Equal(8371, ViSealedDB<ServerConfigViewStruct>.Data(10).BasePort);
+        SpaceStruct space = ViSealedDB<SpaceStruct>.Data(BattleWorld.Space);
+        Assert.Same(ViSealedDB<SpaceConfigStruct>.Data(1), space.Config.PData);
+        Assert.Equal(40, space.Config.PData.Area.WidthX);
+        EntityStruct knight = ViSealedDB<HeroStruct>.Data(BattleWorld.Hero).HeroFKey.PData;
+        Assert.Equal(1000, knight.HP);
+        Assert.Equal(300, knight.PersonalSpell.Spells[0].SkillList[0].Data.Effect[0].HitEffectInfo[0].Data.Data.MiscValue[0].Value[0]);
+        Assert.Equal(1, ViSealedDB<EntitySkinStruct>.Data(BattleWorld.Hero).Count);
+        Assert.Equal("model", ViSealedDB<AvatarStruct>.Data(10031).Skeleton.Path);
+        // The sign-in's dates are read and formatted (ViActiveDurationDate.Format needs a real date).
+        Assert.False(ViSealedDB<AccumulativeLoginActivityStruct>.Data(1).Date.Empty());
+        Assert.Equal(new ViInt3(5000, 0, 35000), (ViInt3)ViSealedDB<NPCRouteStruct>.Data(11).PosList[1]);
     }
 }
