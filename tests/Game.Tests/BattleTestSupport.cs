@@ -26,30 +26,27 @@ static class BattleWorld
         TestSetup.Until(() => done, () => Frame(0));
     }
 
-    // The load-game window a match opens (GameClient.CreateSpace), with its players' item templates, in place of the
-    // shipped prefab that holds only its script.
-    public static void LoadWindow()
-    {
-        UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
-        UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
-        UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);
-    }
-
     // Puts a faction's first seat of the loaded space row at (x, z) (tests whose fight needs other places than the map's).
     public static void Seat(int faction, int x, int z)
     {
         ViSealedDB<SpaceStruct>.Data(Space).FactionPosList[faction - 1].EntityPosList[0] = new GeographicStruct { X = x, Y = z };
     }
 
-    // Space 1 as a match builds it: the game server's CellGame entity (the two players' Knights, one a side) gets
-    // ready (CellGame.OnReady -> GameClient.CreateSpace), the space loads (scene, navmap and shelter bundles, models)
-    // and starts (CellGame.OnStart -> OnLogicStart). robot: the second player's seat stays empty, so a computer
-    // player takes it (CellGame.AddRobotHeroData).
-    public static SpaceControllor Start(bool robot = false)
+    // The game server's CellGame entity of space 1 as it enters (CellGame.Start -> ViewControllerManager.EnterGame,
+    // which opens the hero select): two players' Knights, one a side, the logged-in player's ("tester") in the first
+    // seat and "rival" in the second. robot: the second seat stays empty, so a computer player takes it
+    // (CellGame.AddRobotHeroData).
+    public static CellGame Game(bool robot = false)
     {
         CellGameProperty property = new CellGameProperty { GameID = 1, SpaceID = Space, MatchFactionCount = 2, MatchMemberCount = 1 };
-        property.SpaceMemberList = new List<SpaceMemberProperty> { new SpaceMemberProperty { HeroID = Hero } };
-        if (!robot) property.SpaceMemberList.Add(new SpaceMemberProperty { HeroID = Hero });
+        property.SpaceMemberList = new List<SpaceMemberProperty>();
+        foreach (string name in robot ? new[] { "tester" } : new[] { "tester", "rival" })
+        {
+            SpaceMemberProperty member = new SpaceMemberProperty { HeroID = Hero };
+            member.Identification.NameAlias = name;
+            member.Identification.ID = name == "tester" ? global::Player.Instance.ID : 99;
+            property.SpaceMemberList.Add(member);
+        }
         ViOStream OS = new ViOStream();
         LocalCellGame.PropertyToOS(property, OS);
         ViIStream IS = new ViIStream();
@@ -57,7 +54,14 @@ static class BattleWorld
         CellGame game = new CellGame();
         game.StartProperty(2 + 4, IS);   // the self-property channels NetManager reads
         game.Start();
-        game.OnReady();
+        return game;
+    }
+
+    // Space 1 as a match builds it: the game gets ready (CellGame.OnReady -> GameClient.CreateSpace), the space loads
+    // (scene, navmap and shelter bundles, models) and starts (CellGame.OnStart -> OnLogicStart). robot: as Game.
+    public static SpaceControllor Start(bool robot = false)
+    {
+        Game(robot).OnReady();
         TestSetup.Until(() => PlayerController.Instance.EntityControllor != null, () => Frame(33));
         SpaceControllor.CurrentSpace.OnLogicStart();
         return SpaceControllor.CurrentSpace;

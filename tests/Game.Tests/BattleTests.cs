@@ -2,19 +2,18 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23-28 and 33: the battle (space, units, spells), its input, HUD, fog, camera, AI and GM panel.
+// Jobs 23-28: the battle (space, units, spells), its input, fog, camera and AI (its windows: GameViewTests).
 public class BattleTests : GameTest
 {
     readonly Player _player;
 
-    // The program's start to the login window (the shipped tables loaded), a logged-in player, the match's load-game
-    // window, and the enemy hero's seat a few steps from the player's (the map has it at its far corner).
+    // The program's start to the login window (the shipped tables loaded), a logged-in player, and the enemy hero's
+    // seat a few steps from the player's (the map has it at its far corner).
     public BattleTests()
     {
         StartTestSupport.Login();
         NetManager.Instance.Init(10);   // the links the login button sets up
         _player = BattleWorld.Player();
-        BattleWorld.LoadWindow();
         BattleWorld.Seat(2, 20000, 20000);
     }
 
@@ -65,51 +64,6 @@ public class BattleTests : GameTest
         Assert.Equal(3000, b.MoveSpeed);
         BattleWorld.Logic(12);
         Assert.Equal(5000, b.Property.MoveSpeed);
-    }
-
-    // Job 33: the GM panel of the fight UI gives the player's hero gold, a level, and invincibility that stops damage.
-    [Fact]
-    public void GmPanelGivesGoldLevelAndInvincibility()
-    {
-        BattleWorld.Start();
-        UIGmWindow gm = UiTestSupport.Window<UIGmWindow>();
-        ViewControllerManager.ViewGameManager.EnterGame();
-        GameUnit hero = PlayerController.Instance.Player;
-        int gold = hero.Property.Gold, level = hero.Property.Level;
-
-        gm.AddGoldMsg();
-        gm.UpgradeClickMsg();
-        int hp = hero.Property.HP;
-        GameObject toggle = UiTestSupport.Child(gm.GMPanel, "Invincible");
-        toggle.AddComponent<UILabel>();
-        toggle.AddComponent<UIToggle>().value = true;
-        gm.AddHpMpMsg(toggle);
-        Assert.Equal(gold + 1000000, hero.Property.Gold);
-        Assert.Equal(level + 1, hero.Property.Level);
-
-        GameUnit enemy = EntityManage.Instance.GetHero(2);
-        BattleWorld.Cast(enemy, hero, 30);
-        Assert.Equal(hp, hero.Property.HP);
-        toggle.GetComponent<UIToggle>().value = false;
-        gm.AddHpMpMsg(toggle);
-        BattleWorld.Cast(enemy, hero, 2);
-        Assert.Equal(hp - 300, hero.Property.HP);
-    }
-
-    // Job 25: the fight HUD's top bar (QuickChat window) counts the player's kill and its side's kills when its hero
-    // kills the enemy hero (GameStatics through the HeroDie event).
-    [Fact]
-    public void HudCountsTheKill()
-    {
-        BattleWorld.Start();
-        UIQuickChatWindow hud = UiTestSupport.Window<UIQuickChatWindow>();
-        ViewControllerManager.ViewGameManager.EnterGame();
-        GameUnit hero = PlayerController.Instance.Player, enemy = EntityManage.Instance.GetHero(2);
-        for (int i = 0; i < 4; ++i) BattleWorld.Cast(hero, enemy, 30);
-        Assert.True(enemy.IsDead());
-        Assert.Equal("1", hud.KValue.text);
-        Assert.Equal("1", hud.LeftAllK.text);
-        Assert.Equal("0", hud.RightAllK.text);
     }
 
     // Job 27: the camera rig follows the player's hero (CursorCamera on its visual position) at the camera distance.
@@ -273,7 +227,6 @@ public class LocalGameFromTheStartTests : GameTest
         StartTestSupport.Login();
         NetManager.Instance.Init(10);
         BattleWorld.Player();
-        BattleWorld.LoadWindow();
         string error = null;
         Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) error = error ?? text + "\n" + stack; };
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -8,66 +7,13 @@ using Xunit;
 // own controllers, and their buttons reach their handlers.
 public class GameViewTests : GameTest
 {
-    // The program's start to the login window, then what a match presupposes there: the login's links, the logged-in
-    // player, and the battle's rows (BattleWorld), its hero on offer as a hero with its entity info and with spells in
-    // the three slots the spell buttons show.
+    // The program's start to the login window (the shipped tables and bundles), then what a match presupposes there:
+    // the login's links and the logged-in player.
     static void Start()
     {
         StartTestSupport.Login();
         NetManager.Instance.Init(10);
         BattleWorld.Player();
-        BattleWorld.Rows();
-        BattleWorld.Rows(new EntityInfoStruct { ID = 1, Icon = "hero_icon" });
-        EntityStruct entity = ViSealedDB<EntityStruct>.Data(BattleWorld.Hero);
-        entity.EntityInfo.Value = 1;
-        entity.PersonalSpell.Spells[2].SkillList.Array[0].Value = BattleWorld.Spell;
-        entity.PersonalSpell.Spells[3].SkillList.Array[0].Value = BattleWorld.SlowSpell;
-        BattleWorld.Rows(new VisualSkillStruct { ID = 1, Name = "slow" });
-        ViSealedDB<SpellStruct>.Data(BattleWorld.SlowSpell).Visual.Value = 1;
-        HeroStruct hero = new HeroStruct { ID = BattleWorld.Hero };
-        hero.HeroFKey.Value = BattleWorld.Hero;
-        BattleWorld.Rows(hero);
-    }
-
-    // The match entity as the game server creates it (CellGameProperty, as LocalCellGame writes it): space 1, one
-    // member a side, the player in the first seat. Its Start enters the game (ViewControllerManager.EnterGame).
-    static void Game()
-    {
-        CellGameProperty property = new CellGameProperty { GameID = 1, SpaceID = BattleWorld.Space, MatchFactionCount = 2, MatchMemberCount = 1 };
-        property.SpaceMemberList = new List<SpaceMemberProperty>();
-        foreach (string name in new[] { "tester", "rival" })
-        {
-            SpaceMemberProperty member = new SpaceMemberProperty { HeroID = BattleWorld.Hero };
-            member.Identification.NameAlias = name;
-            member.Identification.ID = name == "tester" ? Player.Instance.ID : 99;
-            property.SpaceMemberList.Add(member);
-        }
-        ViOStream OS = new ViOStream();
-        LocalCellGame.PropertyToOS(property, OS);
-        ViIStream IS = new ViIStream();
-        IS.Init(OS.Cache, 0, OS.Length);
-        CellGame game = new CellGame();
-        game.StartProperty(4, IS);
-        game.Start();
-    }
-
-    // The battle's map bundles (BattleWorld.Bundles) under the URL the start uses, where the window bundles are.
-    static void Bundles()
-    {
-        string url = ResourceManager.URL;
-        BattleWorld.Bundles();
-        StartTestSupport.Copy(ResourceManager.URL, url);
-        ResourceManager.URL = url;
-    }
-
-    // The battle BattleWorld.Start sets up (space 1 created, loaded and started), its bundles under the start's URL
-    // (BattleWorld.Start writes them once more elsewhere and points the URL there while it loads them).
-    static void Battle()
-    {
-        string url = ResourceManager.URL;
-        Bundles();
-        BattleWorld.Start();
-        ResourceManager.URL = url;
     }
 
     static T Open<T>(string name) where T : UIBaseWindow
@@ -76,19 +22,21 @@ public class GameViewTests : GameTest
         return StartTestSupport.Window(name).GetComponent<T>();
     }
 
-    // Job 22's windows: the match entity's start opens the hero select window with the players' seats and the heroes
-    // on offer; a click on a hero selects it, the ready button starts the skin countdown and the chat phrases reach the
-    // chat. The space's creation opens the loading window with a card a player, and entering the game drops both.
+    // Job 22's windows: the match entity's start opens the hero select window with the players' seats and the three
+    // heroes on offer; a click on a hero selects it, the ready button starts the skin countdown and the chat phrases
+    // reach the chat. The space's creation (CellGame.OnReady) opens the loading window with a card a player, and the
+    // game's start once the space is loaded (CellGame.OnStart) drops both.
     [Fact]
     public void MatchOpensTheHeroSelectAndLoadingWindows()
     {
         Start();
-        Game();
+        CellGame game = BattleWorld.Game();
         UISelectHeroWindow select = Open<UISelectHeroWindow>(UIResourceName.WIN_SelectHero);
         Assert.Equal(1, select.LeftRoot.transform.childCount);
         Assert.Equal(1, select.RightRoot.transform.childCount);
         Assert.Equal("tester", select.LeftRoot.GetComponentInChildren<PlayerSelectScript>().PlayerName.text);
-        SelectHeroScript item = Assert.Single(select.HeroItemPanel.ItemList).GetComponent<SelectHeroScript>();
+        Assert.Equal(3, select.HeroItemPanel.ItemList.Count);
+        SelectHeroScript item = select.HeroItemPanel.ItemList[0].GetComponent<SelectHeroScript>();
 
         UiTestSupport.Click(item.gameObject);
         Assert.True(item.IconMask.gameObject.activeSelf);
@@ -103,28 +51,30 @@ public class GameViewTests : GameTest
         UiTestSupport.Click(select.transform.Find("SkinPanel").gameObject);
         Assert.True(select.HeroItemPanel.IsShow() && !select.HeroSkinPanel.IsShow());
 
-        Battle();
+        game.OnReady();
         UILoadGameWindow load = Open<UILoadGameWindow>(UIResourceName.WIN_LoadGame);
         Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SelectHero));
         Assert.Equal("tester", load.LeftRoot.GetComponentInChildren<LoadGameItemScript>().PlayerName.text);
         Assert.Equal("rival", load.RightRoot.GetComponentInChildren<LoadGameItemScript>().PlayerName.text);
 
-        ViewControllerManager.ViewGameManager.EnterGame();
+        StartTestSupport.RunUntil(() => PlayerController.Instance.EntityControllor != null);
+        game.OnStart(0);
         StartTestSupport.RunUntil(() => UIResourceController.Instance.GetWindow(UIResourceName.WIN_LoadGame) == null);
         Assert.True(UIResourceController.Instance.GetWindow(UIResourceName.WIN_SelectHero) == null);
     }
 
     // Jobs 24, 25 and 33: the battle's start (EnterGame, as CellGame.OnStart calls it) opens the fight windows on their
-    // prefabs, and the start scene's HP bar templates are cloned for both heroes. The move stick turns the hero, the
-    // attack button plays its tap effect, a spell button shows its stick, and held for a second its skill tips; the
-    // HUD's quick buy plays its trails, it shows the stats and puts a sign on the minimap; the GM panel's cheats work; a
-    // press on the minimap moves the camera over the spot; a cast's progress bar shows for its time.
+    // prefabs, and the start scene's HP bar templates are cloned for both heroes. The spell buttons show their spells'
+    // icons, the move stick turns the hero, the attack button plays its tap effect, a spell button shows its stick, and
+    // held for a second its skill tips; the HUD's quick buy plays its trails, it shows the stats and puts a sign on the
+    // minimap; the GM panel gives gold and a level, and its invincibility stops damage until it is turned off; a press
+    // on the minimap moves the camera over the spot; a cast's progress bar shows for its time.
     [Fact]
     public void BattleOpensTheFightWindowsAndTheHpBars()
     {
         Start();
-        Game();
-        Battle();
+        BattleWorld.Seat(2, 20000, 20000);
+        BattleWorld.Start();
         ViewControllerManager.ViewGameManager.EnterGame();
         UIOperateMoveWindow move = Open<UIOperateMoveWindow>(UIResourceName.WIN_OperateMove);
         UIOperateSpellWindow spell = Open<UIOperateSpellWindow>(UIResourceName.WIN_OperateSpell);
@@ -147,12 +97,14 @@ public class GameViewTests : GameTest
         Press(move.TouchScript.gameObject, new Vector2(300, 100), false);
         Assert.Equal(Vector3.zero, move.TouchScript.ThumbTransform.localPosition);
 
+        Assert.Equal(("attack", "slow", "strike"),
+            (spell.AttackHint.SkillIcon.spriteName, spell.SpellHint1.SkillIcon.spriteName, spell.SpellHint2.SkillIcon.spriteName));
         Transform effect = spell.AttackTween.transform;
         Press(spell.AttackHint.gameObject, Vector2.zero, true);
         Assert.Equal(2, effect.childCount);
         Press(spell.SpellHint1.gameObject, Vector2.zero, true);
         Assert.True(spell.SpellHint1.TouchJoystic.activeSelf && spell.CancelSkillBtn.gameObject.activeSelf);
-        Assert.Equal("slow", Open<UISkillTipsWindow>(UIResourceName.WIN_SkillTips).SkillName.text);
+        Assert.Equal("Slow", Open<UISkillTipsWindow>(UIResourceName.WIN_SkillTips).SkillName.text);
         Press(spell.SpellHint1.gameObject, Vector2.zero, false);
         Assert.False(spell.SpellHint1.TouchJoystic.activeSelf || spell.CancelSkillBtn.gameObject.activeSelf);
         Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SkillTips));
@@ -168,13 +120,19 @@ public class GameViewTests : GameTest
 
         Click(gm, "GMOpenBtn");
         Assert.True(gm.GMPanel.activeSelf);
-        int gold = hero.Property.Gold;
+        int gold = hero.Property.Gold, level = hero.Property.Level;
         Click(gm, "GMPanel/AddGold");
         Assert.Equal(gold + 1000000, hero.Property.Gold);
+        Click(gm, "GMPanel/Upgrade");
+        Assert.Equal(level + 1, hero.Property.Level);
+        int hp = hero.Property.HP;
         Click(gm, "GMPanel/Invincible");
         Assert.Equal("关闭无敌", gm.GMPanel.transform.Find("Invincible").GetComponent<UILabel>().text);
         BattleWorld.Cast(enemy, hero, 30);
-        Assert.Equal(1000, hero.Property.HP);
+        Assert.Equal(hp, hero.Property.HP);
+        Click(gm, "GMPanel/Invincible");
+        BattleWorld.Cast(enemy, hero, 2);
+        Assert.Equal(hp - 300, hero.Property.HP);
 
         Transform rig = GlobalGameObject.Instance.SceneCamera.transform.parent;
         Vector3 at = rig.localPosition;
@@ -188,29 +146,32 @@ public class GameViewTests : GameTest
         StartTestSupport.RunUntil(() => StartTestSupport.Window(UIResourceName.WIN_Progress) == null);
     }
 
-    // Job 25's HUD windows and the game's end: the HUD's shop button opens the battle shop, whose category lists its
-    // item; a click on the item describes it and the compose button shows its recipe tree. The score table has a row a
-    // hero and switches its tabs, the hero info shows the hero and switches its panels. The setting window's exit ends
-    // the game on the result window (a defeat), whose exit leaves the battle.
+    // Job 25's HUD windows and the game's end: the HUD's top bar counts the player's kill and its side's kills when its
+    // hero kills the enemy hero (GameStatics through the HeroDie event). The HUD's shop button opens the battle shop,
+    // whose category lists its items; a click on an item describes it and the compose button shows its recipe tree.
+    // The score table has a row a hero and switches its tabs, the hero info shows the hero and switches its panels.
+    // The setting window's exit ends the game on the result window (a defeat), whose exit leaves the battle.
     [Fact]
     public void HudWindowsWorkAndTheGameEndsOnTheResultWindow()
     {
         Start();
-        BattleWorld.Rows(new SpaceItemStruct { ID = 1, Name = "sword", ItemAttachMask = (int)SpaceItemAttachMask.PHYSIC, BuyPrice = 300000 });
-        SpaceItemCompositionStruct recipe = new SpaceItemCompositionStruct { ID = 1 };
-        recipe.DestItem.Value = 1;
-        BattleWorld.Rows(recipe);
-        Game();
-        Battle();
+        BattleWorld.Seat(2, 20000, 20000);
+        BattleWorld.Start();
         ViewControllerManager.ViewGameManager.EnterGame();
         UIQuickChatWindow hud = Open<UIQuickChatWindow>(UIResourceName.WIN_QuickChat);
-        GameUnit hero = PlayerController.Instance.Player;
+        GameUnit hero = PlayerController.Instance.Player, enemy = EntityManage.Instance.GetHero(2);
+
+        for (int i = 0; i < 4; ++i) BattleWorld.Cast(hero, enemy, 30);
+        Assert.True(enemy.IsDead());
+        Assert.Equal("1", hud.KValue.text);
+        Assert.Equal("1", hud.LeftAllK.text);
+        Assert.Equal("0", hud.RightAllK.text);
 
         Click(hud, "Shop");
         UISpaceItemWindow shop = Open<UISpaceItemWindow>(UIResourceName.WIN_SpaceItem);
         Click(shop, "SpaceItemPanel/Menu/Attack");
         UiTestSupport.Click(shop.SpaceItemPanel.ShopLowTrans.Find("1").gameObject);
-        Assert.Equal("sword", shop.ShopItemDesPanel.ItemName.text);
+        Assert.Equal("Iron Sword", shop.ShopItemDesPanel.ItemName.text);
         Click(shop, "Compose");
         Assert.Equal(1, shop.ComposePanel.ComposeOneTrans.childCount);
         Click(shop, "Close");
@@ -246,7 +207,6 @@ public class GameViewTests : GameTest
     public void ReplayOpensTheMinimapAndThePlaybackBar()
     {
         Start();
-        Bundles();
         ReplayLogAssisstant.Active = true;
         GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
         StartTestSupport.RunUntil(() => FrameSynchr.Instance.LogicFrame > 2);
@@ -269,42 +229,38 @@ public class GameViewTests : GameTest
         Assert.Null(SpaceControllor.CurrentSpace);
     }
 
-    // Job 29's tutorial windows: a tutorial map's local game (createlocalgame 800) runs its main line in the tutorial
-    // window (UIResourceName.WIN_Amateur): the first step's info frame ends on a click on the mask, the next step opens
-    // the guide window with its aim, the next ends when the hero stands in its trigger area (the shipped trigger
-    // prefab), and the skip button ends the line as completed.
+    // Job 29's tutorial windows: the createlocalgame command on the tutorial map (space 800) enters the base tutorial,
+    // whose entry trigger time starts main line 1 in the tutorial window (UIResourceName.WIN_Amateur): the first step's
+    // info frame shows, and a click anywhere on the mask ends it; the next step opens the guide window with its aim, the
+    // next ends when the hero walks into its trigger area (the shipped trigger prefab), and the skip button ends the
+    // line as completed.
     [Fact]
     public void TutorialRunsInItsWindowAndTheGuideWindow()
     {
         Start();
-        Bundles();
-        SpaceStruct space = ViSealedDB<SpaceStruct>.Data(BattleWorld.Space);
-        space.ID = 800;
-        BattleWorld.Rows(space);
-        AmateurMainLineConf line = new AmateurMainLineConf { ID = 1 };
-        line.astTriggerTime[0].wType = (int)AmateurTriggerTimeType.newbieTalent;
-        line.astSkipCondition[0].wType = (int)AmateurSkipConditionType.NeverSkip;
-        BattleWorld.Rows(line);
-        BattleWorld.Rows(new AmateurScriptConf { ID = 1, wMainLineID = 1, wType = (int)AmateurScriptType.showInfoWindow, szTitle = "Move" },
-            new AmateurScriptConf { ID = 2, wMainLineID = 1, wType = (int)AmateurScriptType.showAim, szTitle = "Destroy the tower" },
-            new AmateurScriptConf { ID = 3, wMainLineID = 1, wType = (int)AmateurScriptType.moveToTriggerArea, Param0 = 5000, Param1 = 5000, Param2 = 3000 },
-            new AmateurScriptConf { ID = 4, wMainLineID = 1, wType = (int)AmateurScriptType.waitSomeTime, Param0 = 60000 });
-        // The tutorial data as the start builds it (GameClient.OnClientDataCompleted), from these rows.
-        Singleton<AmateurDataManager>.DestroyInstance();
-        Singleton<AmateurDataManager>.CreateInstance();
-
         CommandManager.Exec("createlocalgame 800 " + BattleWorld.Hero);
         UIAmateurWindow window = Open<UIAmateurWindow>(UIResourceName.WIN_Amateur);
         StartTestSupport.RunUntil(() => window.BG.GetComponent<UIEventListener>().onClick != null);
+        Assert.True(Step<AmateurShowInfoWindow>().isGuiding);
         Assert.True(window.InfoTexture.transform.parent.gameObject.activeSelf);
         Assert.Equal("Move", window.InfoContent.text);
+
         UiTestSupport.Click(window.BG);
         UIGuideWindow guide = Open<UIGuideWindow>(UIResourceName.WIN_Guide);
+        Assert.Null(Step<AmateurShowInfoWindow>());
         Assert.Equal("Destroy the tower", guide.RemarkText.text);
-        StartTestSupport.RunUntil(() => AmateurManager.Instance.GetComponent<AmateurWaitSomeTime>() != null);
+        StartTestSupport.RunUntil(() => Step<AmateurEnterTrigger>() != null && Step<AmateurEnterTrigger>().isGuiding);
+        CellPlayerRakNetInvoker.MoveTo(45);   // the move stick pushed to the north-east, towards the area
+        StartTestSupport.RunUntil(() => Step<AmateurWaitSomeTime>() != null && Step<AmateurWaitSomeTime>().isGuiding);
+        Assert.Equal(1, AmateurManager.Instance.Amateur.MainLine.ID);
         UiTestSupport.Click(window.SkipBtn.gameObject);
         Assert.Null(AmateurManager.Instance.Amateur.MainLine);
-        Assert.True(AmateurManager.Instance.IsAmateurComplete(line.ID));
+        Assert.True(AmateurManager.Instance.IsAmateurComplete(1));
+    }
+
+    static T Step<T>() where T : AmateurBaseScript
+    {
+        return AmateurManager.Instance.GetComponent<T>();
     }
 
     // A press (or release) on a stick or button at a screen position, as NGUI's UICamera sends it.

@@ -5,25 +5,26 @@ using RakNet;
 using UnityEngine;
 
 // Support for MatchTests: the client as GameApplication runs it after start-up, with the battle's config rows and
-// map bundles, and the loading window the match opens.
+// map bundles.
 static class Match
 {
     /// <summary>
     /// The network and UI start-up (Lobby.Start), the typed commands, the NetManager links as the login sets them
-    /// up, and the client of Client().
+    /// up, the logged-in player (the hero select reads it), and the client of Client().
     /// </summary>
     public static void Start()
     {
         Lobby.Start(0);
         CommandManager.Start();
         NetManager.Instance.Init(10);
+        BattleWorld.Player();
         Client();
     }
 
     /// <summary>
-    /// The client platform, the log folders under persistentDataPath (GameApplication.InitLog), space 1
-    /// with hero 1 (BattleWorld), and the loading window with its item templates. GameApplication drives
-    /// GameClient from here on, as after its resources are loaded.
+    /// The client platform, the log folders under persistentDataPath (GameApplication.InitLog) and the
+    /// shipped data (BattleWorld). GameApplication drives GameClient from here on, as after its resources
+    /// are loaded.
     /// </summary>
     public static void Client()
     {
@@ -31,9 +32,6 @@ static class Match
         LogHelper.Init(Application.persistentDataPath);
         typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, true);
         BattleWorld.Data();
-        UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
-        UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
-        UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);
     }
 
     /// <summary>One frame of the game at 30 fps, as MainScript runs GameApplication.</summary>

@@ -48,16 +48,13 @@ public class MenuViewTests : GameTest
     [Fact]
     public void HeroCollectionRunesAndItemEditor()
     {
-        Hall(new PlayerProperty { ItemList = new List<ItemProperty> { new ItemProperty { Template = 501, StackCount = 3 } } });
-        ViSealedDB<ItemStruct>.Datas[501] = new ItemStruct { ID = 501, Name = "Potion", SalePrice = 10 };
-        ViSealedDB<SpaceItemStruct>.Datas[7] = new SpaceItemStruct { ID = 7, Name = "Sword", ItemAttachMask = (int)SpaceItemAttachMask.PHYSIC };
-        ViSealedDB<SpaceItemCompositionStruct>.Array.Add(new SpaceItemCompositionStruct { ID = 1, Space = new ViForeignKey<SpaceStruct>(1), DestItem = new ViForeignKey<SpaceItemStruct>(7) });
+        Hall(new PlayerProperty { ItemList = new List<ItemProperty> { new ItemProperty { Template = 1, StackCount = 3 } } });
 
         UIHeroCollectWindow heroes = Open<UIHeroCollectWindow>(0);
         Click(Find(heroes, "BagTab"));
         Assert.True(heroes.BagItemPanel.gameObject.activeSelf);
         Click(heroes.BagItemPanel.ItemList[0].gameObject);
-        Assert.Equal("Potion", heroes.ItemDesPanel.ItemName.text);
+        Assert.Equal("Hero Shard", heroes.ItemDesPanel.ItemName.text);
         Click(heroes.ItemDesPanel.ButtonSell);
         Click(Find(heroes, "UseSalePanel/AddButton"));
         Assert.Equal(("2/3", "20"), (heroes.UseSalePanel.CurrentCount.text, heroes.UseSalePanel.AllPrice.text));
@@ -65,7 +62,7 @@ public class MenuViewTests : GameTest
         (uint, short) used = default;
         heroes.UseSalePanel.OnUseClickCallback += (template, count) => used = (template, count);
         Click(Find(heroes, "UseSalePanel/UseButton"));
-        Assert.Equal((501u, (short)3), used);
+        Assert.Equal((1u, (short)3), used);
         Click(Find(heroes, "UseSalePanel/CloseButton"));
         Assert.False(heroes.UseSalePanel.gameObject.activeSelf);
 
@@ -90,7 +87,7 @@ public class MenuViewTests : GameTest
 
         UIEditItemWindow editor = Open<UIEditItemWindow>(5);
         Click(editor.SpaceItemPanel.ShopLowTrans.GetChild(0).gameObject);
-        Assert.Equal("Sword", editor.ShopItemDesPanel.ItemName.text);
+        Assert.Equal("Iron Sword", editor.ShopItemDesPanel.ItemName.text);
         Click(editor.EquipBtn);
         Click(editor.BagEditList[0].GetChild(0).gameObject);
         Click(editor.UnloadBtn);
@@ -108,13 +105,6 @@ public class MenuViewTests : GameTest
     public void MarketProfileAndDailyTasks()
     {
         Hall(new PlayerProperty { GUName = "hero01", JinBi = 1000 });
-        ViSealedDB<ItemStruct>.Datas[1010] = new ItemStruct { ID = 1010, Type = (int)ItemType.HERO };
-        ViSealedDB<AvatarStruct>.Datas[1010] = new AvatarStruct { ID = 1010 };
-        ItemMarketStruct row = new ItemMarketStruct { ID = 1010 };
-        row.Item.Item = new ViForeignKey<ItemStruct>(1010);
-        row.Pay[0].Type = (int)ItemPayType.JINBI;
-        row.Pay[0].Value = 500;
-        ViSealedDB<ItemMarketStruct>.Array.Add(row);
 
         UIMarketWindow market = Open<UIMarketWindow>(2);
         Click(market.NewItemPanel.ItemList[0].GetComponent<BuyHeroItemScript>().ButtonBuy.gameObject);
@@ -122,7 +112,7 @@ public class MenuViewTests : GameTest
         (uint, ItemPayType) bought = default;
         market.OnBuyItemCallback += (item, pay) => bought = (item, pay);
         Click(market.BuyItemPanel.BuyButton[0].gameObject);
-        Assert.Equal((1010u, ItemPayType.JINBI), bought);
+        Assert.Equal((10030u, ItemPayType.JINBI), bought);
         Click(Find(market, "HeroTab"));
         Assert.Equal((false, true), (market.NewItemPanel.IsShow(), market.HeroItemPanel.IsShow()));
 
