@@ -1,5 +1,5 @@
-// Test-only: plays the game's login/base server on loopback, in the wire format of the game's own
-// ViExternalNet (u32 length, then the body) and ViRPCExecerManager/ViRPCInvoker (see their headers).
+// Support for LobbyTests and MatchTests: the program from its start, with the game's server stand-in
+// (stubs/GameServer) running in this process on a free port of this machine.
 using System;
 using System.Reflection;
 using System.Net;
@@ -7,6 +7,95 @@ using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 
+static class Lobby
+{
+    public static GameServer Server;
+    public static PlayerData Data;
+
+    /// <summary>
+    /// Job 7's login as a user makes it: the program's start to the login window (StartTestSupport.Login), the server
+    /// on the loaded login row moved to a free port, the name typed and the login button clicked.
+    /// </summary>
+    public static void Login(string userName)
+    {
+        UILoginWindow login = StartTestSupport.Login();
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        ViSealedDB<ServerConfigViewStruct>.GetData(GameServer.SERVER_ID).BasePort = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        Data = PlayerData.Load(PlayerData.DefaultFile);
+        Server = new GameServer(Data);
+        Server.Start();
+        login.LoginInput.value = userName;
+        Click(login, "LoginButton");
+    }
+
+    /// <summary>Job 8 after the login: the create-role window's random name and create; the Player enters the hall.</summary>
+    public static Player Hall()
+    {
+        UICreatePlayerWindow create = Window<UICreatePlayerWindow>();
+        Click(create, "RandomButton");
+        Until(() => create.PlayerNameInput.value.Length > 0);
+        Click(create, "CreateButton");
+        Until(() => Player.Instance != null && PartyMatch.Instance != null);
+        return Player.Instance;
+    }
+
+    public static void Stop()
+    {
+        if (Server != null)
+        {
+            Server.Stop();
+            Server = null;
+        }
+    }
+
+    /// <summary>One frame of the program, then of the server.</summary>
+    public static void Frame()
+    {
+        PlayerLoop.Frame(1 / 30f);
+        if (Server != null)
+        {
+            Server.Update();
+        }
+        Thread.Sleep(1);
+    }
+
+    public static void Until(Func<bool> done)
+    {
+        TestSetup.Until(done, Frame);
+    }
+
+    /// <summary>Runs frames until the server printed the line of a call it got.</summary>
+    public static void Got(string call)
+    {
+        Until(() => Server.Log.Contains(call));
+    }
+
+    /// <summary>The shipped window T (named after its prefab), once frames have opened it.</summary>
+    public static T Window<T>() where T : UIBaseWindow
+    {
+        Until(() => StartTestSupport.Window(typeof(T).Name) != null);
+        return StartTestSupport.Window(typeof(T).Name).GetComponent<T>();
+    }
+
+    /// <summary>A click on the object at path inside the window.</summary>
+    public static void Click(Component window, string path)
+    {
+        UiTestSupport.Click(window.transform.Find(path).gameObject);
+    }
+
+    /// <summary>The slot number that a node of a received property tree registered under (the address of LobbyServer.Update).</summary>
+    public static ushort Slot(ViReceiveProperty property, ViReceiveDataNode node)
+    {
+        var slots = (System.Collections.IList)typeof(ViReceiveProperty).GetField("_propertyList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(property);
+        return (ushort)slots.IndexOf(node);
+    }
+}
+
+// HallViewTests' own base server (issue 15's window tests play the server's part themselves): a listener on loopback
+// in the wire format of ViExternalNet (u32 length, then the body) and ViRPCExecerManager/ViRPCInvoker. The lobby and
+// match tests run against stubs/GameServer; this goes once HallViewTests does too.
 sealed class LobbyServer : IDisposable
 {
     public const ulong ACCOUNT_ID = 0x0000000000000001, PLAYER_ID = 0x0100000000000002, MAILBOX_ID = 0x0400000000000003,
@@ -25,10 +114,10 @@ sealed class LobbyServer : IDisposable
     /// <summary>Runs game frames until the client has opened a link to this server.</summary>
     public void Accept()
     {
-        Lobby.Until(() => _listener.Pending());
+        Until(() => _listener.Pending());
         Link = _listener.AcceptTcpClient();
         Link.NoDelay = true;
-        Lobby.Until(() => (_client = Client()) != null);
+        Until(() => (_client = Client()) != null);
     }
 
     /// <summary>Sends [u32 space ID][u16 funcID][body]; once the client's socket holds it all, runs the frames that read and handle it.</summary>
@@ -43,7 +132,7 @@ sealed class LobbyServer : IDisposable
         Array.Copy(OS.Cache, 0, frame, 4, OS.Length);
         Link.GetStream().Write(frame, 0, frame.Length);
         TestSetup.Until(() => _client.Available >= frame.Length, () => Thread.Sleep(1));
-        for (int i = 0; i < 10; i++) Lobby.Pump();
+        for (int i = 0; i < 10; i++) Pump();
     }
 
     // The game's end of the link, once connected: the socket of a NetManager link whose local port is the far end's of Link.
@@ -87,30 +176,12 @@ sealed class LobbyServer : IDisposable
     /// <summary>Runs frames until the client sent a whole message; returns its body.</summary>
     public ViIStream Receive()
     {
-        Lobby.Until(() => Link.Available >= 4);
+        Until(() => Link.Available >= 4);
         byte[] head = Read(4);
         ViIStream IS = new ViIStream();
         byte[] body = Read(BitConverter.ToInt32(head, 0));
         IS.Init(body, 0, body.Length);
         return IS;
-    }
-
-    /// <summary>
-    /// True when the client called this method before a ping the player is made to send now (the link keeps the
-    /// order; other calls are read and dropped).
-    /// </summary>
-    public bool Sent(ushort method)
-    {
-        PlayerCenterInvoker.Ping(Player.Instance, 0);
-        bool sent = false;
-        for (ushort funcID = 0; funcID != (ushort)PlayerCenterMethod.METHOD_19_Ping;)
-        {
-            ViIStream IS = Receive();
-            IS.Read(out byte licence);
-            IS.Read(out funcID);
-            sent |= funcID == method;
-        }
-        return sent;
     }
 
     /// <summary>Skips the client's calls up to the one of this method; IS is left at its arguments.</summary>
@@ -131,23 +202,14 @@ sealed class LobbyServer : IDisposable
         byte[] data = new byte[size];
         for (int got = 0; got < size;)
         {
-            Lobby.Until(() => Link.Available > 0);
+            Until(() => Link.Available > 0);
             got += Link.GetStream().Read(data, got, size - got);
         }
         return data;
     }
 
-    public void Dispose()
-    {
-        if (Link != null) Link.Close();
-        _listener.Stop();
-    }
-}
-
-static class Lobby
-{
-    /// <summary>The network part of a game frame, as GameApplication.Update/LateUpdate and GameClient run it.</summary>
-    public static void Pump()
+    // The network part of a game frame, as GameApplication.Update/LateUpdate and GameClient run it.
+    static void Pump()
     {
         NetManager.Instance.Update0();
         ViAsynExecer.UpdateAll(0.033f);
@@ -155,70 +217,14 @@ static class Lobby
         NetManager.Instance.Update1();
     }
 
-    public static void Until(Func<bool> done)
+    static void Until(Func<bool> done)
     {
         TestSetup.Until(done, () => { Pump(); Thread.Sleep(1); });
     }
 
-    /// <summary>
-    /// What GameApplication.Start sets up for the network (serializers, entity types) and the UI
-    /// (scene object, screen managers); the login row (id 10, the one the login button forces)
-    /// points at the given port on this machine.
-    /// </summary>
-    public static void Start(int port)
+    public void Dispose()
     {
-        ViSerializer.Start();
-        SYVELIONormalDataEx.Start();
-        SYVELIOScript.Start();
-        ServerConfigViewStruct row = new ServerConfigViewStruct { ID = 10, Name = "local", BaseIP = "127.0.0.1", BasePort = port };
-        ViSealedDB<ServerConfigViewStruct>.Datas[10] = row;
-        ViSealedDB<ServerConfigViewStruct>.Array.Clear();
-        ViSealedDB<ServerConfigViewStruct>.Array.Add(row);
-
-        UiTestSupport.Scene();
-        ViewControllerManager.Start();
-    }
-
-    /// <summary>The slot number that a node of a received property tree registered under (its update address).</summary>
-    public static ushort Slot(ViReceiveProperty property, ViReceiveDataNode node)
-    {
-        var slots = (System.Collections.IList)typeof(ViReceiveProperty).GetField("_propertyList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(property);
-        return (ushort)slots.IndexOf(node);
-    }
-
-    /// <summary>A window (UiTestSupport.Window) whose item-list panels hold their item script on the item template.</summary>
-    public static T Window<T>() where T : UIBaseWindow
-    {
-        T window = UiTestSupport.Window<T>();
-        foreach (UIBasePanel panel in window.GetComponentsInChildren<UIBasePanel>(true))
-            for (Type type = panel.GetType(); type != null; type = type.BaseType)
-                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(UIBaseItemListPanel<,>) && !type.GetGenericArguments()[1].IsAbstract)
-                    typeof(UiTestSupport).GetMethod("Add").MakeGenericMethod(type.GetGenericArguments()[1]).Invoke(null, new[] { type.GetField("ItemTemplate").GetValue(panel) });
-        return window;
-    }
-
-    /// <summary>A tab of a window's tab bar (a label with a toggle).</summary>
-    public static GameObject Tab()
-    {
-        GameObject tab = new GameObject("tab");
-        tab.AddComponent<UIToggle>();
-        tab.AddComponent<UILabel>();
-        return tab;
-    }
-
-    /// <summary>The full login of job 7 up to the base link that carries the entities.</summary>
-    public static LobbyServer Login(string userName)
-    {
-        LobbyServer server = new LobbyServer();
-        Start(server.Port);
-        UILoginWindow login = UiTestSupport.Window<UILoginWindow>();
-        login.SeverItemTemplate.AddComponent<UILabel>();
-        ViewControllerManager.EnterLogin();
-        login.LoginInput.value = userName;
-        login.OnLoginMsg();
-        server.Accept();
-        server.Send(ViRPCExecerManager.RECONNECT, OS => { OS.Append("127.0.0.1"); OS.Append(server.Port); });
-        server.Accept();
-        return server;
+        if (Link != null) Link.Close();
+        _listener.Stop();
     }
 }

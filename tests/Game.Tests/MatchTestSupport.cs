@@ -9,12 +9,16 @@ using UnityEngine;
 static class Match
 {
     /// <summary>
-    /// The network and UI start-up (Lobby.Start), the typed commands, the NetManager links as the login sets them
-    /// up, and the client of Client().
+    /// What GameApplication.Start sets up for the network (serializers, entity types) and the UI (scene object, screen
+    /// managers), the typed commands, the NetManager links as the login sets them up, and the client of Client().
     /// </summary>
     public static void Start()
     {
-        Lobby.Start(0);
+        ViSerializer.Start();
+        SYVELIONormalDataEx.Start();
+        SYVELIOScript.Start();
+        UiTestSupport.Scene();
+        ViewControllerManager.Start();
         CommandManager.Start();
         NetManager.Instance.Init(10);
         Client();
@@ -35,6 +39,20 @@ static class Match
         UILoadGameWindow load = UiTestSupport.Window<UILoadGameWindow>();
         UiTestSupport.Add<LoadGameItemScript>(load.LeftLoadGameTemplate);
         UiTestSupport.Add<LoadGameItemScript>(load.RightLoadGameTemplate);
+    }
+
+    /// <summary>
+    /// After the program's start (Lobby.Login): space 1 with hero 1 (BattleWorld), the map bundles under the start's URL
+    /// where the window bundles are, and hero 1 on offer (HeroStruct) as the hero select lists it.
+    /// </summary>
+    public static void Online()
+    {
+        string url = ResourceManager.URL;
+        BattleWorld.Rows();
+        BattleWorld.Bundles();
+        StartTestSupport.Copy(ResourceManager.URL, url);
+        ResourceManager.URL = url;
+        BattleWorld.Rows(new HeroStruct { ID = BattleWorld.Hero, HeroFKey = new ViForeignKey<EntityStruct>(BattleWorld.Hero) });
     }
 
     /// <summary>One frame of the game at 30 fps, as MainScript runs GameApplication.</summary>
@@ -68,25 +86,5 @@ static class Match
     public static void Pump(Func<bool> done, params RakNetWork[] ends)
     {
         TestSetup.Until(done, () => { foreach (RakNetWork end in ends) end.Update(); Thread.Sleep(5); });
-    }
-
-    /// <summary>The next packet the server peer got with that message id, or null; the others are dropped.</summary>
-    public static Packet Receive(RakPeerInterface server, GameNetMessageDef id)
-    {
-        for (Packet packet = server.Receive(); packet != null; packet = server.Receive())
-        {
-            if (packet.data[0] == (byte)id) return packet;
-        }
-        return null;
-    }
-
-    /// <summary>A server lockstep frame: GAME_TICK, the frame number, then the players' commands.</summary>
-    public static void Tick(RakPeerInterface server, RakNetGUID client, uint frame, byte[] commands)
-    {
-        ViOStream OS = new ViOStream();
-        OS.Append((byte)GameNetMessageDef.GAME_TICK);
-        OS.Append(frame);
-        if (commands != null) OS.Append(commands);
-        server.Send(OS.Cache, OS.Length, PacketPriority.HIGH_PRIORITY, PacketReliability.RELIABLE_ORDERED, '\0', client, false);
     }
 }

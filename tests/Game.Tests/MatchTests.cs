@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using RakNet;
 using UnityEngine;
 using Xunit;
@@ -8,6 +9,12 @@ using Xunit;
 // Jobs 22, 29 and 30 (online match, offline local game, replay) and issue 11's RakNet link.
 public class MatchTests : GameTest
 {
+    public override void Dispose()
+    {
+        Lobby.Stop();
+        base.Dispose();
+    }
+
     // Issue 11: two RakNetWork ends on loopback; one connects to the other and sends a packet, which arrives after
     // the connection notice.
     [Fact]
@@ -97,69 +104,60 @@ public class MatchTests : GameTest
         Assert.Equal(end, Match.Hero.Position);
     }
 
-    // Job 22: the room's game address logs the player into the game server (TCP), whose CellPlayer enters the
-    // game; the CellGame's OnReady builds the space, the loaded client logs in over RakNet with the room's
-    // password and starts its ping, and the server's lockstep ticks run the logic frames, relaying the player's
-    // move to the hero.
+    // Job 22: after the accepted ready check (job 11) the client logs into the game server, whose CellPlayer enters
+    // the game: the hero is selected and readied, the CellGame's OnReady builds the space, and the loaded client links
+    // up over RakNet with the room's password; the game starts, and the server's lockstep ticks run the logic frames,
+    // relaying the player's move to the hero. Leaving the game returns to the hall; the server ends the game and room.
     [Fact]
-    public void Job22_OnlineMatchLogsIntoTheGameServerAndRunsItsRakNetTicks()
+    public void Job22_OnlineMatchSelectsTheHeroAndRunsTheServersTicksOverRakNet()
     {
-        using LobbyServer lobby = Lobby.Login("tester"), game = new LobbyServer();
-        Match.Client();
-        lobby.EnterHall(new PlayerProperty { GUName = "tester" });
-        RakPeerInterface cell = RakPeerInterface.GetInstance();
-        cell.Startup(1, new SocketDescriptor(), 1);
-        cell.SetIncomingPassword("secret", 6);
-        try
-        {
-            ushort udpPort = ushort.Parse(cell.GetExternalID(null).ToString().Split('|')[1]);
-            GameRoomProperty room = new GameRoomProperty { GameID = 77, GameTCPPort = (ushort)game.Port, GameUDPPort = udpPort, GameUDPPassword = "secret", MatchReadyList = new List<SpaceMatchReadyProperty>() };
-            lobby.Enter(ViRPCExecerManager.OTHER_ENTITY_ENTER, LobbyServer.ROOM_ID, 5, room.Write);
-            GameRoomReceiveProperty roomProperty = GameRoom.Instance.Property;
-            lobby.Update(5, Lobby.Slot(roomProperty, roomProperty.GameIP), OS => OS.Append("127.0.0.1"));
+        Lobby.Login("tester");
+        Match.Online();
+        Lobby.Hall();
+        UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
+        Lobby.Until(() => play.ReadyButtonDes.text.Length > 0);
+        Lobby.Click(play, "StartMatch");
+        Lobby.Click(Lobby.Window<UIMatchWindow>(), "Accept");
 
-            game.Accept();
-            ViIStream IS = game.Receive();
-            IS.Read(out byte entityType);
-            IS.Read(out ushort funcID);
-            IS.Read(out ulong version);
-            IS.Read(out string content);
-            Assert.Equal((0, 60009, SYVELIOVersion.ID), (entityType, funcID, version));
-            Assert.StartsWith("?playerId=" + LobbyServer.PLAYER_ID + "&playerName=tester&", content);
+        UISelectHeroWindow select = Lobby.Window<UISelectHeroWindow>();
+        UiTestSupport.Click(select.HeroItemPanel.ItemList[0].gameObject);
+        Lobby.Click(select, "ReadyButton");
+        Lobby.Click(select, "ReadyButton");
+        Lobby.Until(() => FrameSynchr.Instance.LogicFrame > 2);
+        Assert.Contains("CellPlayer.SelectHero(" + BattleWorld.Hero + ")", Lobby.Server.Log);
 
-            ulong playerID = EntityIDMaker.Generate(SYVELIOEntityType.SYVELIOEntityTypePlayer, 0, 9);
-            game.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, playerID, 1, OS => { OS.Append(LobbyServer.PLAYER_ID); OS.Append((ushort)0); OS.Append("tester"); });
-            game.ReceiveCall((ushort)CellPlayerCellMethod.METHOD_0_EnterGame, playerID).Read(out ulong gameID);
-            Assert.Equal(77ul, gameID);
+        ViInt3 start = Match.Hero.Position;
+        CellPlayerRakNetInvoker.MoveTo(90);
+        Lobby.Until(() => Match.Hero.Position.x > start.x);
 
-            CellGameProperty cellGame = new CellGameProperty { GameID = 77, SpaceID = BattleWorld.Space, MatchFactionCount = 2, MatchMemberCount = 1 };
-            cellGame.SpaceMemberList = new List<SpaceMemberProperty> { new SpaceMemberProperty { HeroID = BattleWorld.Hero } };
-            game.Enter(ViRPCExecerManager.OTHER_ENTITY_ENTER, EntityIDMaker.Generate(SYVELIOEntityType.SYVELIOEntityTypeGame, 0, 9), 2, OS => LocalCellGame.PropertyToOS(cellGame, OS));
-            game.Send((ushort)CellGameClientMethod.METHOD_0_OnReady, OS => OS.Append(2u));
+        ulong game = CellGame.Instance.Property.GameID;
+        ViewControllerManager.ExitGame();
+        Lobby.Got("game " + game + " ends");
+        Lobby.Until(() => GameRoom.Instance == null);
+    }
 
-            Packet login = null;
-            Match.Until(() => (login = Match.Receive(cell, GameNetMessageDef.GAME_LOGIN)) != null);
-            Assert.Equal(playerID, BitConverter.ToUInt64(login.data, 1));
-            Packet ping = null;
-            Match.Until(() => (ping = Match.Receive(cell, GameNetMessageDef.GAME_PING)) != null);
-            GameApplication.Instance.CellPing = 0;
-            cell.Send(ping.data, (int)ping.length, PacketPriority.HIGH_PRIORITY, PacketReliability.RELIABLE, '\0', login.guid, false);
-            Match.Until(() => GameApplication.Instance.CellPing > 0);
+    // Job 31: after a user's login, "bot" typed into the debug console plays the round against the server: it
+    // matches, accepts, picks a hero and readies, and in the started game hands the hero to its AI (whose inputs go
+    // over RakNet); when the game is over (the result window) it returns to the hall and matches again.
+    [Fact]
+    public void Job31_BotTypedIntoTheConsolePlaysTheRoundAndReturnsToTheHall()
+    {
+        Lobby.Login("tester");
+        Match.Online();
+        Lobby.Hall();
 
-            game.Send((ushort)CellGameClientMethod.METHOD_1_OnStart, OS => { OS.Append(2u); OS.Append(0u); });
-            for (uint frame = 1; frame <= 3; ++frame) Match.Tick(cell, login.guid, frame, null);
-            Match.Until(() => FrameSynchr.Instance.LogicFrame == 3);
+        UIDebugWindow console = UIResourceController.Instance.GetWindow(typeof(UIDebugWindow).Name).GetComponent<UIDebugWindow>();
+        console.TextInput.value = "bot";
+        Input.SetKey(KeyCode.Return, true);
+        Lobby.Frame();
+        Input.SetKey(KeyCode.Return, false);
+        Lobby.Until(() => ViewControllerManager.botController != null && ViewControllerManager.botController.IsCurrentAction<BotAction_InMap>()
+            && ((BotAction_InMap)typeof(BotController).GetField("_currentAction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ViewControllerManager.botController)).heroAIController != null);
 
-            ViInt3 start = Match.Hero.Position;
-            CellPlayerRakNetInvoker.MoveTo(90);
-            Packet move = null;
-            Match.Until(() => (move = Match.Receive(cell, GameNetMessageDef.MOVETO1)) != null);
-            Match.Tick(cell, login.guid, 4, new byte[] { move.data[0], 0, 0, move.data[1], move.data[2] });
-            Match.Until(() => Match.Hero.Position.x > start.x);
-        }
-        finally
-        {
-            RakPeerInterface.DestroyInstance(cell);
-        }
+        ulong game = CellGame.Instance.Property.GameID;
+        SpaceControllor.CurrentSpace.OnLogicEnd(1);
+        Lobby.Got("game " + game + " ends");
+        int end = Lobby.Server.Log.IndexOf("game " + game + " ends");
+        Lobby.Until(() => Lobby.Server.Log.FindIndex(end, call => call == "Player.StartPartyMatchMatching()") > end);
     }
 }
