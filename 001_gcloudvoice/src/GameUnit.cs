@@ -336,7 +336,8 @@ public class GameUnit : SpaceEntity
         StartMPRecover();
         StartEnergyRecover();
         StartGoldRecover();
-        Idle();
+        // Idle whatever state it left in: a soldier the birth pool hands out again enters from its death.
+        _fsm.ChangeState(GameUnitState.STATE_IDLE);
     }
 
     public virtual void OnLeaveSpace(ViSpace space)
@@ -1184,7 +1185,12 @@ public class GameUnit : SpaceEntity
 
     public void ChangeToBodyPhysics()
     {
-        _entityControllor.OnCollideChange(false);
+        // A unit already on its body physics stays: a swap back from the collide physics it never took would
+        // leave it on the collide physics' own position.
+        if (Physics != BodyPhysics)
+        {
+            _entityControllor.OnCollideChange(false);
+        }
     }
     #endregion
 

@@ -2,8 +2,9 @@
 // The game's main scene is not in the tree; the player builds its objects plainly (no art), each script's fields set
 // before its Awake as a scene load does:
 //  - "GlobalGameObject" holding GlobalGameObject, and a disabled ProfileAssisstant (the "profile" command turns it on).
-//    Its fields point at "SceneCamera" (a Camera), "UICamera" (an orthographic Camera with UICameraEffect_Blur and
-//    NGUI's UICamera), "UI Root" (NGUIRoot),
+//    Its fields point at "SceneCamera" (a Camera), "UICamera" (an orthographic Camera with UICameraEffect_Blur, NGUI's
+//    UICamera, and the grey and blood screen effects, off, over their blank overlays "GreyTex" and "BleedTex" under
+//    "UI Root"), "UI Root" (NGUIRoot),
 //    "UIEnityNameRoot", "Avatar", and "MainBG", a UITexture under NGUIRoot;
 //  - under NGUIRoot, the windows that must be there before any asset bundle is on disk: the update window and the
 //    debug console (every log line opens it), instantiated from the prefabs of <data>/Scene, read as a bundle;
@@ -89,16 +90,25 @@ public static class Program
         var script = global.AddComponent<GlobalGameObject>();
         global.AddComponent<ProfileAssisstant>().enabled = false;
         script.SceneCamera = new GameObject("SceneCamera").AddComponent<Camera>();
-        script.UICamera = new GameObject("UICamera").AddComponent<Camera>();
+        var uiCamera = new GameObject("UICamera");
+        uiCamera.SetActive(false);   // activated once its screen effects have their overlays
+        script.UICamera = uiCamera.AddComponent<Camera>();
         script.UICamera.orthographic = true;
         script.UICamera.orthographicSize = 1;
-        script.UICamera.gameObject.AddComponent<UICameraEffect_Blur>();
-        script.UICamera.gameObject.AddComponent<global::UICamera>();
+        uiCamera.AddComponent<UICameraEffect_Blur>();
+        uiCamera.AddComponent<global::UICamera>();
         script.NGUIRoot = new GameObject("UI Root");
         script.UIEnityNameRoot = new GameObject("UIEnityNameRoot").transform;
         script.Avatar = new GameObject("Avatar");
         script.MainBG = new GameObject("MainBG").AddComponent<UITexture>();
         script.MainBG.transform.SetParent(script.NGUIRoot.transform, false);
+        var grey = uiCamera.AddComponent<UICameraEffect_Grey>();
+        grey.enabled = false;
+        grey.greyTex = Overlay("GreyTex", script.NGUIRoot);
+        var blood = uiCamera.AddComponent<UICameraEffect_Blood>();
+        blood.enabled = false;
+        blood.bleedTex = Overlay("BleedTex", script.NGUIRoot);
+        uiCamera.SetActive(true);
 
         AssetBundle windows = AssetBundle.LoadFromFile(Path.Combine(Application.dataPath, "Scene"));
         foreach (GameObject prefab in windows.LoadAllAssets<GameObject>())
@@ -107,5 +117,14 @@ public static class Program
         global.SetActive(true);
 
         new GameObject("MainScript").AddComponent<MainScript>();
+    }
+
+    // A screen effect's blank full-screen texture under the NGUI root, hidden until the effect is on.
+    static UITexture Overlay(string name, GameObject root)
+    {
+        var texture = new GameObject(name).AddComponent<UITexture>();
+        texture.transform.SetParent(root.transform, false);
+        texture.gameObject.SetActive(false);
+        return texture;
     }
 }

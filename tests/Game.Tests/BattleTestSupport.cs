@@ -1,30 +1,10 @@
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 
 // The battle tests' space and hero on the shipped data (Game/DataSource: space 1, the Knight), started as a match
 // starts it.
 static class BattleWorld
 {
     public const int Space = 1, Hero = 10030;
-
-    // The shipped tables and bundles without the rest of the start (for tests that set up the start's other parts
-    // themselves): Assets.zip unpacked as the update unpacks it, ResourceManager.URL on it, the group manifests
-    // (ResourceManagerInstance.Start) and the 57 tables (GameDataManager.LoadClientData, as GameClient.Start loads them).
-    public static void Data()
-    {
-        string url = TestSetup.Folder() + "/";
-        ZipFile.ExtractToDirectory(Path.Combine(TestSetup.Data, "StreamingAssets", "Assets.zip"), url);
-        ResourceManager.URL = url;
-        bool done = false;
-        ResourceManagerInstance.ReadyCallback = () => done = true;
-        ResourceManagerInstance.Start();
-        TestSetup.Until(() => done, () => Frame(0));
-        done = false;
-        GameDataManager.Instance.DataCompletedCallback = () => done = true;
-        GameDataManager.Instance.LoadClientData();
-        TestSetup.Until(() => done, () => Frame(0));
-    }
 
     // Puts a faction's first seat of the loaded space row at (x, z) (tests whose fight needs other places than the map's).
     public static void Seat(int faction, int x, int z)

@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 23-28: the battle (space, units, spells), its input, fog, camera and AI (its windows: GameViewTests).
+// The rules the battle's jobs (23, 26-28) rest on, on space 1 as a match builds it (BattleWorld); the jobs themselves,
+// from the program's start through a user's input: BattleJobTests below; the battle's windows: GameViewTests.
 public class BattleTests : GameTest
 {
     readonly Player _player;
@@ -48,6 +50,23 @@ public class BattleTests : GameTest
         Assert.Equal(0, b.Property.HP);
         Assert.True(b.IsDead());
         Assert.Equal(GameUnitState.STATE_TO_DEATH, b.FSMState);
+    }
+
+    // Death and revival: a hero killed away from its seat revives there (after its revive time) with its view there
+    // too, as its body never took the collide physics (its detectors follow its body's position).
+    [Fact]
+    public void ARevivedHeroSeesFromItsSeat()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        b.Move(new ViInt3(10000, 0, 10000));
+        BattleWorld.Logic(40);
+        for (int i = 0; i < 4; ++i) BattleWorld.Cast(a, b, 2);
+        Assert.True(b.IsDead());
+        BattleWorld.Logic(60);
+        Assert.False(b.IsDead());
+        Assert.Equal(new ViInt3(20000, 0, 20000), b.Position);
+        Assert.Equal(b.Position, b.ViewDetector.Area.Position);
     }
 
     // Job 23: an aura spell (VALUE_MOD on the move speed) slows the enemy hero by its data and lets go when its time
@@ -110,7 +129,7 @@ public class BattleTests : GameTest
     }
 
     // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat: the Mage) chases the enemy
-    // hero that comes into its probe range and attacks it (30 a blow).
+    // hero that comes into its probe range and attacks it, a blow of its attack (with the sword it buys on the way).
     [Fact]
     public void RobotHeroChasesAndAttacks()
     {
@@ -120,7 +139,7 @@ public class BattleTests : GameTest
         BattleWorld.Logic(60);
         Assert.Equal(GameUnitState.STATE_ATTACK_ENTITY, robot.FSMState);
         Assert.True(robot.InAttackRange(hero));
-        Assert.True(hero.Property.HP < 1000 && (1000 - hero.Property.HP) % 30 == 0);
+        Assert.True(hero.Property.HP < 1000 && (1000 - hero.Property.HP) % robot.Property.PhysicsAttack == 0);
     }
 
     // The damage rule: a physics blow passes DefBase / (DefBase + defence) of its value, the attacker's penetration
@@ -190,65 +209,146 @@ public class BattleTests : GameTest
     }
 }
 
-// Job 24 runs in the local game (the player's keys go through the local server's lockstep ticks).
-public class BattleInputTests : GameTest
+// Jobs 23-28 and 33 in an online match reached from the program's start through a user's input lines (Match.Battle),
+// against the game's server stand-in.
+public class BattleJobTests : GameTest
 {
-    // Job 24: holding W (InputManager -> WSADMove -> CellPlayerRakNetInvoker) walks the player's hero north on the
-    // next ticks; releasing it stops the hero.
-    [Fact]
-    public void KeysMoveThePlayersHero()
+    public override void Dispose()
     {
-        Match.Start();
-        GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
-        Match.Until(() => FrameSynchr.Instance.LogicFrame > 2);
-        ViInt3 start = Match.Hero.Position;
-
-        Input.SetKey(KeyCode.W, true);
-        Match.Until(() => Match.Hero.Position.z > start.z + 1000);
-        Assert.Equal(start.x, Match.Hero.Position.x);
-        Input.SetKey(KeyCode.W, false);
-        Match.Until(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
-        ViInt3 stop = Match.Hero.Position;
-        for (int i = 0; i < 10; ++i) Match.Frame();
-        Assert.Equal(stop, Match.Hero.Position);
+        Lobby.Stop();
+        base.Dispose();
     }
-}
 
-// Issue 16: the battle on the shipped data from the program's start.
-public class LocalGameFromTheStartTests : GameTest
-{
-    // The createlocalgame command typed after the program's start (with the links the login button sets up and the
-    // logged-in player, as in the hall) builds space 1: the player's Knight, a robot's Mage in the empty seat, a tower
-    // a side, and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while
-    // the battle's logic frames run, with no exception on the way.
+    // Job 23: the match's space holds the player's Knight, a robot's Mage in the empty seat, a tower and a base a side,
+    // and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while the
+    // server's ticks run the battle's logic frames.
     [Fact]
-    public void CreateLocalGameBuildsTheMapsHeroesTowersAndSoldiers()
+    public void Job23_TheBattleBuildsHeroesTowersBasesAndTheSoldiersWavesThatFight()
     {
-        StartTestSupport.Login();
-        NetManager.Instance.Init(10);
-        BattleWorld.Player();
-        string error = null;
-        Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) error = error ?? text + "\n" + stack; };
-
-        CommandManager.Exec("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero);
-        StartTestSupport.RunUntil(() => EntityManage.Instance.Soldiers.Count == 4);
+        Match.Battle();
         GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
-        Assert.Equal(BattleWorld.Hero, hero.Info.ID);
-        Assert.Same(hero, PlayerController.Instance.Player);
+        Assert.Same(hero, Match.Hero);
         Assert.Equal(10210, robot.Info.ID);
-        Assert.True(SpaceControllor.CurrentSpace.RobotManager.IsRobot(robot));
         Assert.Equal(2, EntityManage.Instance.Buildings.Count);
         Assert.All(EntityManage.Instance.Buildings, tower => Assert.Equal(101, tower.LogicEntity.Info.ID));
+        Assert.Equal(new[] { 1, 2 }, EntityManage.Instance.Bases.Select(b => b.LogicEntity.Faction).OrderBy(f => f));
 
-        GameUnit soldier = null;
-        foreach (EntityControllor unit in EntityManage.Instance.Soldiers.Values)
-            if (unit.LogicEntity.Faction == 1) soldier = unit.LogicEntity;
+        Match.Play(() => EntityManage.Instance.Soldiers.Count == 4);
+        GameUnit soldier = EntityManage.Instance.Soldiers.Values.First(unit => unit.LogicEntity.Faction == 1).LogicEntity;
         int z = soldier.Position.z;
         uint frame = FrameSynchr.Instance.LogicFrame;
-        StartTestSupport.RunUntil(() => FrameSynchr.Instance.LogicFrame > frame + 20);
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > frame + 20);
         Assert.True(soldier.Position.z > z + 2000);
         Assert.Equal(5000, soldier.Position.x);
-        StartTestSupport.RunUntil(() => soldier.Property.HP < 300);
-        Assert.Null(error);
+        Match.Play(() => soldier.Property.HP < 300);
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 24: the keys and the spell buttons reach the server as the hero's inputs: Q attacks, 1 casts spell 1, a press
+    // and release of the second spell button casts spell 2, B recalls (spell 5); W held walks the hero north and its
+    // release stops it.
+    [Fact]
+    public void Job24_KeysAndSpellButtonsSendTheHerosInputs()
+    {
+        Match.Battle();
+        Match.Play(() => Lobby.Server.Log.Contains("CellPlayer CLIENT_INPUT_SPELL_01(05-00)"), "wait 1", "key Q", "key Alpha1",
+            "press \"UI Root/UIOperateSpellWindow/SpellHint2\"", "release \"UI Root/UIOperateSpellWindow/SpellHint2\"", "key B");
+        Assert.Equal(new[] { "CellPlayer CLIENT_INPUT_ATTACK(1E-00)", "CellPlayer CLIENT_INPUT_SPELL_01(01-00)",
+            "CellPlayer CLIENT_INPUT_SPELL_01(02-00)", "CellPlayer CLIENT_INPUT_SPELL_01(05-00)" }, Lobby.Server.Log.Where(call => call.StartsWith("CellPlayer CLIENT_")));
+
+        ViInt3 start = Match.Hero.Position;
+        Input.SetKey(KeyCode.W, true);
+        Match.Play(() => Match.Hero.Position.z > start.z + 1000);
+        Assert.Equal(start.x, Match.Hero.Position.x);
+        Input.SetKey(KeyCode.W, false);
+        Match.Play(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
+        Assert.Contains("CellPlayer CLIENT_INPUT_STOP_MOVE()", Lobby.Server.Log);
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 25: the HUD's shop buys the Iron Sword into the bag and sells it back, through the server; the score button
+    // opens the score table with a row a hero; a press on the minimap moves the camera over the spot.
+    [Fact]
+    public void Job25_TheHudsShopBuysAndSellsAndTheScoreAndMinimapShow()
+    {
+        Match.Battle();
+        int gold = Match.Hero.Property.Gold;
+        Match.Play(() => !((Hero)Match.Hero).SpaceItemContainer.SpaceItemSlots[0].IsEmpty(), "click \"UI Root/UIQuickChatWindow/Shop\"",
+            "click \"UI Root/UISpaceItemWindow/SpaceItemPanel/Menu/Attack\"", "click \"UI Root/UISpaceItemWindow/SpaceItemPanel/ScrollView/Low/1\"",
+            "click \"UI Root/UISpaceItemWindow/Buy\"");
+        Assert.Contains("CellPlayer CLIENT_INPUT_BUY_ITEM(01-00-00-00)", Lobby.Server.Log);
+        Assert.Equal(gold - 300000, Match.Hero.Property.Gold);
+        Match.Play(() => ((Hero)Match.Hero).SpaceItemContainer.SpaceItemSlots[0].IsEmpty(), "click \"UI Root/UISpaceItemWindow/BagStrorage/0/ItemTemplate(Clone)\"",
+            "click \"UI Root/UISpaceItemWindow/Sale\"");
+        Assert.Equal(gold - 150000, Match.Hero.Property.Gold);
+
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_FightScore) != null, "click \"UI Root/UISpaceItemWindow/Close\"", "click \"UI Root/UIQuickChatWindow/KDA\"");
+        UIFightScoreWindow score = StartTestSupport.Window(UIResourceName.WIN_FightScore).GetComponent<UIFightScoreWindow>();
+        Assert.Equal((1, 1), (score.LeftGrid.transform.childCount, score.RightGrid.transform.childCount));
+
+        Transform rig = GlobalGameObject.Instance.SceneCamera.transform.parent;
+        Vector3 at = rig.localPosition;
+        Match.Play(() => rig.localPosition != at, "press \"UI Root/UIMiniMapWindow/Map\"");
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 26: the fog of war of the player's side (FOWSystem over the shelter map) shows what its Knight sees at its
+    // base corner and hides the enemy's, where the robot's Mage stands unseen.
+    [Fact]
+    public void Job26_TheFogShowsWhatThePlayersSideSees()
+    {
+        Match.Battle();
+        GameUnit robot = EntityManage.Instance.GetHero(2);
+        byte[] fog = FOWSystem.instance.Visible;
+        Assert.Equal(255, fog[5 * 40 + 5]);
+        Assert.Equal(0, fog[36 * 40 + 36]);
+        Assert.False(robot.IsViewed(1));
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 27: the camera and screen-effect commands typed into the debug console in the fight: cs sets the camera
+    // rig's distance (in hundredths, within the rig's range), setcameradistance the scene camera's field of view, setcamerarotate the rig's
+    // pitch, cameff turns the grey and the blood effects and the blur on the UI camera on and off.
+    [Fact]
+    public void Job27_CameraCommandsTypedInTheFight()
+    {
+        Match.Battle();
+        Camera scene = GlobalGameObject.Instance.SceneCamera, ui = GlobalGameObject.Instance.UICamera;
+        Match.Play(() => ui.GetComponent<UICameraEffect_Blood>().enabled, Match.Console, Match.Typed("cs 700"), Match.Typed("setcameradistance 40"),
+            Match.Typed("setcamerarotate 30"), Match.Typed("cameff grey"), Match.Typed("cameff enable false"), Match.Typed("cameff blood"));
+        Assert.Equal(7f, CameraController.Instance.CameraPosDir.Distance);
+        Assert.Equal(40f, scene.fieldOfView);
+        Assert.Equal(30f, scene.transform.parent.eulerAngles.x, 3);
+        Assert.True(ui.GetComponent<UICameraEffect_Grey>().enabled && ui.GetComponent<UICameraEffect_Grey>().greyTex.gameObject.activeSelf);
+        Assert.False(ui.GetComponent<UICameraEffect_Blur>().enabled);
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 28: the robot's Mage in the empty seat leaves its base for its lane on its AI (HeroAIController through
+    // RobotManager), and the lane soldiers of the two sides go for each other on theirs.
+    [Fact]
+    public void Job28_TheRobotHeroAndTheSoldiersGoOnTheirAI()
+    {
+        Match.Battle();
+        GameUnit robot = EntityManage.Instance.GetHero(2);
+        Assert.True(SpaceControllor.CurrentSpace.RobotManager.IsRobot(robot));
+        Assert.False(SpaceControllor.CurrentSpace.RobotManager.IsRobot(Match.Hero));
+        ViInt3 seat = robot.Position;
+        Match.Play(() => ViMath2D.Length(seat, robot.Position) > 5000);
+        Match.Play(() => EntityManage.Instance.Soldiers.Values.Any(unit => unit.LogicEntity.IsAttackEntityState()));
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 33: the GM panel in the fight gives gold and a level, and makes the hero invincible.
+    [Fact]
+    public void Job33_TheGmPanelGivesGoldALevelAndInvincibility()
+    {
+        Match.Battle();
+        int gold = Match.Hero.Property.Gold, level = Match.Hero.Property.Level;
+        Match.Play(() => Match.Hero.IsInvincibility(), "click \"UI Root/UIGmWindow/GMOpenBtn\"", "click \"UI Root/UIGmWindow/GMPanel/AddGold\"",
+            "click \"UI Root/UIGmWindow/GMPanel/Upgrade\"", "click \"UI Root/UIGmWindow/GMPanel/Invincible\"");
+        Assert.Equal((gold + 1000000, level + 1), (Match.Hero.Property.Gold, Match.Hero.Property.Level));
+        Assert.Equal("关闭无敌", GameObject.Find("UI Root/UIGmWindow/GMPanel/Invincible").GetComponent<UILabel>().text);
+        Assert.Empty(Match.Errors);
     }
 }

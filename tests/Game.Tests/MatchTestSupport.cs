@@ -1,74 +1,80 @@
 using System;
-using System.Reflection;
-using System.Threading;
-using RakNet;
+using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
-// Support for MatchTests: the client as GameApplication runs it after start-up, with the battle's config rows and
-// map bundles.
+// Support for MatchTests and the battle tests: a user's input lines (PlayerInput, as the player reads them from
+// standard input) from the program's start, against the game's server stand-in (Lobby: stubs/GameServer in process).
 static class Match
 {
     /// <summary>
-    /// What GameApplication.Start sets up for the network (serializers, entity types) and the UI (scene object, screen
-    /// managers), the typed commands, the NetManager links as the login sets them up, the logged-in player (the hero
-    /// select reads it), and the client of Client().
+    /// From the create-role window (after Lobby.Login) to the battle: the name typed and the role created, the daily
+    /// sign-in closed, the party's match started (once the hall has its party's state) and its ready check accepted,
+    /// the Knight picked and readied (the second press skips the skin countdown).
     /// </summary>
-    public static void Start()
+    public static readonly string[] ToBattle =
     {
-        ViSerializer.Start();
-        SYVELIONormalDataEx.Start();
-        SYVELIOScript.Start();
-        UiTestSupport.Scene();
-        ViewControllerManager.Start();
-        CommandManager.Start();
-        NetManager.Instance.Init(10);
-        BattleWorld.Player();
-        Client();
+        "input \"UI Root/UICreatePlayerWindow/PlayerNameInput\" Ann",
+        "click \"UI Root/UICreatePlayerWindow/CreateButton\"",
+        "click \"UI Root/UIDailySignWindow/CloseButton\"",
+        "wait 1",
+        "click \"UI Root/UIPlayGameWindow/StartMatch\"",
+        "click \"UI Root/UIMatchWindow/Accept\"",
+        "click \"UI Root/UISelectHeroWindow/HeroItemPanel/ScrollView/Grid/" + BattleWorld.Hero + "\"",
+        "click \"UI Root/UISelectHeroWindow/ReadyButton\"",
+        "click \"UI Root/UISelectHeroWindow/ReadyButton\"",
+    };
+
+    /// <summary>The settings window's exit (a surrender), then the result window's exit back to the hall.</summary>
+    public static readonly string[] Surrender =
+    {
+        "click \"UI Root/UIQuickChatWindow/Setting\"",
+        "click \"UI Root/UISettingWindow/Menu/1\"",
+        "click \"UI Root/UISettingWindow/Panels/1/ExitGame\"",
+        "click \"UI Root/UIBattleResultWindow/Exit\"",
+    };
+
+    /// <summary>The exceptions the game logged since the last Login.</summary>
+    public static readonly List<string> Errors = new List<string>();
+
+    static Match()
+    {
+        Application.logMessageReceived += (text, stack, type) => { if (type == LogType.Exception) Errors.Add(text + "\n" + stack); };
     }
 
-    /// <summary>
-    /// The client platform, the log folders under persistentDataPath (GameApplication.InitLog) and the
-    /// shipped data (BattleWorld). GameApplication drives GameClient from here on, as after its resources
-    /// are loaded.
-    /// </summary>
-    public static void Client()
+    /// <summary>The program's start and job 7's login (Lobby.Login).</summary>
+    public static void Login()
     {
-        ControllorManager.Instance.SetCodePlatform(CodePlatform.Client);
-        LogHelper.Init(Application.persistentDataPath);
-        typeof(GameApplication).GetField("_updated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(GameApplication.Instance, true);
-        BattleWorld.Data();
+        Errors.Clear();
+        Lobby.Login("tester");
     }
 
-    /// <summary>One frame of the game at 30 fps, as MainScript runs GameApplication.</summary>
-    public static void Frame()
+    /// <summary>Login, then the lines to the battle, until its logic frames run and the fight windows are up.</summary>
+    public static void Battle()
     {
-        PlayerLoop.Frame(1 / 30f);
-        GameApplication.Instance.Update();
-        GameApplication.Instance.LateUpdate();
+        Login();
+        Play(() => FrameSynchr.Instance.LogicFrame > 2 && StartTestSupport.Window(UIResourceName.WIN_QuickChat) != null, ToBattle);
     }
 
-    /// <summary>Runs frames until done() holds.</summary>
-    public static void Until(Func<bool> done)
+    /// <summary>The user's lines, done one between two frames of the program and the server, until done holds.</summary>
+    public static void Play(Func<bool> done, params string[] lines)
     {
-        TestSetup.Until(done, Frame);
+        PlayerInput input = new PlayerInput(new StringReader(string.Join("\n", lines) + "\n"));
+        TestSetup.Until(done, () => { input.Update(); Lobby.Frame(); });
     }
 
+    /// <summary>The debug console's button, which shows (or hides again) its log and input.</summary>
+    public const string Console = "click \"UI Root/UIDebugWindow/DebugButton\"";
+
+    /// <summary>A line typed into the debug console's input (shown by Console) and submitted.</summary>
+    public static string Typed(string command)
+    {
+        return "input \"UI Root/UIDebugWindow/Input\" " + command;
+    }
+
+    /// <summary>The player's hero.</summary>
     public static GameUnit Hero
     {
-        get { return EntityManage.Instance.GetHero(1); }
-    }
-
-    /// <summary>The UDP port a started RakNetWork's peer is bound to.</summary>
-    public static ushort Port(RakNetWork end)
-    {
-        RakPeerInterface peer = (RakPeerInterface)typeof(RakNetWork).GetField("_peer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(end);
-        string address = peer.GetExternalID(null).ToString();
-        return ushort.Parse(address.Substring(address.IndexOf('|') + 1));
-    }
-
-    /// <summary>Runs the ends' Update until done() holds.</summary>
-    public static void Pump(Func<bool> done, params RakNetWork[] ends)
-    {
-        TestSetup.Until(done, () => { foreach (RakNetWork end in ends) end.Update(); Thread.Sleep(5); });
+        get { return PlayerController.Instance.Player; }
     }
 }

@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using RakNet;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 22, 29 and 30 (online match, offline local game, replay) and issue 11's RakNet link.
+// Jobs 22, 30 and 31 (the online match, its replay, the bot) from the program's start through a user's input lines,
+// against the game's server stand-in; and job 29's local game, typed in the hall.
 public class MatchTests : GameTest
 {
     public override void Dispose()
@@ -15,47 +14,98 @@ public class MatchTests : GameTest
         base.Dispose();
     }
 
-    // Issue 11: two RakNetWork ends on loopback; one connects to the other and sends a packet, which arrives after
-    // the connection notice.
+    // Job 22: from the hall the party matches, the ready check is accepted and the client logs into the game server,
+    // where the Knight is picked and readied; the space loads, links up over RakNet and starts, and the server's ticks
+    // run the battle, relaying the move stick's input to the hero. The settings window's exit ends the round on the
+    // result window (a defeat), whose exit returns to the hall; the server ends the game and its room.
     [Fact]
-    public void RakNetWorkEndsConnectOnLoopbackAndExchangeAPacket()
+    public void Job22_OnlineMatchFromTheHallToTheResultAndBack()
     {
-        RakNetWork server = new RakNetWork(), client = new RakNetWork();
-        server.Init();
-        client.Init();
-        try
-        {
-            List<byte[]> got = new List<byte[]>();
-            server.MessageCallback = packet => got.Add(packet.data);
-            bool connected = false;
-            client.ConnectCallback = () => connected = true;
-            client.Connect("127.0.0.1", Match.Port(server), string.Empty);
-            Match.Pump(() => connected, server, client);
+        Match.Battle();
+        Assert.Contains("CellPlayer.SelectHero(" + BattleWorld.Hero + ")", Lobby.Server.Log);
+        Assert.Equal(BattleWorld.Hero, Match.Hero.Info.ID);
+        ViInt3 start = Match.Hero.Position;
 
-            client.Send(new byte[] { (byte)GameNetMessageDef.GAME_LOGIN, 7 }, 2, PacketPriority.HIGH_PRIORITY, PacketReliability.RELIABLE_ORDERED);
-            Match.Pump(() => got.Count == 2, server, client);
-            Assert.Equal((byte)DefaultMessageIDTypes.ID_NEW_INCOMING_CONNECTION, got[0][0]);
-            Assert.Equal(new byte[] { (byte)GameNetMessageDef.GAME_LOGIN, 7 }, got[1]);
-        }
-        finally
-        {
-            server.Destroy();
-            client.Destroy();
-        }
+        Match.Play(() => Match.Hero.Position.x > start.x + 1000, "wait 1", "press \"UI Root/UIOperateMoveWindow/Joystick\"",
+            "drag \"UI Root/UIOperateMoveWindow/Joystick\" 60 0");
+        Assert.Contains("CellPlayer CLIENT_INPUT_MOVE(5A-00)", Lobby.Server.Log);
+        Assert.Equal(start.z, Match.Hero.Position.z);
+
+        ulong game = CellGame.Instance.Property.GameID;
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_BattleResult) != null, new[] { "release \"UI Root/UIOperateMoveWindow/Joystick\"" }
+            .Concat(Match.Surrender.Take(3)).ToArray());
+        Assert.True(StartTestSupport.Window(UIResourceName.WIN_BattleResult).GetComponent<UIBattleResultWindow>().DefeatObj.activeSelf);
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null && GameRoom.Instance == null, Match.Surrender.Skip(3).ToArray());
+        Assert.Contains("game " + game + " ends", Lobby.Server.Log);
+        Assert.Null(SpaceControllor.CurrentSpace);
+        Assert.Empty(Match.Errors);
     }
 
-    // Job 29: the createlocalgame command's local game loads the space, starts when loading is done, ticks logic
-    // frames, and a move input reaches the hero through the next tick.
+    // Job 30: the online match records its replay; back in the hall the replay window (menu 9) lists it and plays it
+    // back on the local replay, where the hero walks the way it did in the match and stops where it stopped; the
+    // playback bar's exit returns to the hall. Typed, createlocalreplay plays the same file.
     [Fact]
-    public void Job29_LocalGameStartsTicksAndTheMoveInputReachesTheHero()
+    public void Job30_TheMatchsReplayPlaysFromTheReplayWindowAndByCommand()
     {
-        Match.Start();
-        CommandManager.Exec("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero);
-        Match.Until(() => FrameSynchr.Instance.LogicFrame > 2);
+        Match.Battle();
+        ViInt3 start = Match.Hero.Position;
+        Match.Play(() => Match.Hero.Position.x > start.x + 2000, "wait 1", "press \"UI Root/UIOperateMoveWindow/Joystick\"",
+            "drag \"UI Root/UIOperateMoveWindow/Joystick\" 60 0");
+        Match.Play(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE, "release \"UI Root/UIOperateMoveWindow/Joystick\"");
+        uint frame = FrameSynchr.Instance.LogicFrame;
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > frame + 10);
+        ViInt3 end = Match.Hero.Position;
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null, Match.Surrender);
+
+        Match.Play(() => GameClient.Instance.IsReplay && CellGame.Instance != null && CellGame.Instance.Pause,
+            "click \"UI Root/UIPlayGameWindow/Menu/9\"", "click \"UI Root/UIWatchVedioWindow/Grid/VedioItemTemplate(Clone)\"",
+            "click \"UI Root/UIWatchVedioWindow/PlayVedioBtn\"");
+        Assert.Equal(end, Match.Hero.Position);
+        Assert.NotNull(StartTestSupport.Window(UIResourceName.WIN_PlayVedio));
+        Match.Play(() => SpaceControllor.CurrentSpace == null && StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null,
+            "click \"UI Root/UIPlayVedioWindow/Exit\"");
+
+        string file = Path.GetFileName(Assert.Single(Directory.GetFiles(LocalReplay.Dir)));
+        CellGame played = CellGame.Instance;
+        Match.Play(() => CellGame.Instance != played && CellGame.Instance.Pause, Match.Console, Match.Typed("createlocalreplay " + file));
+        Assert.Equal(end, Match.Hero.Position);
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 31: after a user's login, "bot" typed into the debug console plays the round against the server: it matches,
+    // accepts, picks a hero and readies, and in the started game hands the hero to its AI (whose inputs go over
+    // RakNet). The round ends when a side's base falls (the result window); the bot returns to the hall and matches
+    // again.
+    [Fact]
+    public void Job31_BotTypedIntoTheConsolePlaysAWholeRoundAndMatchesAgain()
+    {
+        Match.Login();
+        Match.Play(() => Lobby.Server.Log.Contains("Player.TakeLoginReward()"), Match.ToBattle.Take(3).ToArray());
+        // The round runs some minutes of game time: until a side has lost its tower, until a base is hit, to its end.
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 0 && EntityManage.Instance.AllEntity.Values.Count(unit => unit.LogicEntity.IsBuilding()) < 2,
+            Match.Console, Match.Typed("bot"));
+        Match.Play(() => EntityManage.Instance.Bases.Any(b => b.LogicEntity.Property.HP < b.LogicEntity.Property.MaxHP));
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_BattleResult) != null);
+        Assert.Single(EntityManage.Instance.Bases, b => b.LogicEntity.IsDead());
+        Match.Play(() => Lobby.Server.Log.Contains("game 2 starts") && StartTestSupport.Window(UIResourceName.WIN_QuickChat) != null);
+        int end = Lobby.Server.Log.IndexOf("game 1 ends");
+        Assert.Contains(Lobby.Server.Log.Skip(Lobby.Server.Log.IndexOf("game 1 starts")), call => call.StartsWith("CellPlayer CLIENT_INPUT_"));
+        Assert.True(end > 0 && Lobby.Server.Log.IndexOf("Player.StartPartyMatchMatching()", end) > end);
+        Assert.Empty(Match.Errors);
+    }
+
+    // Job 29: createlocalgame typed in the hall builds the local game, which starts when loading is done and ticks
+    // logic frames; a move input reaches the hero through the next tick.
+    [Fact]
+    public void Job29_LocalGameTypedInTheHallStartsTicksAndMovesTheHero()
+    {
+        Match.Login();
+        Lobby.Hall();
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 2, Match.Console, Match.Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
         ViInt3 start = Match.Hero.Position;
 
         CellPlayerRakNetInvoker.MoveTo(90);
-        Match.Until(() => Match.Hero.Position.x > start.x);
+        Match.Play(() => Match.Hero.Position.x > start.x);
         Assert.Equal(GameUnitState.STATE_MOVE, Match.Hero.FSMState);
         Assert.Equal(start.z, Match.Hero.Position.z);
     }
@@ -64,98 +114,15 @@ public class MatchTests : GameTest
     [Fact]
     public void LocalGamePausesAndContinuesByCommand()
     {
-        Match.Start();
-        GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
-        Match.Until(() => FrameSynchr.Instance.LogicFrame > 2);
+        Match.Login();
+        Lobby.Hall();
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 2, Match.Console, Match.Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
 
-        CommandManager.Exec("pauselocalgame");
-        Match.Until(() => CellGame.Instance.Pause);
+        Match.Play(() => CellGame.Instance.Pause, Match.Typed("pauselocalgame"));
         uint paused = FrameSynchr.Instance.LogicFrame;
-        for (int i = 0; i < 10; ++i) Match.Frame();
+        for (int i = 0; i < 10; ++i) Lobby.Frame();
         Assert.Equal(paused, FrameSynchr.Instance.LogicFrame);
 
-        CommandManager.Exec("continuelocalgame");
-        Match.Until(() => FrameSynchr.Instance.LogicFrame > paused + 2);
-    }
-
-    // Job 30: a match with replay recording on writes the replay file; playing it back applies each recorded input
-    // at its frame, so the hero moves and stops where it did.
-    [Fact]
-    public void Job30_ReplayRecordsTheGameAndPlaysItBack()
-    {
-        Match.Start();
-        ReplayLogAssisstant.Active = true;
-        GameClient.Instance.CreateLocalGame(BattleWorld.Space, BattleWorld.Hero);
-        Match.Until(() => FrameSynchr.Instance.LogicFrame > 2);
-        ViInt3 start = Match.Hero.Position;
-        CellPlayerRakNetInvoker.MoveTo(90);
-        Match.Until(() => Match.Hero.Position.x > start.x + 1000);
-        CellPlayerRakNetInvoker.StopMove();
-        Match.Until(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
-        for (int i = 0; i < 10; ++i) Match.Frame();
-        ViInt3 end = Match.Hero.Position;
-        ViewControllerManager.ExitGame();
-        LogHelper.Destroy();
-
-        string[] files = Directory.GetFiles(LocalReplay.Dir);
-        Assert.Single(files);
-        GameClient.Instance.CreateLocalReplay(Path.GetFileName(files[0]));
-        Match.Until(() => CellGame.Instance != null && CellGame.Instance.Pause);
-        Assert.Equal(end, Match.Hero.Position);
-    }
-
-    // Job 22: after the accepted ready check (job 11) the client logs into the game server, whose CellPlayer enters
-    // the game: the hero is selected and readied, the CellGame's OnReady builds the space, and the loaded client links
-    // up over RakNet with the room's password; the game starts, and the server's lockstep ticks run the logic frames,
-    // relaying the player's move to the hero. Leaving the game returns to the hall; the server ends the game and room.
-    [Fact]
-    public void Job22_OnlineMatchSelectsTheHeroAndRunsTheServersTicksOverRakNet()
-    {
-        Lobby.Login("tester");
-        Lobby.Hall();
-        UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
-        Lobby.Until(() => play.ReadyButtonDes.text.Length > 0);
-        Lobby.Click(play, "StartMatch");
-        Lobby.Click(Lobby.Window<UIMatchWindow>(), "Accept");
-
-        UISelectHeroWindow select = Lobby.Window<UISelectHeroWindow>();
-        UiTestSupport.Click(select.HeroItemPanel.ItemList[0].gameObject);
-        Lobby.Click(select, "ReadyButton");
-        Lobby.Click(select, "ReadyButton");
-        Lobby.Until(() => FrameSynchr.Instance.LogicFrame > 2);
-        Assert.Contains("CellPlayer.SelectHero(" + BattleWorld.Hero + ")", Lobby.Server.Log);
-
-        ViInt3 start = Match.Hero.Position;
-        CellPlayerRakNetInvoker.MoveTo(90);
-        Lobby.Until(() => Match.Hero.Position.x > start.x);
-
-        ulong game = CellGame.Instance.Property.GameID;
-        ViewControllerManager.ExitGame();
-        Lobby.Got("game " + game + " ends");
-        Lobby.Until(() => GameRoom.Instance == null);
-    }
-
-    // Job 31: after a user's login, "bot" typed into the debug console plays the round against the server: it
-    // matches, accepts, picks a hero and readies, and in the started game hands the hero to its AI (whose inputs go
-    // over RakNet); when the game is over (the result window) it returns to the hall and matches again.
-    [Fact]
-    public void Job31_BotTypedIntoTheConsolePlaysTheRoundAndReturnsToTheHall()
-    {
-        Lobby.Login("tester");
-        Lobby.Hall();
-
-        UIDebugWindow console = UIResourceController.Instance.GetWindow(typeof(UIDebugWindow).Name).GetComponent<UIDebugWindow>();
-        console.TextInput.value = "bot";
-        Input.SetKey(KeyCode.Return, true);
-        Lobby.Frame();
-        Input.SetKey(KeyCode.Return, false);
-        Lobby.Until(() => ViewControllerManager.botController != null && ViewControllerManager.botController.IsCurrentAction<BotAction_InMap>()
-            && ((BotAction_InMap)typeof(BotController).GetField("_currentAction", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ViewControllerManager.botController)).heroAIController != null);
-
-        ulong game = CellGame.Instance.Property.GameID;
-        SpaceControllor.CurrentSpace.OnLogicEnd(1);
-        Lobby.Got("game " + game + " ends");
-        int end = Lobby.Server.Log.IndexOf("game " + game + " ends");
-        Lobby.Until(() => Lobby.Server.Log.FindIndex(end, call => call == "Player.StartPartyMatchMatching()") > end);
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > paused + 2, Match.Typed("continuelocalgame"));
     }
 }
