@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Facebook.Unity;
 using UnityEngine;
 using Xunit;
 
-// The jobs a user reaches from the login window without a server or a battle, through the player's input from the
-// program's start.
+// The jobs a user reaches through the player's input from the program's start: from the login window, and the typed
+// commands that need the hall or a battle, after a login to the game server stand-in.
 public class AppTests : GameTest
 {
     const string OpenConsole = "click \"UI Root/UIDebugWindow/DebugButton\"";
@@ -20,6 +21,7 @@ public class AppTests : GameTest
     public override void Dispose()
     {
         Application.logMessageReceived -= OnLog;
+        Lobby.Stop();
         base.Dispose();
     }
 
@@ -28,11 +30,22 @@ public class AppTests : GameTest
         _log.Add(text);
     }
 
-    // The user's lines, done one between two frames as the player does them, until done holds.
+    // The user's lines, done one between two frames as the player does them (and the server's, once one runs), until
+    // done holds.
     static void Play(Func<bool> done, params string[] lines)
     {
         PlayerInput input = new PlayerInput(new StringReader(string.Join("\n", lines) + "\n"));
-        TestSetup.Until(done, () => { input.Update(); PlayerLoop.Frame(1f / 30); });
+        Lobby.Until(() => { input.Update(); return done(); });
+    }
+
+    // After a login and the hall, a local game of the match map with the Knight, typed into the debug console (job 29's
+    // command), run until its logic frames tick.
+    static GameUnit LocalGame()
+    {
+        Lobby.Login("tester");
+        Lobby.Hall();
+        Play(() => FrameSynchr.Instance.LogicFrame > 2, OpenConsole, Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
+        return PlayerController.Instance.Player;
     }
 
     static string Typed(string command)
@@ -96,25 +109,48 @@ public class AppTests : GameTest
         Assert.True(GlobalGameObject.Instance.GetComponent<ProfileAssisstant>().enabled);
     }
 
-    // A "." line goes to the Player's GM invoker, which sends the request on the player's link with its typed
-    // arguments; without a Player, or with the wrong argument count, it is refused.
+    // Job 32's "." lines after a login: each serializes its typed arguments into the Player's GM request, which the
+    // game server stand-in prints; a line with the wrong argument count is refused and sends nothing.
     [Fact]
-    public void GMCommandLinesGoToThePlayersInvoker()
+    public void GMCommandsTypedInTheHallReachTheServer()
     {
-        AppTestSupport.Start();
-        Assert.False(CommandManager.Exec(".ModLevel 5"));
+        Lobby.Login("tester");
+        Lobby.Hall();
+        Play(() => Lobby.Server.Log.Contains("Player .ModLevel(05-00)"), OpenConsole, Typed(".ModLevel 5 6"), Typed(".ModJinBi 100"), Typed(".ModLevel 5"));
+        Assert.Equal(new[] { "Player .ModJinBi(64-00-00-00-00-00-00-00)", "Player .ModLevel(05-00)" }, Lobby.Server.Log.FindAll(l => l.StartsWith("Player .")));
+    }
 
-        ViIntranetNet net = AppTestSupport.StartPlayer(0x1234);
-        Assert.True(CommandManager.Exec(".ModLevel 5"));
-        ViIStream IS = new ViIStream();
-        IS.Init(net.OS.Cache, 4, net.OS.Length - 4);
-        IS.Read(out byte licence);
-        IS.Read(out ushort header);
-        IS.Read(out ushort command);
-        IS.Read(out ulong id);
-        IS.Read(out short level);
-        Assert.Equal((60035, 0, 0x1234UL, 5, 0), (header, command, id, level, IS.RemainLength));
-        Assert.False(CommandManager.Exec(".ModLevel 5 6"));
+    // Job 32's commands that need a battle, one of each group, typed in a local game: "setproperty" (unit) sets the
+    // hero's HP and logs it, "useai 1" (AI) hands the hero to its lane AI, which walks it; "pause" (space) stops the
+    // logic, so the hero stands, and "continue" runs it on; "fightui" (camera and UI) closes the fight windows.
+    [Fact]
+    public void TypedCommandsRunInALocalGame()
+    {
+        GameUnit hero = LocalGame();
+        Play(() => _log.Contains("Notice: type: 2 value: 500"), Typed("setproperty 2 500"));
+        ViInt3 start = hero.Position;
+        Play(() => hero.Position != start, Typed("useai 1"));
+
+        Play(() => _log.Count(l => l == "Notice: type: 2 value: 500") == 2, Typed("pause"), Typed("setproperty 2 500"));
+        ViInt3 paused = hero.Position;
+        for (int i = 0; i < 30; ++i) Lobby.Frame();
+        Assert.Equal(paused, hero.Position);
+        Play(() => hero.Position != paused, Typed("continue"));
+
+        Play(() => StartTestSupport.Window(UIResourceName.WIN_QuickChat) == null, Typed("fightui"));
+    }
+
+    // Job 35: voice chat's methods are empty, but the fight's quick chat window has its microphone and speaker toggles,
+    // joined to its controller, which calls them.
+    [Fact]
+    public void TheFightsVoiceTogglesReachTheirHandlers()
+    {
+        LocalGame();
+        UIQuickChatWindow chat = StartTestSupport.Window(UIResourceName.WIN_QuickChat).GetComponent<UIQuickChatWindow>();
+        Assert.IsType<QuickChatViewController>(chat.OnMicClickCallback.Target);
+        Assert.IsType<QuickChatViewController>(chat.OnVoiceClickCallback.Target);
+        Play(() => chat.transform.Find("Voice").GetComponent<UIToggle>().value, "click \"UI Root/UIQuickChatWindow/Mic\"", "click \"UI Root/UIQuickChatWindow/Voice\"");
+        Assert.True(chat.transform.Find("Mic").GetComponent<UIToggle>().value);
     }
 
     // Job 34: the start drops Normal logs over an hour old and opens a new one that starts with the device info; the
@@ -137,24 +173,20 @@ public class AppTests : GameTest
         Assert.Contains("\r\nWarning: 删除所有当前文件夹下文件并重新释放资源\r\n", text);
     }
 
-    // The sync dump writes only while Active: a frame's header, then each hero's fields by reflection.
+    // Job 34's sync dumps: with the developer's switch on (nothing in the game sets it), a battle writes every logic
+    // frame's header and each hero's fields by reflection to a Sync log, and "logunit" adds a dump of its own, under
+    // the header of the frame it is typed in; "exitgame" returns to the hall and closes the log.
     [Fact]
-    public void TheSyncLogDumpsHeroesOnlyWhileActive()
+    public void TheSyncLogDumpsTheHeroesOfABattle()
     {
-        string root = Application.persistentDataPath;
-        LogHelper.Init(root);
-        SyncLogAssisstant.Active = false;
-        SyncLogAssisstant.Begin();
-        Assert.Empty(Directory.GetFiles(root + "/Sync"));
         SyncLogAssisstant.Active = true;
-        SyncLogAssisstant.Begin();
-        EntityManage.Instance.Heros[0] = new AppTestSupport.Hero();
-        SyncLogAssisstant.PrintBegin();
-        SyncLogAssisstant.PrintfEnd();
-        SyncLogAssisstant.End();
+        LocalGame();
+        Play(() => StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null, Typed("logunit"), Typed("exitgame"));
         LogHelper.Destroy();
-        string sync = File.ReadAllText(Directory.GetFiles(root + "/Sync")[0]);
-        Assert.StartsWith("frameNum: ", sync);
-        Assert.Contains("\r\n_bodyRadius=100\r\n", sync);
+        string[] lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(Application.persistentDataPath + "/Sync")));
+        string[] frames = Array.FindAll(lines, l => l.StartsWith("frameNum: "));
+        Assert.Equal("frameNum: 1", frames[0]);
+        Assert.Contains(frames, f => Array.FindAll(frames, g => g == f).Length == 2);
+        Assert.Contains("_property._bodyRadius._value=500", lines);
     }
 }
