@@ -51,6 +51,8 @@ public class FuwenDragItem : UIDragDropItem {
         base.transform.parent = DragDropRoot.transform;
 
         _dragParent = dragParent;
+        // A copy gets no callbacks: it tells the window of its drop as the original would.
+        OnDragingCallback = dragParent.GetComponent<FuwenDragItem>().OnDragingCallback;
         // The original slot is dimmed while its clone is dragged; every release path must restore
         // or destroy it.
         _dragParent.GetComponent<UIWidget>().alpha = 0.6f;
@@ -114,6 +116,9 @@ public class FuwenDragItem : UIDragDropItem {
         gameObject.GetComponent<BoxCollider>().enabled = true;
         GameObject go = UnityAssisstant.Instantiate(gameObject);
         FuwenDragItem fdi = go.GetComponent<FuwenDragItem>();
+        // Made from the dragged copy: dragged again as a copy, telling the window as the original did.
+        fdi.cloneOnDrag = true;
+        fdi.OnDragingCallback = OnDragingCallback;
 
         //调整节点命名
         if (fdi.IsBigFuwen) {

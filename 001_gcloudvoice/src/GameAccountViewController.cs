@@ -64,16 +64,16 @@ public class GameAccountViewController : ViewController
             {
                 gameAccountData.FactionResult = redFaction;
                 redFaction.AddData(ref memberData);
+                redGameData.Add(gameAccountData);
             }
             else
             {
                 gameAccountData.FactionResult = blueFaction;
                 blueFaction.AddData(ref memberData);
+                blueGameData.Add(gameAccountData);
             }
         }
 
-        // Both lists are passed as built above; the per-member structs made in the loop are not
-        // added to them.
         WindowScript.Init(redGameData, blueGameData, p);
     }
 

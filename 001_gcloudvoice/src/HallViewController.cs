@@ -30,6 +30,11 @@ public class PlayGameViewController : ViewController
 
         // Members are drawn before the mailbox callback is attached.
         UpdateMatchMember();
+        // The party's state may have come while the window was loading.
+        if (PartyMatch.Instance != null)
+        {
+            UpdateMatchState();
+        }
 
         UpdateMailList();
         PlayerMailbox.Instance.Property.MailList.CallbackList.Attach(_mailListCallback, _OnMailListUpdated);
@@ -104,6 +109,11 @@ public class PlayGameViewController : ViewController
 
     public void UpdateMatchState()
     {
+        if (WindowScript == null)
+        {
+            return;
+        }
+
         // The server matching value is cast straight to PlayGameState, so its numbers must line up
         // with the enum.
         switch ((PlayGameState)PartyMatch.Instance.Property.Matching.Value)

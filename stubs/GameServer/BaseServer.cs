@@ -1,4 +1,5 @@
-// Stands in for the game's servers: the login server and the base server (login, role, hall, party and matchmaking).
+// Stands in for the game's servers: the login server and the base server (login, role, hall, chat, market, party and
+// matchmaking).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -11,18 +12,16 @@ using System.Net.Sockets;
 /// (RECONNECT), a second listener on the same address. There the client logs in (60009, "?userName=..") under any
 /// name. An account without a role gets the Account entity (the create-role window); CreateRole makes the role, kept
 /// while the server runs, and a login with a role gets the Player entity at once, after Global and the player's
-/// components. The party the hall creates matches on StartPartyMatchMatching: a second later a GameRoom of the one
-/// player enters with its ready list, and once the player accepts it, the room names the cell server's game. Every
-/// call is printed (Calls); those the flow does not need are only acknowledged.
+/// components. The party the hall creates may match once it names its spaces, and matches on StartPartyMatchMatching:
+/// a second later a GameRoom of the one player enters with its ready list, and once the player accepts it, the room
+/// names the cell server's game. A chat line to a friend comes back to the sayer; a hero bought in the market is the
+/// player's. Every call is printed (Calls); those the flow does not need are only acknowledged.
 /// </summary>
 public class BaseServer
 {
     const ushort LOGIN = 60009;   // [u8 entity type][u16 60009][u64 version][string content] (NetManager)
     const ushort GM = 60035;      // [u8 licence][u16 60035][u16 command][u64 entity ID][arguments] (the "." commands)
     const int MATCH_TIME = 1000;  // ms from the start of matching to the room
-    // ms from the party naming its spaces to its state: the hall's play window takes the state only from this update,
-    // so it comes once the hall's windows are up.
-    const int PARTY_TIME = 500;
 
     // Pack IDs of a link's entities: the address of an entity in the link's messages.
     const uint ACCOUNT = 1, PLAYER = 2, MAILBOX = 3, PARTY = 4, ROOM = 5, FRIENDS = 6, GUILD = 7, OFFLINEBOX = 8, GLOBAL = 9;
@@ -39,8 +38,8 @@ public class BaseServer
         public string Account;
         public Role Role;
         public PlayerIdentificationProperty Identification;
+        public PlayerProperty Player;
         public List<uint> Spaces = new List<uint>();
-        public long PartyAt = -1;
         public long MatchAt = -1;
         public GameRoomProperty Room;
     }
@@ -118,11 +117,6 @@ public class BaseServer
             while (client.Link.GetIStream(out IS))
             {
                 OnMessage(client, IS);
-            }
-            if (client.PartyAt >= 0 && _clock.ElapsedMilliseconds >= client.PartyAt)
-            {
-                client.PartyAt = -1;
-                SetMatching(client, PlayGameState.WaitMatch);
             }
             if (client.MatchAt >= 0 && _clock.ElapsedMilliseconds >= client.MatchAt)
             {
@@ -267,10 +261,10 @@ public class BaseServer
         });
         link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, ID(Config.PLAYERGUILD_ENTITY_TYPE, role.Serial), GUILD, OS => { OS.Append((short)0); OS.Append((ulong)0); });
         link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, ID(Config.PLAYEROFFLINEBOX_ENTITY_TYPE, role.Serial), OFFLINEBOX, null);
-        PlayerProperty player = _data.Copy();
-        player.GUName = client.Account;
-        player.NameAlias = role.NameAlias;
-        link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, client.Identification.ID, PLAYER, player.Write);
+        client.Player = _data.Copy();
+        client.Player.GUName = client.Account;
+        client.Player.NameAlias = role.NameAlias;
+        link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, client.Identification.ID, PLAYER, client.Player.Write);
     }
 
     private void OnPlayerCall(Client client, PlayerCenterMethod method, ViIStream IS)
@@ -287,7 +281,7 @@ public class BaseServer
                 IS.Read(out mode);
                 ViSerializer<uint>.Read(IS, out client.Spaces);
                 // The party, with its spaces, may match.
-                client.PartyAt = _clock.ElapsedMilliseconds + PARTY_TIME;
+                SetMatching(client, PlayGameState.WaitMatch);
                 break;
             case PlayerCenterMethod.METHOD_72_StartPartyMatchMatching:
                 SetMatching(client, PlayGameState.Matching);
@@ -316,7 +310,75 @@ public class BaseServer
                     LeaveRoom(client);
                 }
                 break;
+            case PlayerCenterMethod.METHOD_101_BuyItem:
+                uint template;
+                IS.Read(out template);
+                byte payType;
+                IS.Read(out payType);
+                BuyItem(client, template, (ItemPayType)payType);
+                break;
+            case PlayerCenterMethod.METHOD_118_ChatTo:
+                ulong to;
+                IS.Read(out to);
+                string content;
+                IS.Read(out content);
+                // The line comes back to the sayer under the friend it went to (the friend is not online here).
+                FriendProperty friend;
+                if (_data.Friends.TryGetValue(to, out friend))
+                {
+                    PlayerIdentificationProperty listener = new PlayerIdentificationProperty { ID = to, Name = friend.Name, NameAlias = friend.NameAlias };
+                    client.Link.Call(PLAYER, (ushort)PlayerClientMethod.METHOD_1_OnSelfChatTo, OS => { ViSerializer<PlayerIdentificationProperty>.Append(OS, listener); OS.Append(content); });
+                }
+                break;
         }
+    }
+
+    /// <summary>
+    /// A hero of the market (its ItemMarketStruct row) paid in one of the row's currencies, less its discount: the
+    /// currency goes down and the hero is the player's, told by the ITEM_ADD_CNT message; a currency short of the price
+    /// gets its *_UNENOUGH message. (The market's one skin is the data file's player's already.)
+    /// </summary>
+    private void BuyItem(Client client, uint template, ItemPayType payType)
+    {
+        ItemMarketStruct row = ViSealedDB<ItemMarketStruct>.Data(template);
+        ItemPayStruct pay = row == null ? null : row.Pay.Array.FirstOrDefault(p => p != null && (ItemPayType)p.Type.Value == payType);
+        if (pay == null || (ItemType)row.Item.Item.Data.Type.Value != ItemType.HERO)
+        {
+            return;
+        }
+        long price = (long)(pay.Value * (1f - pay.DiscountPerc / 100f));
+        PlayerProperty player = client.Player;
+        long[] money = { player.DianQuan, player.JinBi, player.ZuanShi };
+        if (money[(int)payType] < price)
+        {
+            EntityMessage shortOf = payType == ItemPayType.JINBI ? EntityMessage.JINZI_UNENOUGH : payType == ItemPayType.ZUANSHI ? EntityMessage.ZUANSHI_UNENOUGH : EntityMessage.DIANQUAN_UNENOUGH;
+            client.Link.Send(ViRPCExecerManager.SELF_MESSAGE, OS => { OS.Append((ushort)shortOf); OS.Append((ulong)0); OS.Append(string.Empty); });
+            return;
+        }
+        switch (payType)
+        {
+            case ItemPayType.DIANQUAN: player.DianQuan -= price; UpdatePlayer(client, p => p.DianQuan, OS => OS.Append(player.DianQuan)); break;
+            case ItemPayType.JINBI: player.JinBi -= price; UpdatePlayer(client, p => p.JinBi, OS => OS.Append(player.JinBi)); break;
+            case ItemPayType.ZUANSHI: player.ZuanShi -= price; UpdatePlayer(client, p => p.ZuanShi, OS => OS.Append(player.ZuanShi)); break;
+        }
+        ItemStruct item = row.Item.Item.Data;
+        int count = row.Item.Count;
+        player.HeroList[(uint)item.ID] = new HeroProperty();
+        UpdatePlayer(client, p => p.HeroList, OS => { OS.Append(ViReceiveDataDictionary<uint, ReceiveDataHeroProperty, HeroProperty>.RESET); ViSerializer<HeroProperty>.Append(OS, player.HeroList); });
+        // [u16 message][u64 parameter types, 4 bits each from the lowest: ITEM, INT32][the parameters][the sender's name]
+        client.Link.Send(ViRPCExecerManager.SELF_MESSAGE, OS =>
+        {
+            OS.Append((ushort)EntityMessage.ITEM_ADD_CNT);
+            OS.Append((ulong)EntityMessageReader.ParamType.ITEM | (ulong)EntityMessageReader.ParamType.INT32 << 4);
+            OS.Append((uint)item.ID);
+            OS.Append(count);
+            OS.Append(string.Empty);
+        });
+    }
+
+    private void UpdatePlayer(Client client, Func<PlayerReceiveProperty, ViReceiveDataNode> node, Action<ViOStream> update)
+    {
+        client.Link.UpdateProperty(PLAYER, ServerLink.Slot(node), update);
     }
 
     private void SetMatching(Client client, PlayGameState state)

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 
 /// <summary>
 /// What the server keeps of a player, in the game's own types, as JSON of their fields: the Player entity's properties,
@@ -20,7 +21,36 @@ public class PlayerData
 
     public static PlayerData Load(string path)
     {
-        return JsonSerializer.Deserialize<PlayerData>(File.ReadAllText(path), new JsonSerializerOptions { IncludeFields = true });
+        JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
+        options.Converters.Add(new PtrConverter());
+        return JsonSerializer.Deserialize<PlayerData>(File.ReadAllText(path), options);
+    }
+
+    /// <summary>An optional record (ViNormalDataPtr, e.g. a game result's member), given as the record itself.</summary>
+    class PtrConverter : JsonConverterFactory
+    {
+        public override bool CanConvert(Type type)
+        {
+            return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(ViNormalDataPtr<>);
+        }
+
+        public override JsonConverter CreateConverter(Type type, JsonSerializerOptions options)
+        {
+            return (JsonConverter)Activator.CreateInstance(typeof(PtrConverter<>).MakeGenericType(type.GetGenericArguments()));
+        }
+    }
+
+    class PtrConverter<T> : JsonConverter<ViNormalDataPtr<T>>
+    {
+        public override ViNormalDataPtr<T> Read(ref Utf8JsonReader reader, Type type, JsonSerializerOptions options)
+        {
+            return new ViNormalDataPtr<T>(JsonSerializer.Deserialize<T>(ref reader, options));
+        }
+
+        public override void Write(Utf8JsonWriter writer, ViNormalDataPtr<T> value, JsonSerializerOptions options)
+        {
+            throw new NotSupportedException();
+        }
     }
 
     /// <summary>A copy of the player's properties, through their serializer.</summary>

@@ -1,6 +1,7 @@
 // Stands in for the game's servers: the program (dotnet run --project stubs/GameServer), started before the player.
 // It serves the login and hall (BaseServer) and the match (CellServer) on the address of the login row of the game's
-// shipped data (ServerConfigViewStruct 10 in <data>/StreamingAssets/Assets.zip), with the player's data of Player.json.
+// shipped data (ServerConfigViewStruct 10 in <data>/StreamingAssets/Assets.zip; the market's rows from there too), with
+// the player's data of Player.json.
 // This is not the game's server: it plays the part the client needs, in the game's own wire format.
 using System;
 using System.Diagnostics;
@@ -32,7 +33,11 @@ public static class ServerProgram
         }
         ViSerializer.Start();
         SYVELIONormalDataEx.Start();
-        LoadTable<ServerConfigViewStruct>(Path.Combine(Application.dataPath, "StreamingAssets", "Assets.zip"));
+        string zip = Path.Combine(Application.dataPath, "StreamingAssets", "Assets.zip");
+        LoadTable<ServerConfigViewStruct>(zip);
+        // The market's rows and their items, which the player buys.
+        LoadTable<ItemStruct>(zip);
+        LoadTable<ItemMarketStruct>(zip);
         GameServer server = new GameServer(PlayerData.Load(player));
         server.Start();
         // The loop: the links, then the app timers that tick the games (LocalCellGame), as GameApplication runs them.

@@ -23,6 +23,7 @@ namespace UnityEngine
         internal static object Read(JsonElement e, Type t, List<Action<Transform>> links = null)
         {
             if (t == typeof(AudioClip) && e.ValueKind == JsonValueKind.String) return new AudioClip { name = e.GetString() };   // a blank placeholder
+            if (t == typeof(Font) && e.ValueKind == JsonValueKind.String) return new Font { name = e.GetString() };   // a blank placeholder
             if (t == typeof(Material) && e.ValueKind == JsonValueKind.Object) return new Material(Shader.Find(e.GetProperty("shader").GetString()));   // a blank placeholder
             if (e.ValueKind == JsonValueKind.Null || typeof(Object).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
             if (t == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : e.GetRawText();
@@ -55,7 +56,8 @@ namespace UnityEngine
         /// <summary>
         /// Sets the fields of o named in the JSON object e. A Texture or Texture2D field given as {"width", "height"} (or an
         /// array of them given as a list of such) gets a blank texture of that size; an AudioClip field (or an array or list
-        /// of them) given as a name (a list of names) gets a blank clip of that name; a Material (or an array of them) given
+        /// of them) given as a name (a list of names) gets a blank clip of that name, a Font field given as a name a blank
+        /// font of that name; a Material (or an array of them) given
         /// as {"shader"} gets a blank material of that shader. Any other field holding engine objects
         /// (or an array or list of them) is left as it is, unless links is given: then its value, a path inside the prefab
         /// (or a list of paths), is noted there and set once the whole prefab is built (see Prefab.Link).
@@ -67,7 +69,7 @@ namespace UnityEngine
             {
                 if (!fields.TryGetValue(p.Name, out FieldInfo f)) continue;
                 Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : IsList(f.FieldType) ? f.FieldType.GetGenericArguments()[0] : f.FieldType;
-                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip) || t == typeof(Material)) f.SetValue(o, Read(p.Value, f.FieldType, links));
+                if (!typeof(Object).IsAssignableFrom(t) || t == typeof(AudioClip) || t == typeof(Font) || t == typeof(Material)) f.SetValue(o, Read(p.Value, f.FieldType, links));
                 else if (p.Value.ValueKind == JsonValueKind.Object && f.FieldType.IsAssignableFrom(typeof(Texture2D)))
                     f.SetValue(o, Blank(p.Value));
                 else if (f.FieldType.IsArray && t.IsAssignableFrom(typeof(Texture2D)) && p.Value.EnumerateArray().All(x => x.ValueKind == JsonValueKind.Object))

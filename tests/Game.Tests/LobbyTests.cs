@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 7 to 19 from the program's start on the shipped windows, against the game's server stand-in (stubs/GameServer)
-// and its player data (Player.json).
+// Jobs 7 to 19 from the program's start on the shipped windows and rows, against the game's server stand-in
+// (stubs/GameServer) and its player data (Player.json).
 public class LobbyTests : GameTest
 {
     public override void Dispose()
@@ -59,16 +59,26 @@ public class LobbyTests : GameTest
     }
 
     // Job 10: the Player enters with the data file's properties, creates its party for the match space and opens the
-    // hall, whose top bar shows its gold.
+    // hall, whose top bar shows its gold; a menu button opens its window in the play window's place, and the top bar's
+    // close button, shown while there is a window to go back to, returns to it.
     [Fact]
-    public void Job10_PlayerEntersWithItsPropertiesCreatesItsPartyAndOpensTheHall()
+    public void Job10_PlayerOpensTheHallWhoseMenuWindowsGoBackToThePlayWindow()
     {
         Lobby.Login("tester");
         Player player = Lobby.Hall();
         Assert.Equal("tester", player.Name);
         Assert.Contains("Player.CreatePartyMatch(" + (byte)PvpMode.PVEPrimary + ")", Lobby.Server.Log);
         Assert.Contains("Player.SetPartyMatchSpace(" + (uint)PvpMode.PVEPrimary + ", [1])", Lobby.Server.Log);
-        Assert.Equal(Lobby.Data.Player.JinBi.ToString(), Lobby.Window<UITopMoneyWindow>().JinBi.text);
+        UITopMoneyWindow top = Lobby.Window<UITopMoneyWindow>();
+        Assert.Equal(Lobby.Data.Player.JinBi.ToString(), top.JinBi.text);
+
+        UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
+        Lobby.Click(play, "Menu/1");
+        Lobby.Window<UISociatyWindow>();
+        Assert.False(play.IsShow());
+        Lobby.Click(top, "CloseBtn");
+        Lobby.Window<UIPlayGameWindow>();
+        Assert.False(top.transform.Find("CloseBtn").gameObject.activeSelf);
     }
 
     // Job 11: the party starts matching; the server's room of the match opens the ready check, whose accept readies
@@ -92,10 +102,31 @@ public class LobbyTests : GameTest
         Assert.False(matching.IsShow());
     }
 
-    // Job 13: a friend of the data file is selected in the friend list and chatted to; the line goes to the server for
-    // that friend.
+    // Job 12: the room button stops matching and opens the custom room in the play window's place; a computer player
+    // takes a seat, the room list lists the fixed rooms, and the exit button goes back to the play window.
     [Fact]
-    public void Job13_FriendChatGoesToTheSelectedFriend()
+    public void Job12_CustomRoomSeatsAComputerListsTheRoomsAndExits()
+    {
+        Lobby.Login("tester");
+        Lobby.Hall();
+        UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
+        Lobby.Click(play, "RoomButton");
+        UICustomModeWindow room = Lobby.Window<UICustomModeWindow>();
+        Lobby.Got("Player.EndPartyMatchMatching()");
+        Assert.False(play.IsShow());
+        Lobby.Click(room, "AddTopAIBtn");
+        Assert.True(room.transform.Find("Top/0/AI").gameObject.activeSelf);
+        Lobby.Click(room, "LookRoom");
+        Assert.Equal(3, room.transform.Find("RoomPanel/RoomGrid").childCount);
+        Lobby.Click(room, "ExitRoom");
+        Lobby.Window<UIPlayGameWindow>();
+        Assert.False(room.IsShow());
+    }
+
+    // Job 13: a friend of the data file is selected in the friend list and chatted to, an emoji picked from the emoji
+    // panel; the line goes to the server for that friend and comes back into the chat with the emoji's icon.
+    [Fact]
+    public void Job13_FriendChatWithAnEmojiGoesToTheSelectedFriendAndShows()
     {
         Lobby.Login("tester");
         Lobby.Hall();
@@ -106,51 +137,74 @@ public class LobbyTests : GameTest
         Assert.Equal(Lobby.Data.Friends[pal].NameAlias, friends.CurrentSelectName.text);
 
         friends.FriendChatPanel.ChatInput.value = "hi";
+        Lobby.Click(friends, "FriendNormalShow/FriendChatPanel/EmijiBtn");
+        Lobby.Click(friends, "FriendNormalShow/FriendChatPanel/EmojiPanel/EmojiIconGrid/05");
         Lobby.Click(friends, "FriendNormalShow/FriendChatPanel/SendButton");
-        Lobby.Got("Player.ChatTo(" + pal + ", \"hi\")");
+        Lobby.Got("Player.ChatTo(" + pal + ", \"hi#05\")");
+        Lobby.Until(() => friends.FriendChatPanel.ChatItemRoot.GetComponentInChildren<ChatEmojiScript>() != null);
+        ChatEmojiScript line = friends.FriendChatPanel.ChatItemRoot.GetComponentInChildren<ChatEmojiScript>();
+        Assert.Equal("hi\u3000", line.TextLabel.text);
+        Assert.Equal("05", line.TranRoot.GetChild(1).GetComponent<UISprite>().spriteName);
     }
 
-    // Job 15: a bag item of the data file is used from the hero collection; the server acknowledges the use, which
-    // closes the use panel.
+    // Job 14: the guild menu's create button opens the create panel, whose create button shows the player's guild.
     [Fact]
-    public void Job15_BagItemIsUsedFromTheHeroCollectionAndTheServersAckClosesTheUsePanel()
+    public void Job14_GuildIsCreatedFromTheGuildMenu()
     {
         Lobby.Login("tester");
-        foreach (ItemProperty bagItem in Lobby.Data.Player.ItemList)
-        {
-            ViSealedDB<ItemStruct>.Datas[(int)bagItem.Template] = new ItemStruct { ID = (int)bagItem.Template, Name = "Potion" };
-        }
+        Lobby.Hall();
+        Lobby.Click(Lobby.Window<UIPlayGameWindow>(), "Menu/1");
+        UISociatyWindow guild = Lobby.Window<UISociatyWindow>();
+        Lobby.Click(guild, "SociatyPanel/NotSociaty/CreateButton");
+        Assert.Equal("1000", guild.SociatyPanel.CreateSocityPanel.MoneyLabel.text);
+        Lobby.Click(guild, "SociatyPanel/CreateSociaty/CreateButton");
+        Assert.True(guild.SociatyPanel.SociatyPanelList[(int)SociatyPanelState.HaveSociaty].activeSelf);
+    }
+
+    // Job 15: the hero collection lists the owned heroes first and the Mage last; the Knight's preview shows its owned
+    // Golden Knight. The bag's Hero Shards open the exchange, whose Mage goes to the server; its answer closes the
+    // exchange.
+    [Fact]
+    public void Job15_HeroesShowTheirSkinsAndBagShardsExchangeForTheMage()
+    {
+        Lobby.Login("tester");
         Lobby.Hall();
         Lobby.Click(Lobby.Window<UIPlayGameWindow>(), "Menu/0");
         UIHeroCollectWindow heroes = Lobby.Window<UIHeroCollectWindow>();
-        Lobby.Click(heroes, "BagTab");
+        Assert.Equal("10210", heroes.HeroItemPanel.ItemList.Last().name);
+        Lobby.Click(heroes, "HeroItemPanel/ScrollView/ItemGrid/10030");
+        UIHeroShowWindow show = Lobby.Window<UIHeroShowWindow>();
+        Lobby.Click(show, "HeroSkinPanel/ItemGrid/10031");
+        Assert.Equal(GameString.FOMAT_AlreadyHasItem, show.HeroTryTime.text);
+        Lobby.Click(Lobby.Window<UITopMoneyWindow>(), "CloseBtn");
+
+        Lobby.Click(Lobby.Window<UIHeroCollectWindow>(), "BagTab");
         UiTestSupport.Click(heroes.BagItemPanel.ItemList[0].gameObject);
         Lobby.Click(heroes, "ItemDesPanel/ButtonUse");
-        Assert.True(heroes.UseSalePanel.gameObject.activeSelf);
-        Lobby.Click(heroes, "UseSalePanel/UseButton");
-        Lobby.Got("Player.UseItem(" + Lobby.Data.Player.ItemList[0].Template + ", 1)");
-        Lobby.Until(() => !heroes.UseSalePanel.gameObject.activeSelf);
+        ExchangeHeroItem mage = heroes.ExchangePanel.GetComponentsInChildren<ExchangeHeroItem>()[0];
+        Assert.Equal(("Mage", "3"), (mage.NameLabel.text, mage.CostLabel.text));
+        UiTestSupport.Click(mage.ButtonExchange.gameObject);
+        Lobby.Got("Player.HeroExchange(10210)");
+        Lobby.Until(() => !heroes.ExchangePanel.IsShow());
     }
 
-    // Job 16: the market buys only what the player's gold covers.
+    // Job 16: the market's Mage, 20 percent off, bought in gold: the server takes the price, gives the hero and says
+    // so in a message, which opens the reward box; the top bar shows the gold left.
     [Fact]
-    public void Job16_MarketBuysOnlyWhatThePlayersGoldCovers()
+    public void Job16_MarketBuysTheMageWhoseServerMessageOpensTheRewardBox()
     {
         Lobby.Login("tester");
-        // The shipped Knight priced a coin above the player's gold, and the Archer priced at it.
-        long gold = Lobby.Data.Player.JinBi;
-        ViSealedDB<ItemMarketStruct>.Data(10030).Pay[0].Value = (int)gold + 1;
-        ViSealedDB<ItemMarketStruct>.Data(10040).Pay[0].Value = (int)gold;
         Lobby.Hall();
         Lobby.Click(Lobby.Window<UIPlayGameWindow>(), "Menu/2");
         UIMarketWindow market = Lobby.Window<UIMarketWindow>();
-        foreach (int item in new[] { 0, 1 })
-        {
-            UiTestSupport.Click(market.NewItemPanel.ItemList[item].GetComponent<BuyHeroItemScript>().ButtonBuy.gameObject);
-            UiTestSupport.Click(market.BuyItemPanel.BuyButton[0].gameObject);
-        }
-        Lobby.Got("Player.BuyItem(10040, " + (int)ItemPayType.JINBI + ")");
-        Assert.DoesNotContain(Lobby.Server.Log, call => call.StartsWith("Player.BuyItem(10030,"));
+        Lobby.Click(market, "NewItemPanel/ItemGrid/10210/ButtonBuy");
+        Lobby.Click(market, "BuyItemPanel/" + (int)ItemPayType.JINBI);
+        Lobby.Got("Player.BuyItem(10210, " + (int)ItemPayType.JINBI + ")");
+        UIRewardBoxWindow reward = Lobby.Window<UIRewardBoxWindow>();
+        Assert.Contains("Mage", reward.RewardDes.text);
+        Assert.Equal((Lobby.Data.Player.JinBi - 4000).ToString(), Lobby.Window<UITopMoneyWindow>().JinBi.text);
+        Assert.True(Player.Instance.HasHero(10210));
+        Assert.False(market.BuyItemPanel.IsShow());
     }
 
     // Job 17: a mail of the data file opens a reward box of its attachment, whose OK claims it.
@@ -158,14 +212,12 @@ public class LobbyTests : GameTest
     public void Job17_MailOpensARewardBoxWhoseOkClaimsIt()
     {
         Lobby.Login("tester");
-        MailProperty gift = Lobby.Data.Mails[0];
-        ViSealedDB<ItemStruct>.Datas[(int)gift.AttachmentItems.E0.Item] = new ItemStruct { ID = (int)gift.AttachmentItems.E0.Item, Name = "Potion" };
         Lobby.Hall();
         Lobby.Click(Lobby.Window<UIPlayGameWindow>(), "Menu/7");
         UiTestSupport.Click(Lobby.Window<UIEmailWindow>().SystemRoot.GetChild(0).gameObject);
         Lobby.Got("Player.ReadMail(0)");
         UIRewardBoxWindow reward = Lobby.Window<UIRewardBoxWindow>();
-        Assert.Equal(gift.Title, reward.RewardTitle.text);
+        Assert.Equal(Lobby.Data.Mails[0].Title, reward.RewardTitle.text);
         Lobby.Click(reward, "OkButton");
         Lobby.Got("Player.ReceiveMail(0)");
         Assert.False(reward.IsShow());
@@ -183,15 +235,23 @@ public class LobbyTests : GameTest
         Assert.False(sign.IsShow());
     }
 
-    // Job 19: the profile shows the player's names, icon and level.
+    // Job 19: the profile shows the player's names, icon and level; its record tab lists the data file's game, which
+    // opens the game's record with the two teams of five.
     [Fact]
-    public void Job19_ProfileShowsThePlayer()
+    public void Job19_ProfileAndItsRecordOfTheLastGame()
     {
         Lobby.Login("tester");
         Player player = Lobby.Hall();
         Lobby.Click(Lobby.Window<UIPlayGameWindow>(), "Menu/3");
-        UIPersonalPanel panel = Lobby.Window<UIPersonalInfoWindow>().PersonalPanel;
+        UIPersonalInfoWindow profile = Lobby.Window<UIPersonalInfoWindow>();
+        UIPersonalPanel panel = profile.PersonalPanel;
         PlayerProperty data = Lobby.Data.Player;
         Assert.Equal((player.Property.NameAlias + "(tester)", data.Icon.ToString(), data.Level.ToString()), (panel.PlayerName.text, panel.PlayerIcon.spriteName, panel.PlayerLevel.text));
+
+        Lobby.Click(profile, "RecordTab");
+        UiTestSupport.Click(profile.RecordPanel.ItemList[0].gameObject);
+        UIGameAccountWindow record = Lobby.Window<UIGameAccountWindow>();
+        Assert.Equal((5, 5), (record.LeftAccountPanel.ItemList.Count, record.RightAccountPanel.ItemList.Count));
+        Assert.Equal("tester", record.LeftAccountPanel.ItemList[0].PlayerName.text);
     }
 }

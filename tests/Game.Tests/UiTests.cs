@@ -1,12 +1,8 @@
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 using static UiTestSupport;
 
-// Jobs 6, 31 and 32 from the program's start: the loading window, the bot command and the player's scene's debug
-// console.
+// Jobs 6 and 32 from the program's start: the loading window and the player's scene's debug console.
 public class UiTests : GameTest
 {
     // Job 6: the start closes the loading window zeroed. Opened again, it shows the progress of the bundles that were
@@ -26,32 +22,6 @@ public class UiTests : GameTest
         Assert.Equal(0f, progress.value);
         StartTestSupport.RunUntil(() => progress.value == 1f);
         Assert.NotNull(StartTestSupport.Window(UIResourceName.WIN_MessageBox));
-    }
-
-    // Job 31: the "bot 1" command switches the client bot on; its first action, the login, connects to the login
-    // server of the last login's server (PlayerPrefs), the shipped row pointed at this test's port; "bot -1" ends it.
-    [Fact]
-    public void BotCommandStartsTheBotWhichLogsIn()
-    {
-        StartTestSupport.Login();
-        var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        try
-        {
-            PlayerPrefs.SetInt("ServerId", 10);
-            ViSealedDB<ServerConfigViewStruct>.GetData(10).BasePort = ((IPEndPoint)server.LocalEndpoint).Port;
-            CommandManager.Exec("bot 1");
-            Assert.True(ViewControllerManager.botController.IsCurrentAction<BotAction_Login>());
-            Task<TcpClient> login = server.AcceptTcpClientAsync();
-            StartTestSupport.RunUntil(() => login.IsCompleted);
-            login.Result.Dispose();
-            CommandManager.Exec("bot -1");
-            Assert.Null(ViewControllerManager.botController);
-        }
-        finally
-        {
-            server.Stop();
-        }
     }
 
     // Job 32: the start's log lines open the scene's debug console. A line is listed in the all grid and in its
