@@ -12,7 +12,8 @@
 //                                 drag, OnPress(false), and OnClick when it was not dragged and ends where it began
 //   key <KeyCode>                 that key is held down for one frame
 //   wait <seconds>
-// A path is as GameObject.Find takes it; one that holds a space is written in double quotes. Blank lines and lines
+// A path is as GameObject.Find takes it, and a step of it may pick the n-th (from 0) of the active children that share
+// a name, e.g. ".../ItemGrid/ItemTemplate(Clone)[2]"; one that holds a space is written in double quotes. Blank lines and lines
 // that start with '#' are skipped.
 using System;
 using System.Collections.Concurrent;
@@ -155,7 +156,7 @@ public class PlayerInput
             Print(verb + " " + path + ": no touch is held");
             return true;
         }
-        GameObject go = GameObject.Find(path);
+        GameObject go = Find(path);
         if (go == null)
         {
             return false;
@@ -261,6 +262,47 @@ public class PlayerInput
         {
             go.SendMessage(message, value, SendMessageOptions.DontRequireReceiver);
         }
+    }
+
+    // GameObject.Find, where a step "name[n]" is the n-th active child of that name (list items are clones of one name).
+    static GameObject Find(string path)
+    {
+        int open = path.IndexOf('[');
+        if (open < 0)
+        {
+            return GameObject.Find(path);
+        }
+        int cut = path.LastIndexOf('/', open);
+        GameObject go = cut < 0 ? null : GameObject.Find(path.Substring(0, cut));
+        if (go == null)
+        {
+            return null;
+        }
+        Transform t = go.transform;
+        foreach (string step in path.Substring(cut + 1).Split('/'))
+        {
+            int bracket = step.IndexOf('['), index = 0;
+            if (bracket >= 0 && !int.TryParse(step.Substring(bracket + 1).TrimEnd(']'), out index))
+            {
+                return null;
+            }
+            string name = bracket < 0 ? step : step.Substring(0, bracket);
+            Transform next = null;
+            foreach (Transform child in t)
+            {
+                if (child.name == name && child.gameObject.activeInHierarchy && index-- == 0)
+                {
+                    next = child;
+                    break;
+                }
+            }
+            if (next == null)
+            {
+                return null;
+            }
+            t = next;
+        }
+        return t.gameObject;
     }
 
     // Takes the next word, or "a quoted one", off the front of rest; null when none is left.
