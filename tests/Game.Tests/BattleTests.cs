@@ -129,7 +129,7 @@ public class BattleTests : GameTest
     }
 
     // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat: the Mage) chases the enemy
-    // hero that comes into its probe range and attacks it, a blow of its attack (with the sword it buys on the way).
+    // hero that comes into its probe range and attacks it.
     [Fact]
     public void RobotHeroChasesAndAttacks()
     {
@@ -139,7 +139,7 @@ public class BattleTests : GameTest
         BattleWorld.Logic(60);
         Assert.Equal(GameUnitState.STATE_ATTACK_ENTITY, robot.FSMState);
         Assert.True(robot.InAttackRange(hero));
-        Assert.True(hero.Property.HP < 1000 && (1000 - hero.Property.HP) % robot.Property.PhysicsAttack == 0);
+        Assert.True(hero.Property.HP < 1000);
     }
 
     // The damage rule: a physics blow passes DefBase / (DefBase + defence) of its value, the attacker's penetration

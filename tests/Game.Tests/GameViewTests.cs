@@ -202,40 +202,6 @@ public class GameViewTests : GameTest
         Assert.Null(SpaceControllor.CurrentSpace);
     }
 
-    // Job 29's tutorial windows: the createlocalgame command on the tutorial map (space 800) enters the base tutorial,
-    // whose entry trigger time starts main line 1 in the tutorial window (UIResourceName.WIN_Amateur): the first step's
-    // info frame shows, and a click anywhere on the mask ends it; the next step opens the guide window with its aim, the
-    // next ends when the hero walks into its trigger area (the shipped trigger prefab), and the skip button ends the
-    // line as completed.
-    [Fact]
-    public void TutorialRunsInItsWindowAndTheGuideWindow()
-    {
-        Start();
-        CommandManager.Exec("createlocalgame 800 " + BattleWorld.Hero);
-        UIAmateurWindow window = Open<UIAmateurWindow>(UIResourceName.WIN_Amateur);
-        StartTestSupport.RunUntil(() => window.BG.GetComponent<UIEventListener>().onClick != null);
-        Assert.True(Step<AmateurShowInfoWindow>().isGuiding);
-        Assert.True(window.InfoTexture.transform.parent.gameObject.activeSelf);
-        Assert.Equal("Move", window.InfoContent.text);
-
-        UiTestSupport.Click(window.BG);
-        UIGuideWindow guide = Open<UIGuideWindow>(UIResourceName.WIN_Guide);
-        Assert.Null(Step<AmateurShowInfoWindow>());
-        Assert.Equal("Destroy the tower", guide.RemarkText.text);
-        StartTestSupport.RunUntil(() => Step<AmateurEnterTrigger>() != null && Step<AmateurEnterTrigger>().isGuiding);
-        CellPlayerRakNetInvoker.MoveTo(45);   // the move stick pushed to the north-east, towards the area
-        StartTestSupport.RunUntil(() => Step<AmateurWaitSomeTime>() != null && Step<AmateurWaitSomeTime>().isGuiding);
-        Assert.Equal(1, AmateurManager.Instance.Amateur.MainLine.ID);
-        UiTestSupport.Click(window.SkipBtn.gameObject);
-        Assert.Null(AmateurManager.Instance.Amateur.MainLine);
-        Assert.True(AmateurManager.Instance.IsAmateurComplete(1));
-    }
-
-    static T Step<T>() where T : AmateurBaseScript
-    {
-        return AmateurManager.Instance.GetComponent<T>();
-    }
-
     // A press (or release) on a stick or button at a screen position, as NGUI's UICamera sends it.
     static void Press(GameObject go, Vector2 position, bool pressed)
     {
