@@ -10,7 +10,6 @@ using Xunit;
 // commands that need the hall or a battle, after a login to the game server stand-in.
 public class AppTests : GameTest
 {
-    const string OpenConsole = "click \"UI Root/UIDebugWindow/DebugButton\"";
     readonly List<string> _log = new List<string>();
 
     public AppTests()
@@ -30,27 +29,14 @@ public class AppTests : GameTest
         _log.Add(text);
     }
 
-    // The user's lines, done one between two frames as the player does them (and the server's, once one runs), until
-    // done holds.
-    static void Play(Func<bool> done, params string[] lines)
-    {
-        PlayerInput input = new PlayerInput(new StringReader(string.Join("\n", lines) + "\n"));
-        Lobby.Until(() => { input.Update(); return done(); });
-    }
-
     // After a login and the hall, a local game of the match map with the Knight, typed into the debug console (job 29's
     // command), run until its logic frames tick.
     static GameUnit LocalGame()
     {
         Lobby.Login("tester");
         Lobby.Hall();
-        Play(() => FrameSynchr.Instance.LogicFrame > 2, OpenConsole, Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 2, Match.Console, Match.Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
         return PlayerController.Instance.Player;
-    }
-
-    static string Typed(string command)
-    {
-        return "input \"UI Root/UIDebugWindow/Input\" " + command;
     }
 
     // Job 9: the login window's Facebook button signs in through the SDK, which has no user here: the login comes back
@@ -59,14 +45,14 @@ public class AppTests : GameTest
     public void FacebookSignInFromTheLoginWindow()
     {
         UILoginWindow login = StartTestSupport.Login();
-        Play(() => _log.Contains("Cancelled Response:\n{\"cancelled\":true}"), "click \"UI Root/UILoginWindow/FaceBookLogin\"");
+        Match.Play(() => _log.Contains("Cancelled Response:\n{\"cancelled\":true}"), "click \"UI Root/UILoginWindow/FaceBookLogin\"");
         Assert.False(FB.IsLoggedIn);
         try
         {
             FB.SetTestUser("Ann");
-            Play(() => login.SelfName.text == "Ann", "click \"UI Root/UILoginWindow/FaceBookLogin\"");
+            Match.Play(() => login.SelfName.text == "Ann", "click \"UI Root/UILoginWindow/FaceBookLogin\"");
             Assert.NotNull(login.SelfIcon.mainTexture);
-            Play(() => !FB.IsLoggedIn, "click \"UI Root/UILoginWindow/FaceBookLogout\"");
+            Match.Play(() => !FB.IsLoggedIn, "click \"UI Root/UILoginWindow/FaceBookLogout\"");
         }
         finally
         {
@@ -83,7 +69,7 @@ public class AppTests : GameTest
         string url = new Uri(page).AbsoluteUri;
         StartTestSupport.Login();
         ViDebuger.LogLevel = ViLogLevel.Debug;
-        Play(() => _log.Exists(l => l.Contains("Load Web Complete") || l.Contains("Load Web Fail")), OpenConsole, Typed("web " + url));
+        Match.Play(() => _log.Exists(l => l.Contains("Load Web Complete") || l.Contains("Load Web Fail")), Match.Console, Match.Typed("web " + url));
         Assert.Contains("Debug: Load Web Complete :" + url, _log);
     }
 
@@ -93,10 +79,10 @@ public class AppTests : GameTest
     public void PurchaseWindowsBuyIsDeclined()
     {
         StartTestSupport.Login();
-        Play(() => _log.Exists(l => l.StartsWith("OnPurchaseFailed")), OpenConsole, Typed("purchase"), "click \"UI Root/PurchaseTestWindow(Clone)/BuyButton\"");
+        Match.Play(() => _log.Exists(l => l.StartsWith("OnPurchaseFailed")), Match.Console, Match.Typed("purchase"), "click \"UI Root/PurchaseTestWindow(Clone)/BuyButton\"");
         Assert.Contains("OnPurchaseFailed: FAIL. Product: 'gold.1000', PurchaseFailureReason: PaymentDeclined", _log);
         Assert.DoesNotContain(_log, l => l.StartsWith("ProcessPurchase"));
-        Play(() => GameObject.Find("UI Root/PurchaseTestWindow(Clone)") == null, Typed("purchase close"));
+        Match.Play(() => GameObject.Find("UI Root/PurchaseTestWindow(Clone)") == null, Match.Typed("purchase close"));
     }
 
     // Job 32: a typed command of each group that needs no server or battle, its name in any case: "profile" (camera
@@ -105,7 +91,7 @@ public class AppTests : GameTest
     public void TypedCommandsRunFromTheDebugConsole()
     {
         StartTestSupport.Login();
-        Play(() => _log.Exists(l => l.StartsWith("battery:")), OpenConsole, Typed("Profile"), Typed("battery"));
+        Match.Play(() => _log.Exists(l => l.StartsWith("battery:")), Match.Console, Match.Typed("Profile"), Match.Typed("battery"));
         Assert.True(GlobalGameObject.Instance.GetComponent<ProfileAssisstant>().enabled);
     }
 
@@ -116,7 +102,7 @@ public class AppTests : GameTest
     {
         Lobby.Login("tester");
         Lobby.Hall();
-        Play(() => Lobby.Server.Log.Contains("Player .ModLevel(05-00)"), OpenConsole, Typed(".ModLevel 5 6"), Typed(".ModJinBi 100"), Typed(".ModLevel 5"));
+        Match.Play(() => Lobby.Server.Log.Contains("Player .ModLevel(05-00)"), Match.Console, Match.Typed(".ModLevel 5 6"), Match.Typed(".ModJinBi 100"), Match.Typed(".ModLevel 5"));
         Assert.Equal(new[] { "Player .ModJinBi(64-00-00-00-00-00-00-00)", "Player .ModLevel(05-00)" }, Lobby.Server.Log.FindAll(l => l.StartsWith("Player .")));
     }
 
@@ -127,17 +113,17 @@ public class AppTests : GameTest
     public void TypedCommandsRunInALocalGame()
     {
         GameUnit hero = LocalGame();
-        Play(() => _log.Contains("Notice: type: 2 value: 500"), Typed("setproperty 2 500"));
+        Match.Play(() => _log.Contains("Notice: type: 2 value: 500"), Match.Typed("setproperty 2 500"));
         ViInt3 start = hero.Position;
-        Play(() => hero.Position != start, Typed("useai 1"));
+        Match.Play(() => hero.Position != start, Match.Typed("useai 1"));
 
-        Play(() => _log.Count(l => l == "Notice: type: 2 value: 500") == 2, Typed("pause"), Typed("setproperty 2 500"));
+        Match.Play(() => _log.Count(l => l == "Notice: type: 2 value: 500") == 2, Match.Typed("pause"), Match.Typed("setproperty 2 500"));
         ViInt3 paused = hero.Position;
         for (int i = 0; i < 30; ++i) Lobby.Frame();
         Assert.Equal(paused, hero.Position);
-        Play(() => hero.Position != paused, Typed("continue"));
+        Match.Play(() => hero.Position != paused, Match.Typed("continue"));
 
-        Play(() => StartTestSupport.Window(UIResourceName.WIN_QuickChat) == null, Typed("fightui"));
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_QuickChat) == null, Match.Typed("fightui"));
     }
 
     // Job 35: voice chat's methods are empty, but the fight's quick chat window has its microphone and speaker toggles,
@@ -149,7 +135,7 @@ public class AppTests : GameTest
         UIQuickChatWindow chat = StartTestSupport.Window(UIResourceName.WIN_QuickChat).GetComponent<UIQuickChatWindow>();
         Assert.IsType<QuickChatViewController>(chat.OnMicClickCallback.Target);
         Assert.IsType<QuickChatViewController>(chat.OnVoiceClickCallback.Target);
-        Play(() => chat.transform.Find("Voice").GetComponent<UIToggle>().value, "click \"UI Root/UIQuickChatWindow/Mic\"", "click \"UI Root/UIQuickChatWindow/Voice\"");
+        Match.Play(() => chat.transform.Find("Voice").GetComponent<UIToggle>().value, "click \"UI Root/UIQuickChatWindow/Mic\"", "click \"UI Root/UIQuickChatWindow/Voice\"");
         Assert.True(chat.transform.Find("Mic").GetComponent<UIToggle>().value);
     }
 
@@ -181,7 +167,7 @@ public class AppTests : GameTest
     {
         SyncLogAssisstant.Active = true;
         LocalGame();
-        Play(() => StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null, Typed("logunit"), Typed("exitgame"));
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_PlayGame) != null, Match.Typed("logunit"), Match.Typed("exitgame"));
         LogHelper.Destroy();
         string[] lines = File.ReadAllLines(Assert.Single(Directory.GetFiles(Application.persistentDataPath + "/Sync")));
         string[] frames = Array.FindAll(lines, l => l.StartsWith("frameNum: "));

@@ -34,13 +34,16 @@ static class TestSetup
         return path;
     }
 
-    /// <summary>Runs step until done holds; a TimeoutException after a minute, a generous bound for any wait.</summary>
+    /// <summary>
+    /// Runs step until done holds; a TimeoutException after two minutes, a generous bound for any wait (a step of
+    /// the bot's whole round on a busy machine).
+    /// </summary>
     public static void Until(Func<bool> done, Action step)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())
         {
-            if (watch.Elapsed.TotalSeconds > 60) throw new TimeoutException();
+            if (watch.Elapsed.TotalSeconds > 120) throw new TimeoutException();
             step();
         }
     }

@@ -26,10 +26,12 @@ public class BattleTests : GameTest
         base.Dispose();
     }
 
-    // Issue 9 and job 23: on a map built from config data, two units of opposing factions move, one casts its spell
-    // on the other, whose HP drops by the spell's data (300), and at 0 HP the unit enters its death state.
+    // The spell and death rules of the battle (job 23): on the map of the config data, two units of opposing factions
+    // move, one casts its spell on the other, whose HP drops by the spell's data (300), and at 0 HP the unit enters its
+    // death state. Killed away from its seat, it revives there (after its revive time) with its view there too, as its
+    // body never took the collide physics (its detectors follow its body's position).
     [Fact]
-    public void UnitsMoveCastAndDie()
+    public void UnitsMoveCastDieAndReviveSeeingFromTheirSeat()
     {
         BattleWorld.Start();
         GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
@@ -50,27 +52,15 @@ public class BattleTests : GameTest
         Assert.Equal(0, b.Property.HP);
         Assert.True(b.IsDead());
         Assert.Equal(GameUnitState.STATE_TO_DEATH, b.FSMState);
-    }
 
-    // Death and revival: a hero killed away from its seat revives there (after its revive time) with its view there
-    // too, as its body never took the collide physics (its detectors follow its body's position).
-    [Fact]
-    public void ARevivedHeroSeesFromItsSeat()
-    {
-        BattleWorld.Start();
-        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
-        b.Move(new ViInt3(10000, 0, 10000));
-        BattleWorld.Logic(40);
-        for (int i = 0; i < 4; ++i) BattleWorld.Cast(a, b, 2);
-        Assert.True(b.IsDead());
         BattleWorld.Logic(60);
         Assert.False(b.IsDead());
         Assert.Equal(new ViInt3(20000, 0, 20000), b.Position);
         Assert.Equal(b.Position, b.ViewDetector.Area.Position);
     }
 
-    // Job 23: an aura spell (VALUE_MOD on the move speed) slows the enemy hero by its data and lets go when its time
-    // is up.
+    // The aura rule (job 23): an aura spell (VALUE_MOD on the move speed) slows the enemy hero by its data and lets go
+    // when its time is up.
     [Fact]
     public void SlowAuraHoldsForItsTime()
     {
@@ -85,7 +75,8 @@ public class BattleTests : GameTest
         Assert.Equal(5000, b.Property.MoveSpeed);
     }
 
-    // Job 27: the camera rig follows the player's hero (CursorCamera on its visual position) at the camera distance.
+    // The camera rule (job 27): the camera rig follows the player's hero (CursorCamera on its visual position) at the
+    // camera distance.
     [Fact]
     public void CameraFollowsThePlayer()
     {
@@ -105,9 +96,9 @@ public class BattleTests : GameTest
         Assert.Equal(5f + 1f - 7.5f, rig.position.z);
     }
 
-    // Job 26: the fog of war of the player's side (FOWSystem over the shelter map) shows what its hero sees, not what
-    // stands behind a wall or out of view range, and the enemy hero is seen only once it comes into view. The hero
-    // stands west of the map's rock at x 26-30, z 12-16; the enemy at its far corner.
+    // The fog's rules (job 26): the fog of war of the player's side shows what its hero sees, not what stands behind a
+    // wall or out of view range, and the enemy hero is seen only once it comes into view. The hero stands west of the
+    // map's rock at x 26-30, z 12-16; the enemy at its far corner.
     [Fact]
     public void FogShowsWhatTheSideSees()
     {
@@ -128,8 +119,8 @@ public class BattleTests : GameTest
         Assert.True(enemy.IsViewed(1));
     }
 
-    // Job 28: a computer player's hero (RobotManager's HeroAIController on a robot seat: the Mage) chases the enemy
-    // hero that comes into its probe range and attacks it.
+    // The robot's attack branch (job 28): a computer player's hero (RobotManager's HeroAIController on a robot seat:
+    // the Mage) chases the enemy hero that comes into its probe range and attacks it.
     [Fact]
     public void RobotHeroChasesAndAttacks()
     {
@@ -307,8 +298,9 @@ public class BattleJobTests : GameTest
     }
 
     // Job 27: the camera and screen-effect commands typed into the debug console in the fight: cs sets the camera
-    // rig's distance (in hundredths, within the rig's range), setcameradistance the scene camera's field of view, setcamerarotate the rig's
-    // pitch, cameff turns the grey and the blood effects and the blur on the UI camera on and off.
+    // rig's distance (in hundredths, within the rig's range), setcameradistance the scene camera's field of view,
+    // setcamerarotate the rig's pitch, cameff turns the grey and the blood effects and the blur on the UI camera on and
+    // off.
     [Fact]
     public void Job27_CameraCommandsTypedInTheFight()
     {

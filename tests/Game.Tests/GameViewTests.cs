@@ -65,10 +65,10 @@ public class GameViewTests : GameTest
 
     // Jobs 24, 25 and 33: the battle's start (EnterGame, as CellGame.OnStart calls it) opens the fight windows on their
     // prefabs, and the start scene's HP bar templates are cloned for both heroes. The spell buttons show their spells'
-    // icons, the move stick turns the hero, the attack button plays its tap effect, a spell button shows its stick, and
-    // held for a second its skill tips; the HUD's quick buy plays its trails, it shows the stats and puts a sign on the
-    // minimap; the GM panel's invincibility stops damage until it is turned off; a cast's progress bar shows for its
-    // time.
+    // icons, the attack button plays its tap effect, a spell button shows its stick, and held for a second its skill
+    // tips; the HUD's quick buy plays its trails, it shows the stats and puts a sign on the minimap; the GM panel's
+    // invincibility stops damage until it is turned off; a cast's progress bar shows for its time. (The move stick and
+    // the spell buttons' casts: the job tests, MatchTests and BattleJobTests.)
     [Fact]
     public void BattleOpensTheFightWindowsAndTheHpBars()
     {
@@ -76,7 +76,6 @@ public class GameViewTests : GameTest
         BattleWorld.Seat(2, 20000, 20000);
         BattleWorld.Start();
         ViewControllerManager.ViewGameManager.EnterGame();
-        UIOperateMoveWindow move = Open<UIOperateMoveWindow>(UIResourceName.WIN_OperateMove);
         UIOperateSpellWindow spell = Open<UIOperateSpellWindow>(UIResourceName.WIN_OperateSpell);
         UIQuickChatWindow hud = Open<UIQuickChatWindow>(UIResourceName.WIN_QuickChat);
         UIGmWindow gm = Open<UIGmWindow>(UIResourceName.WIN_GM);
@@ -89,23 +88,15 @@ public class GameViewTests : GameTest
         enemy.DoMagicDamage(new DamageStruct(hero.ID, 0, 300, DmgType.PhysicsHoliness), null);
         StartTestSupport.RunUntil(() => Array.Exists(bars, bar => bar.HP.value == 0.7f));
 
-        int yaw = hero.EntityControllor.VisualYaw;
-        Press(move.TouchScript.gameObject, new Vector2(100, 100), true);
-        UICamera.lastEventPosition = new Vector2(300, 100);
-        UiTestSupport.Send(move.TouchScript.gameObject, "OnDrag", Vector2.zero);
-        Assert.NotEqual(yaw, hero.EntityControllor.VisualYaw);
-        Press(move.TouchScript.gameObject, new Vector2(300, 100), false);
-        Assert.Equal(Vector3.zero, move.TouchScript.ThumbTransform.localPosition);
-
         Assert.Equal(("attack", "slow", "strike"),
             (spell.AttackHint.SkillIcon.spriteName, spell.SpellHint1.SkillIcon.spriteName, spell.SpellHint2.SkillIcon.spriteName));
         Transform effect = spell.AttackTween.transform;
-        Press(spell.AttackHint.gameObject, Vector2.zero, true);
+        Press(spell.AttackHint.gameObject, true);
         Assert.Equal(2, effect.childCount);
-        Press(spell.SpellHint1.gameObject, Vector2.zero, true);
+        Press(spell.SpellHint1.gameObject, true);
         Assert.True(spell.SpellHint1.TouchJoystic.activeSelf && spell.CancelSkillBtn.gameObject.activeSelf);
         Assert.Equal("Slow", Open<UISkillTipsWindow>(UIResourceName.WIN_SkillTips).SkillName.text);
-        Press(spell.SpellHint1.gameObject, Vector2.zero, false);
+        Press(spell.SpellHint1.gameObject, false);
         Assert.False(spell.SpellHint1.TouchJoystic.activeSelf || spell.CancelSkillBtn.gameObject.activeSelf);
         Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SkillTips));
 
@@ -202,10 +193,10 @@ public class GameViewTests : GameTest
         Assert.Null(SpaceControllor.CurrentSpace);
     }
 
-    // A press (or release) on a stick or button at a screen position, as NGUI's UICamera sends it.
-    static void Press(GameObject go, Vector2 position, bool pressed)
+    // A press (or release) on a button at the screen's corner, as NGUI's UICamera sends it.
+    static void Press(GameObject go, bool pressed)
     {
-        UICamera.lastEventPosition = position;
+        UICamera.lastEventPosition = Vector2.zero;
         UiTestSupport.Send(go, "OnPress", pressed);
     }
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
-// Support for MatchTests and the battle tests: a user's input lines (PlayerInput, as the player reads them from
-// standard input) from the program's start, against the game's server stand-in (Lobby: stubs/GameServer in process).
+// Support for the tests that run a user's input lines (PlayerInput, as the player reads them from standard input) from
+// the program's start, against the game's server stand-in where one runs (Lobby: stubs/GameServer in process).
 static class Match
 {
     /// <summary>

@@ -1,11 +1,9 @@
-using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 using static UiTestSupport;
 
-// The rules and branches of the ten hall menu windows (the play window's menu buttons, HallViewControllerManager.Open(0-9))
-// from the program's start on their shipped prefabs, against the game's server stand-in (stubs/GameServer) and its
+// The rules and branches of the hall menu windows (the play window's menu buttons, HallViewControllerManager.Open) from
+// the program's start on their shipped prefabs, against the game's server stand-in (stubs/GameServer) and its
 // player data (Player.json).
 public class MenuViewTests : GameTest
 {
@@ -142,16 +140,11 @@ public class MenuViewTests : GameTest
         Assert.Equal(new Vector3(-tasks.RoutineTaskRoot.cellWidth, 0), tasks.ScrollView.GetComponent<SpringPanel>().target);
     }
 
-    // Menus 1, 7, 8 and 9: the guild's join and advanced buttons, its data, setting and emoji buttons; a mail's read
-    // and the system tab's delete buttons; the record's hurt tab and return button; a saved replay's item and the play
-    // button it shows.
+    // Menus 1, 7 and 8: the guild's join and advanced buttons, its data, setting and emoji buttons; a mail's read and
+    // the system tab's delete buttons; the record's hurt tab and return button. (Menu 9's replays: MatchTests.Job30.)
     [Fact]
-    public void GuildMailRecordAndReplays()
+    public void GuildMailAndRecordWindows()
     {
-        Directory.CreateDirectory(LocalReplay.Dir);
-        File.WriteAllText(LocalReplay.Dir + "first.log", "");
-        File.WriteAllText(LocalReplay.Dir + "second.log", "");
-
         UISociatyWindow guild = Open<UISociatyWindow>(1);
         Click(Find(guild, "SociatyPanel/NotSociaty/JoinButton"));
         Assert.True(guild.SociatyListPanel.IsShow());
@@ -182,10 +175,5 @@ public class MenuViewTests : GameTest
         Assert.Equal((false, true), (record.LeftAccountPanel.AllGold.gameObject.activeSelf, record.LeftAccountPanel.AllData.gameObject.activeSelf));
         Click(Find(record, "ReturnHallBtn"));
         Assert.False(record.IsShow());
-
-        UIWatchVedioWindow replays = Open<UIWatchVedioWindow>(9);
-        VedioItemScript item = replays.Grid.GetChild(1).GetComponent<VedioItemScript>();
-        Click(item.gameObject);
-        Assert.Equal((true, item.VedioName.text), (replays.PlayVedioBtn.activeSelf, replays.VedioDes.text));
     }
 }

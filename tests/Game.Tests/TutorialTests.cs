@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -12,12 +10,6 @@ public class TutorialTests : GameTest
     {
         Lobby.Stop();
         base.Dispose();
-    }
-
-    static void Play(Func<bool> done, params string[] lines)
-    {
-        PlayerInput input = new PlayerInput(new StringReader(string.Join("\n", lines) + "\n"));
-        Lobby.Until(() => { input.Update(); return done(); });
     }
 
     static T Step<T>() where T : AmateurBaseScript
@@ -34,18 +26,18 @@ public class TutorialTests : GameTest
         Lobby.Hall();
         UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
         Lobby.Until(() => play.ReadyButtonDes.text.Length > 0);
-        Play(() => StartTestSupport.Window(UIResourceName.WIN_Amateur) != null,
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_Amateur) != null,
             "click \"UI Root/UIPlayGameWindow/GuideButton\"", "click \"UI Root/UIGameGuideWindow/Guides/1\"");
         Assert.Equal(800, SpaceControllor.CurrentSpace.Info.ID);
         UIAmateurWindow window = StartTestSupport.Window(UIResourceName.WIN_Amateur).GetComponent<UIAmateurWindow>();
         Lobby.Until(() => window.BG.GetComponent<UIEventListener>().onClick != null);
         Assert.Equal("Move", window.InfoContent.text);
 
-        Play(() => Step<AmateurEnterTrigger>() != null && Step<AmateurEnterTrigger>().isGuiding, "click \"UI Root/UIAmateurControlWindow/BG\"");
+        Match.Play(() => Step<AmateurEnterTrigger>() != null && Step<AmateurEnterTrigger>().isGuiding, "click \"UI Root/UIAmateurControlWindow/BG\"");
         Assert.Equal("Destroy the tower", StartTestSupport.Window(UIResourceName.WIN_Guide).GetComponent<UIGuideWindow>().RemarkText.text);
-        Play(() => Step<AmateurWaitSomeTime>() != null,
+        Match.Play(() => Step<AmateurWaitSomeTime>() != null,
             "press \"UI Root/UIOperateMoveWindow/Joystick\"", "drag \"UI Root/UIOperateMoveWindow/Joystick\" 60 60");
-        Play(() => AmateurManager.Instance.Amateur.MainLine == null,
+        Match.Play(() => AmateurManager.Instance.Amateur.MainLine == null,
             "release \"UI Root/UIOperateMoveWindow/Joystick\"", "click \"UI Root/UIAmateurControlWindow/Skip\"");
         Assert.True(AmateurManager.Instance.IsAmateurComplete(1));
     }

@@ -201,7 +201,7 @@ public class ViTests : GameTest
         Assert.Equal("你是**吗 *******x ***", WordFilterInstance.Instance.Filter("你是笨蛋吗 badwordx bad"));
     }
 
-    // ---- issue 6: integer math, seeded random ----
+    // ---- issue 6: integer math (the seeded random: BattleTests.SameSeedSameBattle) ----
 
     [Fact]
     public void IntegerDirectionsAnglesAndFractionsAgree()
@@ -224,30 +224,6 @@ public class ViTests : GameTest
         ViAngle.Normalize(ref rad);
         Assert.True(rad == new ViFactor(-2283, 1000));
         Assert.Equal(-131, ViMath2D.Rad2Deg(ref rad));
-    }
-
-    static List<int> Draw()
-    {
-        var values = new List<int>();
-        for (int i = 0; i < 20; ++i)
-        {
-            values.Add(LogicRandom.Value(0, 100));
-        }
-        return values;
-    }
-
-    [Fact]
-    public void TheSeededRandomRepeatsItsSequence()
-    {
-        LogicRandom.Seed = 12345;
-        List<int> first = Draw();
-        LogicRandom.Seed = 12345;
-        Assert.Equal(first, Draw());
-        LogicRandom.Seed = 54321;
-        Assert.NotEqual(first, Draw());
-        Assert.All(first, v => Assert.InRange(v, 0, 99));
-        Assert.True(LogicRandom.Probability(1000));
-        Assert.False(LogicRandom.Probability(0));
     }
 
     // ---- job 4: sealed config tables ----
