@@ -203,13 +203,7 @@ public class BaseServer
 
     private void Login(Client client, string content)
     {
-        foreach (string pair in content.TrimStart('?').Split('&'))
-        {
-            if (pair.StartsWith("userName="))
-            {
-                client.Account = pair.Substring("userName=".Length);
-            }
-        }
+        client.Account = ServerLink.Query(content, "userName") ?? client.Account;
         Role role;
         if (_roles.TryGetValue(client.Account, out role))
         {

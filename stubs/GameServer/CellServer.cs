@@ -220,19 +220,9 @@ public class CellServer
     /// <summary>The player's CellPlayer (index 0 of the game's seats) on the link its login came on.</summary>
     private void Login(ServerLink link, string content)
     {
-        ulong playerID = 0;
-        string name = string.Empty;
-        foreach (string pair in content.TrimStart('?').Split('&'))
-        {
-            if (pair.StartsWith("playerId="))
-            {
-                ulong.TryParse(pair.Substring("playerId=".Length), out playerID);
-            }
-            else if (pair.StartsWith("playerName="))
-            {
-                name = pair.Substring("playerName=".Length);
-            }
-        }
+        ulong playerID;
+        ulong.TryParse(ServerLink.Query(content, "playerId"), out playerID);
+        string name = ServerLink.Query(content, "playerName") ?? string.Empty;
         Game game = _games.FirstOrDefault(g => g.Player.ID == playerID && g.Link == null);
         if (game == null)
         {

@@ -33,11 +33,13 @@ public static class ServerProgram
         }
         ViSerializer.Start();
         SYVELIONormalDataEx.Start();
-        string zip = Path.Combine(Application.dataPath, "StreamingAssets", "Assets.zip");
-        LoadTable<ServerConfigViewStruct>(zip);
-        // The market's rows and their items, which the player buys.
-        LoadTable<ItemStruct>(zip);
-        LoadTable<ItemMarketStruct>(zip);
+        using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(Application.dataPath, "StreamingAssets", "Assets.zip")))
+        {
+            LoadTable<ServerConfigViewStruct>(zip);
+            // The market's rows and their items, which the player buys.
+            LoadTable<ItemStruct>(zip);
+            LoadTable<ItemMarketStruct>(zip);
+        }
         GameServer server = new GameServer(PlayerData.Load(player));
         server.Start();
         // The loop: the links, then the app timers that tick the games (LocalCellGame), as GameApplication runs them.
@@ -54,10 +56,9 @@ public static class ServerProgram
     }
 
     /// <summary>The table T as the game loads it (SealedDataLoader): the BlobStream of the vibstream bundle's prefab T.</summary>
-    static void LoadTable<T>(string zip) where T : ViSealedData, new()
+    static void LoadTable<T>(ZipArchive zip) where T : ViSealedData, new()
     {
-        using (ZipArchive archive = ZipFile.OpenRead(zip))
-        using (Stream prefab = archive.GetEntry("vib/vibstream/assets/vibprefab/" + typeof(T).Name + ".prefab").Open())
+        using (Stream prefab = zip.GetEntry("vib/vibstream/assets/vibprefab/" + typeof(T).Name + ".prefab").Open())
         using (JsonDocument json = JsonDocument.Parse(prefab))
         {
             byte[] blob = Convert.FromBase64String(json.RootElement.GetProperty("components")[0].GetProperty("fields").GetProperty("_data").GetString());

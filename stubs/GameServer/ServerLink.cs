@@ -25,6 +25,19 @@ public class ServerLink : ViNet
 
     public string Address { get { return _address; } }
 
+    /// <summary>The value of a key in a login's content ("?userName=..&serverId=.."), or null.</summary>
+    public static string Query(string content, string key)
+    {
+        foreach (string pair in content.TrimStart('?').Split('&'))
+        {
+            if (pair.StartsWith(key + "="))
+            {
+                return pair.Substring(key.Length + 1);
+            }
+        }
+        return null;
+    }
+
     /// <summary>A server message as ViRPCExecerManager reads it: [u32 space ID][u16 function ID][body].</summary>
     public void Send(ushort funcID, Action<ViOStream> body)
     {

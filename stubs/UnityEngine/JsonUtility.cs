@@ -37,7 +37,7 @@ namespace UnityEngine
                 Array.Copy(items, a, items.Length);
                 return a;
             }
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            if (IsList(t))
             {
                 IList l = (IList)Activator.CreateInstance(t);
                 foreach (JsonElement x in e.EnumerateArray()) l.Add(Read(x, t.GetGenericArguments()[0], links));

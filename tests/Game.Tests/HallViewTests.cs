@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
@@ -38,7 +37,7 @@ public class HallViewTests : GameTest
         Assert.Equal(new[] { "apply", "cancel" }, calls);
         Assert.False(box.IsShow());
 
-        string host = "localhost:" + FreePort();
+        string host = "localhost:" + StartTestSupport.FreePort();
         using var server = new HttpListener();
         server.Prefixes.Add("http://" + host + "/");
         server.Start();
@@ -123,14 +122,5 @@ public class HallViewTests : GameTest
         Assert.True(request.Wait(60000));
         request.Result.Response.Close();
         return request.Result.Request.Url.AbsolutePath;
-    }
-
-    static int FreePort()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        return port;
     }
 }

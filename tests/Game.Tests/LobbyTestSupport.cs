@@ -1,8 +1,6 @@
 // Support for the tests of the hall and the match: the program from its start, with the game's server stand-in
 // (stubs/GameServer) running in this process on a free port of this machine.
 using System;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 
@@ -18,10 +16,7 @@ static class Lobby
     public static void Login(string userName)
     {
         UILoginWindow login = StartTestSupport.Login();
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        ViSealedDB<ServerConfigViewStruct>.GetData(GameServer.SERVER_ID).BasePort = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        ViSealedDB<ServerConfigViewStruct>.GetData(GameServer.SERVER_ID).BasePort = StartTestSupport.FreePort();
         Data = PlayerData.Load(PlayerData.DefaultFile);
         Server = new GameServer(Data);
         Server.Start();

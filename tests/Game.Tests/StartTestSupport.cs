@@ -16,13 +16,19 @@ static class StartTestSupport
     {
         string data = TestSetup.Folder();
         Copy(TestSetup.Data, data);
+        File.WriteAllText(Path.Combine(data, "Resources", "config.json"), "{\"UpdateServerURL\": \"http://127.0.0.1:" + FreePort() + "\"}");
+        Application.dataPath = data;
+        UpdateServer.Start(updateServer);
+    }
+
+    // A port of this machine that nothing listens on.
+    public static int FreePort()
+    {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
-        File.WriteAllText(Path.Combine(data, "Resources", "config.json"), "{\"UpdateServerURL\": \"http://127.0.0.1:" + port + "\"}");
-        Application.dataPath = data;
-        UpdateServer.Start(updateServer);
+        return port;
     }
 
     // The program's start on the shipped data (a copy whose update server is the player's stand-in), run to the login

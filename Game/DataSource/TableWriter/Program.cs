@@ -47,9 +47,8 @@ static class Program
         if (type == typeof(bool)) return json.GetBoolean();
         if (type.IsPrimitive) return Convert.ChangeType(json.GetDecimal(), type, CultureInfo.InvariantCulture);
         if (type.IsEnum) return json.ValueKind == JsonValueKind.String ? Enum.Parse(type, json.GetString()) : Enum.ToObject(type, json.GetInt32());
-        if (type.IsGenericType && type.GetField("Value") != null && type.GetField("Value").FieldType == typeof(int))
+        if (IsKey(type))
         {
-            // ViEnum32, ViMask32 (names joined by ", "), ViForeignKey, ViForeignKeyStruct: one int.
             Type arg = type.GetGenericArguments()[0];
             object key = Activator.CreateInstance(type);
             type.GetField("Value").SetValue(key, json.ValueKind == JsonValueKind.String ? Convert.ToInt32(Enum.Parse(arg, json.GetString())) : json.GetInt32());
@@ -86,6 +85,12 @@ static class Program
         return obj;
     }
 
+    // ViEnum32, ViMask32 (names joined by ", "), ViForeignKey, ViForeignKeyStruct: one int.
+    static bool IsKey(Type type)
+    {
+        return type.IsGenericType && type.GetField("Value") != null && type.GetField("Value").FieldType == typeof(int);
+    }
+
     // The writing side of ViSealedData.ReadFields: public fields, base class first.
     static void Write(object obj, ViOStream os)
     {
@@ -101,7 +106,7 @@ static class Program
         if (type == typeof(string)) os.Append((string)value ?? "");
         else if (type.IsPrimitive) os.Append((dynamic)value);
         else if (type.IsEnum) os.Append(Convert.ToInt32(value));
-        else if (type.IsGenericType && type.GetField("Value") != null && type.GetField("Value").FieldType == typeof(int)) os.Append((int)type.GetField("Value").GetValue(value));
+        else if (IsKey(type)) os.Append((int)type.GetField("Value").GetValue(value));
         else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(ViStaticArray<>))
             foreach (object e in (Array)type.GetProperty("Array").GetValue(value)) WriteValue(type.GetGenericArguments()[0], e, os);
         else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
