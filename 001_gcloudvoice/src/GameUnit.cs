@@ -323,6 +323,8 @@ public class GameUnit : SpaceEntity
         }
         // Both bodies take the speed now that the visual one exists (the property's first values raise no callback).
         _entityControllor.SetMoveSpeed(_property.MoveSpeed);
+        // Shows its model and HP bar: a loaded unit stays hidden until then, as does a soldier back from the birth pool.
+        _entityControllor.SetVisible(true);
         OpenViewDetector();
         JoinFactionView();
         Shelter shelter = SpaceControllor.CurrentSpace != null ? SpaceControllor.CurrentSpace.Shelter : null;

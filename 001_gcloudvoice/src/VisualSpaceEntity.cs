@@ -400,6 +400,8 @@ public class VisualSpaceEntity : SpaceEntity, ViGeographicInterface
     public void OnRevive()
     {
         SetVisible(true);
+        // Its bar went at death (OnDeath) while the unit stayed shown.
+        ShowNameBillBoard(true);
     }
 
     #region Update Position And Yaw

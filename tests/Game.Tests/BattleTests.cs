@@ -28,8 +28,8 @@ public class BattleTests : GameTest
 
     // The spell and death rules of the battle (job 23): on the map of the config data, two units of opposing factions
     // move, one casts its spell on the other, whose HP drops by the spell's data (300), and at 0 HP the unit enters its
-    // death state. Killed away from its seat, it revives there (after its revive time) with its view there too, as its
-    // body never took the collide physics (its detectors follow its body's position).
+    // death state and its HP bar goes. Killed away from its seat, it revives there (after its revive time) with its bar
+    // and its view there too, as its body never took the collide physics (its detectors follow its body's position).
     [Fact]
     public void UnitsMoveCastDieAndReviveSeeingFromTheirSeat()
     {
@@ -52,9 +52,11 @@ public class BattleTests : GameTest
         Assert.Equal(0, b.Property.HP);
         Assert.True(b.IsDead());
         Assert.Equal(GameUnitState.STATE_TO_DEATH, b.FSMState);
+        Assert.Single(GlobalGameObject.Instance.UIEnityNameRoot.GetComponentsInChildren<UIHeroHpBar>());
 
         BattleWorld.Logic(60);
         Assert.False(b.IsDead());
+        Assert.Equal(2, GlobalGameObject.Instance.UIEnityNameRoot.GetComponentsInChildren<UIHeroHpBar>().Length);
         Assert.Equal(new ViInt3(20000, 0, 20000), b.Position);
         Assert.Equal(b.Position, b.ViewDetector.Area.Position);
     }
@@ -212,13 +214,15 @@ public class BattleJobTests : GameTest
 
     // Job 23: the match's space holds the player's Knight, a robot's Mage in the empty seat, a tower and a base a side,
     // and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while the
-    // server's ticks run the battle's logic frames.
+    // server's ticks run the battle's logic frames. The Knight's model and both heroes' HP bars show from the start.
     [Fact]
     public void Job23_TheBattleBuildsHeroesTowersBasesAndTheSoldiersWavesThatFight()
     {
         Match.Battle();
         GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
         Assert.Same(hero, Match.Hero);
+        Assert.True(((VisualSpaceEntity)hero.EntityControllor.VisualEntity).Avatar.Root.activeSelf);
+        Assert.Equal(2, GlobalGameObject.Instance.UIEnityNameRoot.GetComponentsInChildren<UIHeroHpBar>().Length);
         Assert.Equal(10210, robot.Info.ID);
         Assert.Equal(2, EntityManage.Instance.Buildings.Count);
         Assert.All(EntityManage.Instance.Buildings, tower => Assert.Equal(101, tower.LogicEntity.Info.ID));
