@@ -246,6 +246,7 @@ public class BattleJobTests : GameTest
             "press \"UI Root/UIOperateSpellWindow/SpellHint2\"", "release \"UI Root/UIOperateSpellWindow/SpellHint2\"", "key B");
         Assert.Equal(new[] { "CellPlayer CLIENT_INPUT_ATTACK(1E-00)", "CellPlayer CLIENT_INPUT_SPELL_01(01-00)",
             "CellPlayer CLIENT_INPUT_SPELL_01(02-00)", "CellPlayer CLIENT_INPUT_SPELL_01(05-00)" }, Lobby.Server.Log.Where(call => call.StartsWith("CellPlayer CLIENT_")));
+        Input.SetKey(KeyCode.B, false);   // B's line, the last, ended its Play held
 
         ViInt3 start = Match.Hero.Position;
         Input.SetKey(KeyCode.W, true);
@@ -254,6 +255,14 @@ public class BattleJobTests : GameTest
         Input.SetKey(KeyCode.W, false);
         Match.Play(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
         Assert.Contains("CellPlayer CLIENT_INPUT_STOP_MOVE()", Lobby.Server.Log);
+
+        // B's recall channels for 3 s, then puts the hero, and the camera rig that follows it, back at its start position.
+        Transform rig = GlobalGameObject.Instance.SceneCamera.transform.parent;
+        Vector3 at = rig.position;
+        uint frame = FrameSynchr.Instance.LogicFrame;
+        Match.Play(() => Match.Hero.Position == Match.Hero.StartPosition, "key B");
+        Assert.InRange((FrameSynchr.Instance.LogicFrame - frame) * FrameSynchr.Instance.LogicFrameDelta, 3000u, 3600u);
+        Match.Play(() => rig.position != at);
         Assert.Empty(Match.Errors);
     }
 
