@@ -257,15 +257,15 @@ public class GameUnit : SpaceEntity
 
     /// <summary>
     /// Personal slots hold the hero's five spells (with their variants), then five common and five
-    /// equipment slots; a slot whose data is missing stays null. Slots start at the level the
-    /// spell data gives.
+    /// equipment slots; a slot whose data is missing holds no spell (its Info is null). Slots start
+    /// at the level the spell data gives.
     /// </summary>
     public void InitSkillSlot()
     {
         for (int i = 0; i < PERSONAL_SLOT_MAX; ++i)
         {
             PersonalSpellStruct.UnitSpellStruct spells = _info.PersonalSpell.Spells[i];
-            _personalSlots[i] = (spells != null && spells.SkillList[0].PData != null) ? NewSlot(i, spells.SkillList.Array) : null;
+            _personalSlots[i] = NewSlot(i, spells.SkillList.Array);
         }
         for (int i = 0; i < SLOT_GROUP; ++i)
         {
@@ -278,19 +278,15 @@ public class GameUnit : SpaceEntity
     {
         SkillSlot slot = new SkillSlot(index, infos);
         slot.SetCaster(this);
-        slot.Level = slot.Info.Level;
+        slot.Level = slot.Info != null ? slot.Info.Level : 0;
         return slot;
     }
 
     SkillSlot NewSlot(int index, SpellStruct info)
     {
-        if (info == null)
-        {
-            return null;
-        }
         SkillSlot slot = new SkillSlot(index, info);
         slot.SetCaster(this);
-        slot.Level = info.Level;
+        slot.Level = info != null ? info.Level : 0;
         return slot;
     }
 

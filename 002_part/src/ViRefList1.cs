@@ -40,9 +40,10 @@ public class ViRefList1<T> : ViDoubleLink1<T>
 		}
 	}
 
+	// At the front, as ViTickNode's Attach says: a node pushed during the walk runs on the next walk.
 	public void Push(ViDoubleLinkNode1<T> node)
 	{
-		PushBack(node);
+		PushFront(node);
 	}
 
 	internal override void _Remove(ViDoubleLinkNode1<T> node)

@@ -33,7 +33,7 @@ public class AppTests : GameTest
     // command), run until its logic frames tick.
     static GameUnit LocalGame()
     {
-        Lobby.Login("tester");
+        Match.Login();
         Lobby.Hall();
         Match.Play(() => FrameSynchr.Instance.LogicFrame > 2, Match.Console, Match.Typed("createlocalgame " + BattleWorld.Space + " " + BattleWorld.Hero));
         return PlayerController.Instance.Player;
@@ -116,6 +116,9 @@ public class AppTests : GameTest
         Match.Play(() => _log.Contains("Notice: type: 2 value: 500"), Match.Typed("setproperty 2 500"));
         ViInt3 start = hero.Position;
         Match.Play(() => hero.Position != start, Match.Typed("useai 1"));
+        // A second hero of the player's side on the AI; both play on into the fight, looking through their spell slots.
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 300, Match.Typed("createai 10040 1 0"));
+        Assert.Empty(Match.Errors);
 
         Match.Play(() => _log.Count(l => l == "Notice: type: 2 value: 500") == 2, Match.Typed("pause"), Match.Typed("setproperty 2 500"));
         ViInt3 paused = hero.Position;

@@ -142,7 +142,7 @@ public class ViTests : GameTest
     }
 
     [Fact]
-    public void EventListenersRunInRegistrationOrderAndADetachedOneNoLongerRuns()
+    public void EventListenersRunLastRegisteredFirstAndADetachedOneNoLongerRuns()
     {
         var handler = new EventHandler(4);
         var calls = new List<string>();
@@ -154,15 +154,16 @@ public class ViTests : GameTest
         handler.Register(1, b);
         handler.Register(1, c);
         handler.Notify(1, new EventParam { ID = 5 });
-        Assert.Equal(new[] { "a5", "b5", "c5" }, calls);
+        // c runs first and detaches a before its turn.
+        Assert.Equal(new[] { "c5", "b5" }, calls);
 
-        // b leaves, a is pushed again (to the back) after c, which detaches it while the list is walked.
+        // b leaves, a is pushed again (to the front) before c.
         calls.Clear();
         b.Detach();
         handler.Register(1, a);
         handler.Notify(1, new EventParam { ID = 6 });
         handler.Notify(2, new EventParam { ID = 7 });
-        Assert.Equal(new[] { "c6" }, calls);
+        Assert.Equal(new[] { "a6", "c6" }, calls);
     }
 
     [Fact]
