@@ -41,7 +41,7 @@ public class AIFaction : ViDeletableInterface
     }
 
     /// <summary>
-    /// Destroys each AI but leaves them in the dictionary, so AICount is unchanged afterwards.
+    /// Destroys each AI and forgets it, so the next space's entity IDs start free.
     /// </summary>
     public void Clear()
     {
@@ -49,6 +49,7 @@ public class AIFaction : ViDeletableInterface
         {
             current.Destroy();
         }
+        this.AIList.Clear();
     }
 
     public void Destroy()

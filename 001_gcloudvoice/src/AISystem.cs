@@ -181,7 +181,12 @@ public class AISystem : ViDeletableInterface
     public AIControl CreateEntity(int entityid, ViInt3 position, int faction, int pathindex = -1)
     {
         EntityControllor entityControllor = EntityManage.Instance.CreateEntity(0, position, 0, entityid, faction, true, null);
-        // _index is a running hero slot counter, incremented once per spawned hero.
+        // _index is a running hero slot counter, incremented once per spawned hero; it passes over the
+        // slots the space's own heroes hold.
+        while (EntityManage.Instance.GetHero(_index) != null)
+        {
+            _index++;
+        }
         EntityManage.Instance.AddHero(_index, entityControllor);
         AIControl aIControl = new AIControl();
         aIControl.Init(entityControllor.LogicEntity);

@@ -18,8 +18,7 @@ public class GmViewController : ViewController
         List<int> idStrs = new List<int>();
         idStrs.Add(10030);
         idStrs.Add(10040);
-        idStrs.Add(10060);
-        idStrs.Add(10090);
+        idStrs.Add(10210);
 
         _entityIDList = idStrs;
     }

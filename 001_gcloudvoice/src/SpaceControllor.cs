@@ -215,6 +215,7 @@ public abstract partial class SpaceControllor : ViDeletableInterface
         ViDeleter.Destroy(_npcBirthControllorMgr);
         ViDeleter.Destroy(_gameStatics);
         ViDeleter.Destroy(_robotManager);
+        AISystem.Instance.ClearAI();
 
         // After the managers are destroyed, the global entity, effect and node pools are reset so
         // the next match starts empty.

@@ -331,7 +331,7 @@ public class BattleJobTests : GameTest
         Assert.Empty(Match.Errors);
     }
 
-    // Job 33: the GM panel in the fight gives gold and a level, and makes the hero invincible.
+    // Job 33: the GM panel in the fight gives gold and a level, makes the hero invincible and adds AI heroes.
     [Fact]
     public void Job33_TheGmPanelGivesGoldALevelAndInvincibility()
     {
@@ -341,6 +341,13 @@ public class BattleJobTests : GameTest
             "click \"UI Root/UIGmWindow/GMPanel/Upgrade\"", "click \"UI Root/UIGmWindow/GMPanel/Invincible\"");
         Assert.Equal((gold + 1000000, level + 1), (Match.Hero.Property.Gold, Match.Hero.Property.Level));
         Assert.Equal("关闭无敌", GameObject.Find("UI Root/UIGmWindow/GMPanel/Invincible").GetComponent<UILabel>().text);
+
+        // The team and enemy AI buttons: a hero a side, handed on as a hero (the minimap, the score table), walks out of
+        // its corner on its AI.
+        Func<GameUnit[]> ai = () => EntityManage.Instance.Heros.Values.Select(h => h.LogicEntity).Where(u => AISystem.Instance.GetAI(u) != null).ToArray();
+        Match.Play(() => ai().Length == 2 && ai().All(u => u.Position != u.StartPosition),
+            "click \"UI Root/UIGmWindow/GMPanel/AddTeamAI\"", "click \"UI Root/UIGmWindow/GMPanel/AddEnemyAI\"");
+        Assert.Equal(new[] { 1, 2 }, ai().Select(u => u.Faction));
         Assert.Empty(Match.Errors);
     }
 }
