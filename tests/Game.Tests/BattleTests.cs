@@ -212,8 +212,8 @@ public class BattleJobTests : GameTest
         base.Dispose();
     }
 
-    // Job 23: the match's space holds the player's Knight, a robot's Mage in the empty seat, a tower and a base a side,
-    // and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while the
+    // Job 23: the match's space holds the player's Knight, a robot's Mage in the empty seat, a tower a lane and a base a
+    // side, and from the map's start time the soldiers' waves, which walk their lane and fight where they meet while the
     // server's ticks run the battle's logic frames. The Knight's model and both heroes' HP bars show from the start.
     [Fact]
     public void Job23_TheBattleBuildsHeroesTowersBasesAndTheSoldiersWavesThatFight()
@@ -224,11 +224,11 @@ public class BattleJobTests : GameTest
         Assert.True(((VisualSpaceEntity)hero.EntityControllor.VisualEntity).Avatar.Root.activeSelf);
         Assert.Equal(2, GlobalGameObject.Instance.UIEnityNameRoot.GetComponentsInChildren<UIHeroHpBar>().Length);
         Assert.Equal(10210, robot.Info.ID);
-        Assert.Equal(2, EntityManage.Instance.Buildings.Count);
+        Assert.Equal(6, EntityManage.Instance.Buildings.Count);
         Assert.All(EntityManage.Instance.Buildings, tower => Assert.Equal(101, tower.LogicEntity.Info.ID));
         Assert.Equal(new[] { 1, 2 }, EntityManage.Instance.Bases.Select(b => b.LogicEntity.Faction).OrderBy(f => f));
 
-        Match.Play(() => EntityManage.Instance.Soldiers.Count == 4);
+        Match.Play(() => EntityManage.Instance.Soldiers.Count == 12);
         GameUnit soldier = EntityManage.Instance.Soldiers.Values.First(unit => unit.LogicEntity.Faction == 1).LogicEntity;
         int z = soldier.Position.z;
         uint frame = FrameSynchr.Instance.LogicFrame;
@@ -356,11 +356,14 @@ public class BattleJobTests : GameTest
         Assert.Equal("关闭无敌", GameObject.Find("UI Root/UIGmWindow/GMPanel/Invincible").GetComponent<UILabel>().text);
 
         // The team and enemy AI buttons: a hero a side, handed on as a hero (the minimap, the score table), walks out of
-        // its corner on its AI.
+        // its corner on its AI; the team's second takes the next lane, whose soldiers its AI reads once a wave is out.
         Func<GameUnit[]> ai = () => EntityManage.Instance.Heros.Values.Select(h => h.LogicEntity).Where(u => AISystem.Instance.GetAI(u) != null).ToArray();
-        Match.Play(() => ai().Length == 2 && ai().All(u => u.Position != u.StartPosition),
-            "click \"UI Root/UIGmWindow/GMPanel/AddTeamAI\"", "click \"UI Root/UIGmWindow/GMPanel/AddEnemyAI\"");
-        Assert.Equal(new[] { 1, 2 }, ai().Select(u => u.Faction));
+        Match.Play(() => ai().Length == 3 && ai().All(u => u.Position != u.StartPosition), "click \"UI Root/UIGmWindow/GMPanel/AddTeamAI\"",
+            "click \"UI Root/UIGmWindow/GMPanel/AddEnemyAI\"", "click \"UI Root/UIGmWindow/GMPanel/AddTeamAI\"");
+        Assert.Equal(new[] { 1, 2, 1 }, ai().Select(u => u.Faction));
+        Match.Play(() => EntityManage.Instance.Soldiers.Count > 0);
+        uint frame = FrameSynchr.Instance.LogicFrame;
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > frame + 50);
         Assert.Empty(Match.Errors);
     }
 }

@@ -81,8 +81,8 @@ public class MatchTests : GameTest
     {
         Match.Login();
         Match.Play(() => Lobby.Server.Log.Contains("Player.TakeLoginReward()"), Match.ToBattle.Take(3).ToArray());
-        // The round runs some minutes of game time: until a side has lost its tower, until a base is hit, to its end.
-        Match.Play(() => FrameSynchr.Instance.LogicFrame > 0 && EntityManage.Instance.AllEntity.Values.Count(unit => unit.LogicEntity.IsBuilding()) < 2,
+        // The round runs some minutes of game time: until a tower has fallen, until a base is hit, to its end.
+        Match.Play(() => FrameSynchr.Instance.LogicFrame > 0 && EntityManage.Instance.AllEntity.Values.Count(unit => unit.LogicEntity.IsBuilding()) < 6,
             Match.Console, Match.Typed("bot"));
         Match.Play(() => EntityManage.Instance.Bases.Any(b => b.LogicEntity.Property.HP < b.LogicEntity.Property.MaxHP));
         Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_BattleResult) != null);
