@@ -252,8 +252,10 @@ public class BattleJobTests : GameTest
             "CellPlayer CLIENT_INPUT_SPELL_01(02-00)", "CellPlayer CLIENT_INPUT_SPELL_01(05-00)" }, Lobby.Server.Log.Where(call => call.StartsWith("CellPlayer CLIENT_")));
         Input.SetKey(KeyCode.B, false);   // B's line, the last, ended its Play held
 
-        ViInt3 start = Match.Hero.Position;
+        // W's walk takes over from the spells' walk to a soldier that may have come in their range.
         Input.SetKey(KeyCode.W, true);
+        Match.Play(() => Match.Hero.FSMState == GameUnitState.STATE_MOVE);
+        ViInt3 start = Match.Hero.Position;
         Match.Play(() => Match.Hero.Position.z > start.z + 1000);
         Assert.Equal(start.x, Match.Hero.Position.x);
         Input.SetKey(KeyCode.W, false);
