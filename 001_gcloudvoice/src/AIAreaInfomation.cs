@@ -44,6 +44,8 @@ public class AIAreaInfomation : ViDeletableInterface
         bulidingFriendCount = 0;
         allEnemyCount = 0;
         allFriendCount = 0;
+        FriendSoldierCountInEnemyBuilding = 0;
+        FriendHeroCountInEnemyBuilding = 0;
         selfTotalScore = 0;
         enemyTotalScore = 0;
         friendBuilding = null;
