@@ -17,7 +17,7 @@ public class AIBTSelectNode : AIBTNode
 			AIBTNode aIBTNode = this.children[i];
 			if (aIBTNode.Evaluate())
 			{
-				if (this._activeChild != null)
+				if (this._activeChild != null && this._activeChild != aIBTNode)
 				{
 					this._activeChild.Clear();
 					this._activeChild = null;
