@@ -33,8 +33,8 @@ internal class AIBT_IfElse : AIBTNode
 		AIBTNode aIBTNode = (!this._ifelsePrecondition.Check()) ? this._children[1] : this._children[0];
 		if (aIBTNode.Evaluate())
 		{
-			// The previous branch is cleared even when the same branch is picked again.
-			if (this._activeChild != null)
+			// The previous branch is cleared only when a different branch is picked.
+			if (this._activeChild != null && this._activeChild != aIBTNode)
 			{
 				this._activeChild.Clear();
 				this._activeChild = null;
