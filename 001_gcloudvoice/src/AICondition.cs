@@ -210,7 +210,7 @@ public class BTP_NoTarget : BTPrecondition
     }
     public override bool Check()
     {
-        return _agent.HasTarget();
+        return !_agent.HasTarget();
     }
 }
 
@@ -357,7 +357,7 @@ public class BTP_NoLineSoldier : BTPrecondition
     {
         int finLine = _agent.FindNearLineSoldier();
         int PathPositionIndex = _agent.FindNearPathPositionIndex();
-        return PathPositionIndex < finLine;
+        return PathPositionIndex >= finLine;
     }
 }
 
@@ -974,7 +974,7 @@ public class BTP_TargetIsAeemia : BTPrecondition
         if (_agent.AutoTarget == null)
             return false;
 
-        return _agent.Self.Property.HP < _agent.Self.Property.PhysicsAttack+ _agent.Self.Property.MagicAttack*2;
+        return _agent.AutoTarget.Property.HP < _agent.Self.Property.PhysicsAttack+ _agent.Self.Property.MagicAttack*2;
     }
 }
 
@@ -989,7 +989,7 @@ public class BTP_TargetIsNoAeemia : BTPrecondition
         if (_agent.AutoTarget == null)
             return true;
 
-        return _agent.Self.Property.HP > _agent.Self.Property.PhysicsAttack + _agent.Self.Property.MagicAttack * 2;
+        return _agent.AutoTarget.Property.HP > _agent.Self.Property.PhysicsAttack + _agent.Self.Property.MagicAttack * 2;
     }
 }
 
@@ -1162,7 +1162,7 @@ public class BTP_IsNotFullHP : BTPrecondition
     }
     public override bool Check()
     {
-        return (_agent.HPPercent < 1L) == false;
+        return _agent.HPPercent < 1L;
     }
 }
 
