@@ -204,6 +204,7 @@ public class AISystem : ViDeletableInterface
 
     public void Destroy()
     {
+        this._timeNode.Detach();
         this.aiPath.Destroy();
         this.aiSituation.Destroy();
         for (int i = 0; i < AISystem.FactionMaxCount; i++)
