@@ -76,12 +76,15 @@ public class AmateurBaseScript : MonoBehaviour
 
     /// <summary>
     /// Dispatches after CompleteHandler, so listeners run once teardown is done. With the
-    /// auto-dispatch default left true, listeners fire twice.
+    /// auto-dispatch default left true, CompleteHandler has already dispatched, so listeners fire once.
     /// </summary>
     public void ForceCompleteStep()
     {
         CompleteHandler();
-        DispatchCompleteEvent();
+        if (!IsDelegateAutoDispatchCompleteEvent())
+        {
+            DispatchCompleteEvent();
+        }
     }
 
     public GameUnit Player
