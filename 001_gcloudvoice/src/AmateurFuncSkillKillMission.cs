@@ -62,9 +62,10 @@ public class AmateurFuncSkillKillMission : AmateurBaseScript
     /// <param name="unitPos">怪物的相对位置.</param>
     public void AddUnit(int entityID, UnitNature unitType, bool disMove, bool disAtk, params ViInt3[] unitPos)
     {
-        // entityControllors is not cleared here, so a second AddUnit adds to the old list and the
-        // death count target grows with it.
+        // entityControllors is cleared here, so the death count target covers only the units
+        // spawned by this call.
         relativePos.Clear();
+        entityControllors.Clear();
         _entityID = entityID;
 
         disableMove = disMove;
