@@ -12,8 +12,7 @@ public class AmateurSkipConditionCheckUtil
         switch ((AmateurSkipConditionType)item.wType.Value)
         {
             case AmateurSkipConditionType.SkipIfCheckStepIsComplete:
-                AmateurManager.Instance.IsAmateurComplete(item.Param0);
-                return false;
+                return AmateurManager.Instance.IsAmateurComplete(item.Param0);
             case AmateurSkipConditionType.NeverSkip:
                 return false;
         }
