@@ -153,8 +153,7 @@ public class AmateurSpaceControllor : VisualSpaceControllor
 	/// <param name="objName"></param>
 	public void DelRectBlock(string objName)
 	{
-		// Destroyed objects stay in the list, so Destroy() later calls Object.Destroy on them
-		// again.
+		// Destroyed objects are removed from the list after the loop.
 		foreach (GameObject go in _blockGameObjects)
 		{
 			if (go.name == objName)
@@ -162,6 +161,7 @@ public class AmateurSpaceControllor : VisualSpaceControllor
 				UnityEngine.Object.Destroy(go);
 			}
 		}
+		_blockGameObjects.RemoveAll(b => b.name == objName);
 	}
 
 	public override void CreateSpace(GameInitData data)
