@@ -158,7 +158,7 @@ public class AndroidResourceUpdate : ResourceUpdate
 
     public override void StartDownloadApplication()
     {
-        HttpDownload(TEMP_EXECUTE_FULLNAME, SERVER_NEW_APPLICATION_URL, EndDownloadAppCallBack, FailDownloadApplicationCallBack);
+        HttpDownload(TEMP_EXECUTE_FULLNAME, SERVER_NEW_APPLICATION_URL, OnFinishDownloadApplication, FailDownloadApplicationCallBack);
     }
 
     protected override void ReleaseLocalFiles()
