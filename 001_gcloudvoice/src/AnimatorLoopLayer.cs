@@ -142,12 +142,8 @@ public class AnimatorLoopLayer
 
     public bool IsDefault(int name)
     {
-        // True only when both name and the default are 0.
-        if (name != 0)
-        {
-            return false;
-        }
-        if (_default != 0)
+        // True when name matches the default.
+        if (name != _default)
         {
             return false;
         }
