@@ -47,8 +47,7 @@ public class AreaHitEffect : HitEffectInterface
 	}
 
 	/// <summary>
-	/// Unlike UnitHitEffect.Init, this leaves the delay at zero and never attaches _attachNode to
-	/// the static list.
+	/// Unlike UnitHitEffect.Init, this leaves the delay at zero.
 	/// </summary>
 	public void Init(GameUnit caster, ViInt3 pos, HitEffectStruct info, HitEffectProperty property, int level)
 	{
@@ -57,6 +56,8 @@ public class AreaHitEffect : HitEffectInterface
 		_info = info;
 		_level = level;
 		_property = property;
+		_attachNode.Data = this;
+		_list.PushBack(_attachNode);
 	}
 
 	public override void OnHandle()
