@@ -150,14 +150,13 @@ public class DataScript_NPCBirthPos : MonoBehaviour
 
     /// <summary>
     /// MaxID is shared by all markers. It is seeded once from the highest key of the loaded DB, and
-    /// each auto-assigned marker takes the next value. Max throws when the loaded DB holds no
-    /// entries.
+    /// each auto-assigned marker takes the next value. A loaded DB with no entries seeds 0.
     /// </summary>
     void Start()
     {
         if(MaxID <= 0 && ViSealedDB<NPCBirthPositionStruct>.IsLoaded)
         {
-            MaxID = ViSealedDB<NPCBirthPositionStruct>.Datas.Keys.Max();
+            MaxID = ViSealedDB<NPCBirthPositionStruct>.Datas.Keys.DefaultIfEmpty(0).Max();
         }
 
         if (_autoAssignID)
