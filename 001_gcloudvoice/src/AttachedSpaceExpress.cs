@@ -88,15 +88,15 @@ public class AttachedSpaceExpress : ExpressInterface
         if (_parentTrans != null)
         {
             // Bit 4 means the object was instantiated without a parent, so every update moves it
-            // onto the parent's world position.
+            // onto the parent's world position plus the offset.
             if (ViMask32.HasAny(_attachMask, 4) && _obj != null && _parentTrans != null)
             {
-                _obj.transform.localPosition = _parentTrans.transform.position;
+                _obj.transform.localPosition = _parentTrans.transform.position + MathConvert.Convert(_offset);
             }
         }
         else if (_obj != null && _posProvider != null)
         {
-            _obj.transform.localPosition = MathConvert.Convert(_posProvider.Value);            
+            _obj.transform.localPosition = MathConvert.Convert(_posProvider.Value) + MathConvert.Convert(_offset);
         }
     }
 
