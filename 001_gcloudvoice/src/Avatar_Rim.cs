@@ -16,7 +16,7 @@ public class Avatar_Rim : AvatarEffectInterface<Avatar>
 	
 	public override AvatarEffectType GetEffectType()
     {
-        return AvatarEffectType.Frozen;
+        return AvatarEffectType.Rim;
     }
     
     /// <summary>
