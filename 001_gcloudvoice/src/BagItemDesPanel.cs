@@ -71,8 +71,7 @@ public class BagItemDesPanel : UIBasePanel {
 
     //调整按钮位置
     private void UpdateButtonPos(bool isCanSale, bool isCanUse) {
-        // When neither selling nor using is allowed, no branch runs and both buttons keep their
-        // earlier state.
+        // When neither selling nor using is allowed, both buttons are hidden.
         if (isCanSale && isCanUse) {
             ButtonSell.SetActive(true);
             ButtonUse.SetActive(true);
@@ -86,6 +85,9 @@ public class BagItemDesPanel : UIBasePanel {
             ButtonSell.SetActive(false);
             ButtonUse.SetActive(true);
             ButtonUse.transform.localPosition = MidPos;
+        } else {
+            ButtonSell.SetActive(false);
+            ButtonUse.SetActive(false);
         }
     }
 }
