@@ -19,10 +19,11 @@ public class BaseWatchScript : MonoBehaviour
             _cameraTran = _sceneCamera.transform.parent;
         }
 
-        // World units per map pixel, scaled down as the rig's X tilt grows; _cameraTran is used
-        // even when no scene camera was found.
+        // World units per map pixel, scaled down as the rig's X tilt grows; the tilt is skipped
+        // when no camera rig was found.
         _offset = (float)SpaceControllor.CurrentSpace.Config.Area.WidthX / Map.width;
-        _offset *= 1 - (_cameraTran.eulerAngles.x / 360);
+        if(_cameraTran != null)
+            _offset *= 1 - (_cameraTran.eulerAngles.x / 360);
 
         UIEventListener.Get(gameObject).onDrag = OnDragWindow;
     }
@@ -32,6 +33,8 @@ public class BaseWatchScript : MonoBehaviour
     void OnDragWindow(GameObject go, Vector2 delta)
     {
         // Moves against the drag at a tenth of the scale, so the view follows the finger.
+        if(_cameraTran == null)
+            return;
         _cameraTran.localPosition -= new Vector3(delta.x, 0, delta.y) * (_offset / 10);
     }
 }
