@@ -8,8 +8,8 @@ using UnityEngine.EventSystems;
 public class CursorCamera : CameraPosDirInterface
 {
 	/// <summary>
-	/// Invoked with true when the distance reaches the inf distance, and with false when it leaves
-	/// it.
+	/// Invoked with true when the distance reaches its minimum (the inf distance plus 1.5), and
+	/// with false when it leaves it.
 	/// </summary>
 	public delegate void MinimumCameraDistanceCallback(bool enter);
 	public MinimumCameraDistanceCallback minimumCameraDistanceCallback;
@@ -115,18 +115,18 @@ public class CursorCamera : CameraPosDirInterface
 		get { return _distance; }
 		set 
 		{
-			bool isOldMin = _distance == _inf.Distance ;
+			bool isOldMin = _distance == _inf.Distance + 1.5f;
 			// The lower bound is the inf distance plus 1.5. For example, an inf of 1 allows
 			// nothing below 2.5.
 			_distance = ViMathDefine.Clamp(value, _inf.Distance+1.5f, _sup.Distance);
 
 			if (null != minimumCameraDistanceCallback)
 			{
-				if (isOldMin && _distance != _inf.Distance)
+				if (isOldMin && _distance != _inf.Distance + 1.5f)
 				{
 					minimumCameraDistanceCallback(false);
 				}
-				else if (!isOldMin && _distance == _inf.Distance)
+				else if (!isOldMin && _distance == _inf.Distance + 1.5f)
 				{
 					minimumCameraDistanceCallback(true);
 				}
@@ -178,6 +178,7 @@ public class CursorCamera : CameraPosDirInterface
 	/// <param name="deltaTime">Delta time.</param>
 	public void Update(float deltaTime)
 	{
+	    _targetPos = (ViVector3)_target.Value;
 	    _worldPos = (ViVector3)_target.Value + _localPos;       
 	}	
 }
