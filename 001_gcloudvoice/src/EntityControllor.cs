@@ -32,6 +32,7 @@ public abstract class EntityControllor : ViDeletableInterface
 	{
 		Detach();
 		ViDeleter.Destroy(_logicEntity);
+		ViDeleter.Destroy(_oLogicEntity);
 		ViRefNodeMaker<EntityControllor>.DeAlloc(ref _attachNode);
 	}
 
