@@ -369,11 +369,12 @@ public class DamageList
                 else
                 {
                     resideDmg2 += resideDmg1;
+                    resideDmg1 = 0;
                     if (resideDmg2 >= 0)
                     {
-                        // Once the physical pool is exhausted, resideDmg1 is negative, and passing
-                        // -resideDmg1 reports the part covered by the magical pool as positive.
-                        node.OnDmgCallback(false, -1 * resideDmg1);
+                        // Once the physical pool is exhausted, its overflow is moved to the
+                        // magical pool, and the whole reduction is reported as absorbed.
+                        node.OnDmgCallback(false, -1 * dmg);
                     }
                     else
                     {
