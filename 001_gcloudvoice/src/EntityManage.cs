@@ -225,7 +225,7 @@ public class EntityManage : ViDeletableInterface
         _baseList.Clear();
         _buildingList.Clear();
         _soldierDict.Clear();
-        // _factionHeros is not cleared here.
+        _factionHeros.Clear();
         _heroDict.Clear();
         _entityDict.Clear();
 
