@@ -508,7 +508,7 @@ public class EntityProperty
             return;
         }
 
-        if (newLevel < oldLevel || newLevel >= _info.MaxLevel)
+        if (newLevel < oldLevel || newLevel > _info.MaxLevel)
         {
             return;
         }
