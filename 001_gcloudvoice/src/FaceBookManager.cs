@@ -66,7 +66,7 @@ public class FaceBookManager {
         RequestMeName();
         if (OnLoginCallback != null)
         {
-            OnLoginCallback(FB.AppId ,FB.ClientToken);
+            OnLoginCallback(AccessToken.CurrentAccessToken.UserId ,AccessToken.CurrentAccessToken.TokenString);
         }
     }
     /// <summary>
@@ -274,9 +274,10 @@ public class FaceBookManager {
             return;
         }
 
-        FB.API(string.Format("/{0}/friends",friendId), HttpMethod.GET, OnGetFriendIcon);
+        string query = string.Format("/{0}/picture",friendId);
+        FB.API(query, HttpMethod.GET, delegate(IGraphResult result) { OnGetFriendIcon(query, result); });
     }
-    void OnGetFriendIcon(IGraphResult result)
+    void OnGetFriendIcon(string query, IGraphResult result)
     {
         if (result == null)
         {
@@ -286,8 +287,8 @@ public class FaceBookManager {
         else if ((String.IsNullOrEmpty(result.Error)) && (result.Texture != null))
         {
             ulong friendId = 0;
-            // A reply whose text yields no id is dropped without any callback.
-            if (GetFriendId(result.RawResult, out friendId))
+            // The friend's id is read back from the request path, as the picture reply does not carry it.
+            if (GetFriendId(query, out friendId))
             {
                 _dicFriendIcon[friendId] = result.Texture;
                 if (OnGetFriendIconCallback != null)

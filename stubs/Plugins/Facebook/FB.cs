@@ -37,6 +37,14 @@ namespace Facebook.Unity
         public Texture2D Texture { get; set; }
     }
 
+    /// <summary>The signed-in user's session: CurrentAccessToken is null while nobody is signed in.</summary>
+    public class AccessToken
+    {
+        public static AccessToken CurrentAccessToken { get; internal set; }
+        public string UserId { get; internal set; }
+        public string TokenString { get; internal set; }
+    }
+
     /// <summary>
     /// Callbacks are answered at once. Logging in succeeds only for the user a test set, and is
     /// cancelled otherwise. The Graph API serves the signed-in user's "me/name" and "me/picture"
@@ -48,14 +56,18 @@ namespace Facebook.Unity
 
         public static bool IsInitialized { get; private set; }
         public static bool IsLoggedIn { get; private set; }
-        public static string AppId { get { return string.Empty; } }
-        public static string ClientToken { get { return string.Empty; } }
 
         /// <summary>For tests only: the named user (null: nobody) is signed in, and signs in again after LogOut.</summary>
         public static void SetTestUser(string name)
         {
             s_testUser = name;
-            IsLoggedIn = name != null;
+            SetLoggedIn(name != null);
+        }
+
+        static void SetLoggedIn(bool value)
+        {
+            IsLoggedIn = value;
+            AccessToken.CurrentAccessToken = value ? new AccessToken { UserId = s_testUser, TokenString = Guid.NewGuid().ToString("N") } : null;
         }
 
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity = null, string authResponse = null)
@@ -66,7 +78,7 @@ namespace Facebook.Unity
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<IResult> callback)
         {
-            IsLoggedIn = s_testUser != null;
+            SetLoggedIn(s_testUser != null);
             var result = IsLoggedIn
                 ? new Result { RawResult = "{\"permissions\":\"" + string.Join(",", permissions) + "\"}" }
                 : new Result { Cancelled = true, RawResult = "{\"cancelled\":true}" };
@@ -75,7 +87,7 @@ namespace Facebook.Unity
 
         public static void LogOut()
         {
-            IsLoggedIn = false;
+            SetLoggedIn(false);
         }
 
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback, WWWForm formData = null)
