@@ -40,6 +40,10 @@ namespace Facebook.Unity
             // by OnLog.
             Application.logMessageReceived += OnLog;
         }
+        void OnDestroy()
+        {
+            Application.logMessageReceived -= OnLog;
+        }
         public void Login()
         {
             List<string> perms = new List<string>() { "public_profile","email", "user_friends", "user_birthday" };
