@@ -199,7 +199,7 @@ public class FrameSynchr
             }
             else
             {
-                SpaceControllor.VisualUpdate((int)(_logicFrameDelta - dis));
+                SpaceControllor.VisualUpdate(dis);
             }
         }
 
