@@ -73,6 +73,7 @@ public class FuwenDragItem : UIDragDropItem {
             // Bag to bag moves are cancelled, so bag order never changes.
             if (IsInBagContainer && fc.IsInBagContainer) {
                 ResetAlphaState();
+                OnDragDropEnd();
                 return;
             }
 
