@@ -10,6 +10,7 @@ public class GameScene_SelectHero
 	UIDelegate.Dele _loadAvatarCallback;
 
 	bool _isSceneLoad = false;
+	bool _loadTipOpen = false;
 	GameObject _resObj = null;
 	Transform _resPointRoot = null;
 	GameObject _avatarRes = null;
@@ -51,6 +52,7 @@ public class GameScene_SelectHero
 			PathFileStruct path = new PathFileStruct( "resources/all_scene/exported", "cj_xuanren" );
 
             ViewControllerManager.ViewGlobalManager.OpenLoadTip();
+			_loadTipOpen = true;
 			_sceneLoader.End();
 			// The load tip opened above is closed in OnLoad.
 			_sceneLoader.Start( path.Path, path.File, false, OnLoad, UnityAssisstant.GROUP_RES );
@@ -68,6 +70,11 @@ public class GameScene_SelectHero
         GlobalGameObject.Instance.SetMainBGActive(true);
 		_avatarLoader.End();
         _sceneLoader.End();
+		if( _loadTipOpen )
+		{
+			_loadTipOpen = false;
+			ViewControllerManager.ViewGlobalManager.CloseLoadTip();
+		}
 	}
 
 	void OnLoad(ResourceRequestInterface request)
@@ -97,6 +104,8 @@ public class GameScene_SelectHero
             _loadAvatarCallback();
             _loadAvatarCallback = null;
         }
+
+        _loadTipOpen = false;
 
         ViewControllerManager.ViewGlobalManager.CloseLoadTip(); 
 	}
@@ -196,6 +205,11 @@ public class GameScene_SelectHero
 		_sceneCamera = null;
 		_avatarLoader.End();
 		_sceneLoader.End();
+		if( _loadTipOpen )
+		{
+			_loadTipOpen = false;
+			ViewControllerManager.ViewGlobalManager.CloseLoadTip();
+		}
 
 		UnityAssisstant.Destroy(ref _resObj);
 		UnityAssisstant.Destroy(ref _root);
