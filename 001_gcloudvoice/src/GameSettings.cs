@@ -24,7 +24,7 @@ public class GameSettings
 
     public static void ApplySettings_Sound()
     {
-        if( _EnableSound )
+        if( !_EnableSound )
 		{
 			Singleton<SoundManager>.GetInstance().MuteMaster(0, null);
 		}
@@ -36,7 +36,7 @@ public class GameSettings
 
     public static void ApplySettings_Music()
     {
-        if( _EnableMusic )
+        if( !_EnableMusic )
 		{
 			Singleton<SoundManager>.GetInstance().MuteMusic(0, null);
 		}
