@@ -780,7 +780,7 @@ public class GameUnitAgent : ViDeletableInterface
             GameUnit.RotateY(target.Yaw, ref dirV);
             // Adding the target's facing vector to the offset gives lat. When lat is greater than
             // dis, the target is moving away from Self.
-            int lat = (Self.Position - target.Position + dirV).magnitude2D;
+            int lat = (target.Position - Self.Position + dirV).magnitude2D;
 
             if (dis > Self.Property.View)
             {
