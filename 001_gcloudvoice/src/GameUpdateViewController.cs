@@ -46,8 +46,8 @@ public class GameUpdateViewController : ViewController
     /// </summary>
     protected override void RegisterEventCallback()
     {
-        // Handlers are added with += and UnregisterAllCallback removes none, so opening this
-        // window again subscribes each handler another time.
+        // Handlers are added with += and UnregisterAllCallback removes each of them, so opening
+        // this window again subscribes each handler once.
         GameUpdator.Instance.Start();
         // 注册绑定事件...
         WindowScript.OnBtnEnterGameCallback = DirectEnterGame;
@@ -128,6 +128,28 @@ public class GameUpdateViewController : ViewController
     }
     protected override void UnregisterAllCallback()
     {
+        GameUpdator.Instance.Updator.GetResVersionCallBack -= OnGetResourceVersion;
+        GameUpdator.Instance.Updator.GetAppVersionCallBack -= OnGetApplicationVersion;
+        GameUpdator.Instance.Updator.BeginDownloadAppCallBack -= OnBeginDownloadApp;
+        GameUpdator.Instance.Updator.DownloadingProgressCallBack -= OnDownloadingProgress;
+        GameUpdator.Instance.Updator.EndDownloadAppCallBack -= OnEndDownloadApp;
+        GameUpdator.Instance.Updator.BeginDownloadPackageCallBack -= OnBeginDownloadPackage;
+        GameUpdator.Instance.Updator.EndDownloadPackageCallBack -= OnEndDownloadPackage;
+        GameUpdator.Instance.Updator.BeginUnpackZipCallBack -= BeginUnpackZip;
+        GameUpdator.Instance.Updator.BeginReleaseFileCallBack -= OnBeginReleaseFile;
+        GameUpdator.Instance.Updator.EndReleaseFileCallBack -= OnEndReleaseFile;
+        GameUpdator.Instance.Updator.GetResourceInfoCallBack -= OnGetResourceInfo;
+        GameUpdator.Instance.Updator.BeginDownloadResourceCallBack -= OnBeginDownloadResource;
+        GameUpdator.Instance.Updator.FailGetLastestVersionInfoCallBack -= OnFailGetLastestVersionInfo;
+        GameUpdator.Instance.Updator.FailGetNewResourceInfoCallBack -= OnFailGetNewResourcceInfo;
+        GameUpdator.Instance.Updator.FailDownloadApplicationCallBack -= OnFailDownloadApplication;
+        GameUpdator.Instance.Updator.FailDownloadResourceCallBack -= OnFailDownloadResource;
+        GameUpdator.Instance.Updator.FailGetPackageInfoCallBack -= OnFailGetPackageInfo;
+        GameUpdator.Instance.Updator.FailGetPackageZipCallBack -= OnFailGetPackageZip;
+        GameUpdator.Instance.Updator.SwitchIndicaterVisibile -= OnSwitchIndicaterVisible;
+        GameUpdator.Instance.Updator.EndUpdateCallBack -= OnFinishUpdate;
+        GameUpdator.Instance.Updator.FinishSingleFileCopyCallBack -= OnDownloadingProgress;
+        GameUpdator.Instance.Updator.NetworkSpeedChangeCallBack -= OnUpdateNetworkSpeed;
     }
 
     #region 事件响应
