@@ -30,6 +30,7 @@ public class Global : ViSimpleEntity<GlobalReceiveProperty>, ViEntity, ViRPCEnti
 
     public void End()
     {
+        _pingNode.Detach();
         base.End();
     }
 
