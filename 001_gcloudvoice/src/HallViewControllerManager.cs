@@ -31,6 +31,7 @@ public class HallViewControllerManager : ViewControllerManagerInterface
     protected WatchVedioViewController _watchVedioController;
 
     private VisualAsynCallback<ViReceiveDataNode, object> _inviteListCallback = new VisualAsynCallback<ViReceiveDataNode, object>();
+    private int _shownInviteCount;
     private List<ViewController> _currentController = new List<ViewController>();
     private Stack<ViewController[]> _stackController = new Stack<ViewController[]>();
 
@@ -48,8 +49,8 @@ public class HallViewControllerManager : ViewControllerManagerInterface
         // window group, so back-navigation treats them as a single step.
         OpenWindow(GetModelController(), _inviteFriendController); //来到游戏大厅后默认打开的界面
 
-        // Each change to the invite list fires _OnInviteListUpdated, which covers every pending
-        // invite and not only the new one.
+        // Each change to the invite list fires _OnInviteListUpdated, which shows only the invites
+        // added since the last change.
         Player.Instance.Property.PartyMatchInviteList.CallbackList.Attach(_inviteListCallback, _OnInviteListUpdated);
 
         RealTimeChat.Start();
@@ -58,10 +59,9 @@ public class HallViewControllerManager : ViewControllerManagerInterface
     private void _OnInviteListUpdated(uint eventID, ViReceiveDataNode node, object oldValue)
     {
         int nMax = Player.Instance.Property.PartyMatchInviteList.Count;
-        // A message box is shown for every entry on each update, so an invite still in the list is
-        // shown again. The index passed to the callbacks is the position at the time the box was
-        // made.
-        for (ushort i = 0; i < nMax; i++)
+        // A message box is shown only for entries added since the last update. The index passed to
+        // the callbacks is the position at the time the box was made.
+        for (ushort i = (ushort)_shownInviteCount; i < nMax; i++)
         {
             var partyInvitorProperty = (PartyInvitorProperty)Player.Instance.Property.PartyMatchInviteList[i].Property;
             string title = GameString.FOMAT_YaoQingTitle;
@@ -70,6 +70,7 @@ public class HallViewControllerManager : ViewControllerManagerInterface
             ViewControllerManager.ViewGlobalManager.ShowMessageBox(title, content, Callback.Make(OnAgreeInvite, i),
                 Callback.Make(OnDisagreeInvite, i));
         }
+        _shownInviteCount = nMax;
     }
 
     private void OnAgreeInvite(ushort idx)
@@ -270,6 +271,7 @@ public class HallViewControllerManager : ViewControllerManagerInterface
     public override void End()
     {
         _inviteListCallback.End();
+        _shownInviteCount = 0;
 
         // Both lists are cleared before base.End so no stale controller is reopened by a later
         // ReturnLastWindows.
