@@ -57,15 +57,15 @@ public class HeroAIAction_Flee : HeroAIActionBase
         }
 
         // While attacking or casting, the move order is reissued every 500 ms so the retreat
-        // continues once the action finishes. These two branches read mySprintBuilding without a
-        // null check.
-        if (self.IsAttackEntityState())
+        // continues once the action finishes. These two branches apply only when mySprintBuilding
+        // is set.
+        if (self.IsAttackEntityState() && heroAIController.mySprintBuilding != null)
         {
             MoveToPos(heroAIController.mySprintBuilding.Position, self.Property.MoveSpeed);
             heroAIController.SetTime(_tickTimeNode, 500, OnNextStep);
             return;
         }
-        if (self.IsSpellState())
+        if (self.IsSpellState() && heroAIController.mySprintBuilding != null)
         {
             MoveToPos(heroAIController.mySprintBuilding.Position, self.Property.MoveSpeed);
             heroAIController.SetTime(_tickTimeNode, 500, OnNextStep);
