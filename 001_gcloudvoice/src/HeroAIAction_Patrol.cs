@@ -154,7 +154,7 @@ public class HeroAIAction_Patrol : HeroAIActionBase
             // Only enemy heroes closer to our base than to theirs count, so patrol does not wander
             // deep into enemy ground after heroes.
             long dist = ViMath2D.Length2(myBuildingPos, unit.Position);
-            if (ViMath2D.Length2(enemyBuildingPos, unit.Position) > dist)
+            if (ViMath2D.Length2(enemyBuildingPos, unit.Position) < dist)
             {
                 continue;
             }

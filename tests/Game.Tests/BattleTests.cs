@@ -122,14 +122,14 @@ public class BattleTests : GameTest
     }
 
     // The robot's attack branch (job 28): a computer player's hero (RobotManager's HeroAIController on a robot seat:
-    // the Mage) chases the enemy hero that comes into its probe range and attacks it.
+    // the Mage) chases the enemy hero that comes onto its half of the map, into its probe range, and attacks it.
     [Fact]
     public void RobotHeroChasesAndAttacks()
     {
         BattleWorld.Start(true);
         GameUnit hero = EntityManage.Instance.GetHero(1), robot = EntityManage.Instance.GetHero(2);
-        hero.Move(new ViInt3(16000, 0, 16000));
-        BattleWorld.Logic(60);
+        hero.Move(new ViInt3(24000, 0, 24000));
+        BattleWorld.Logic(80);
         Assert.Equal(GameUnitState.STATE_ATTACK_ENTITY, robot.FSMState);
         Assert.True(robot.InAttackRange(hero));
         Assert.True(hero.Property.HP < 1000);
