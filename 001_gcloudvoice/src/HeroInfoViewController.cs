@@ -46,7 +46,7 @@ public class HeroInfoViewController : ViewController
         pps[0] = GameString.FOMAT_PhysicsAttack.Print(property.PhysicsAttack.ToString());
         pps[1] = GameString.FOMAT_MagicAttack.Print(property.MagicAttack.ToString());
         pps[2] = GameString.FOMAT_MaxHP.Print(property.MaxHP.ToString());
-        pps[3] = GameString.FOMAT_MaxHP.Print(property.MaxMP.ToString());
+        pps[3] = GameString.FOMAT_MaxMP.Print(property.MaxMP.ToString());
 
         pps[4] = GameString.FOMAT_PhysicsDef.Print(property.PhysicsDef.ToString());
         pps[5] = GameString.FOMAT_MagicDef.Print(property.MagicDef.ToString());
@@ -101,7 +101,7 @@ public class HeroInfoViewController : ViewController
         // A level of 0 is shown as level 1, so skills not yet learned still display their level-1
         // numbers.
         level = (level == 0) ? 1 : level;
-        bool b = VisualSkillSlotStatics.Instance.GetHitDmgValue(slot.Info.ID, level, values, ref dmgType, ref casterValue);
+        bool b = VisualSkillSlotStatics.Instance.GetHitDmgValue((int)attackStruct.ID, level, values, ref dmgType, ref casterValue);
         string description = string.Empty;
         // If no damage values are found, the raw description template is shown unformatted.
         if (b)
