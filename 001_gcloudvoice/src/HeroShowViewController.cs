@@ -188,6 +188,7 @@ public class HeroShowViewController : ViewController
         AvatarStruct avatar = ViSealedDB<AvatarStruct>.GetData(_heroId);
         if (avatar == null)
         {
+            WindowScript.InitSkins(_skinList, _skinId);
             return;
         }
 
@@ -197,6 +198,7 @@ public class HeroShowViewController : ViewController
         EntitySkinStruct skinList = ViSealedDB<EntitySkinStruct>.GetData(_heroId);
         if (skinList == null)
         {
+            WindowScript.InitSkins(_skinList, _skinId);
             return;
         }
         for (int i = 0; i < skinList.Count; i++)
