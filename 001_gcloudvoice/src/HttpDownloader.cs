@@ -230,6 +230,7 @@ public class HttpDownloader
 
     IEnumerator RunDownloadResources(int multiCount)
     {
+        multiCount = Math.Min(multiCount, downloadList.Count);
         HttpDownloader.activeThreads = new Thread[multiCount];
         HttpDownloader.activeHttpTask = new HttpHelper[multiCount];
         for (int i = 0; i < multiCount; i++)
