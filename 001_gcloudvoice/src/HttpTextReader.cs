@@ -15,7 +15,7 @@ public class HttpTextReader
     private Action<string> onGetTextCallback;
     private Action<string> onDownloadFailureCallback;
     private string exceptionMsg;
-    private static bool errorOccur = false;
+    private volatile bool errorOccur = false;
 
     private string content;
 
@@ -72,7 +72,6 @@ public class HttpTextReader
         }
         catch (Exception ex)
         {
-            errorOccur = true;
             if (ex is WebException)
             {
                 var exception = ex as WebException;
@@ -83,6 +82,7 @@ public class HttpTextReader
             {
                 exceptionMsg = "地址：" + serverURL + "\n" + ex.Message + ex.GetType();
             }
+            errorOccur = true;
         }
     }
 }
