@@ -44,7 +44,7 @@ public class InviteDragItem : UIDragDropItem
     protected override void OnDragDropRelease(GameObject _toTranParent)
     {
         InviteDragDropContainer.IsMove = false;
-        InviteDragDropContainer from = _toTranParent.GetComponent<InviteDragDropContainer>();
+        InviteDragDropContainer from = _toTranParent != null ? _toTranParent.GetComponent<InviteDragDropContainer>() : null;
         // A drop outside any slot, or onto an AI slot, puts the card back under its original
         // parent and reports no move.
         if (from == null || from.IsAIPlayer)
