@@ -53,7 +53,7 @@ class LightController
         return null;
     }
     /// <summary>
-    /// Nodes stay in the list after their lights are destroyed.
+    /// Destroys every light and removes all nodes from the list.
     /// </summary>
     public void Clear()
     {
@@ -61,5 +61,6 @@ class LightController
         {
             _lights[i].Destroy();
         }
+        _lights.Clear();
     }
 }
