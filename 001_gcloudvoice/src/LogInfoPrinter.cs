@@ -407,14 +407,17 @@ public class FieldHitEffectListPrinter : CollectionElementPrinter, FieldTypePrin
         }
 
         l.BeginIterator();
+        int index = 0;
         while (!l.IsEnd())
         {
             ViRefNode2<UnitHitEffect> node = l.CurrentNode;
             l.Next();
 
-            // This calls the interface Printf with each node's data as the field value, so every
-            // aura appears under the same field name without an index.
-            Printf(me, node.Data, ref fieldStack, ref objectStack, ref sb);
+            // Each node's data is printed as an element, so every hit effect appears under the
+            // field name with its index.
+            Printf(node.Data, index, me, fieldValue, ref fieldStack, ref objectStack, ref sb);
+
+            index++;
         }
     }
 }
