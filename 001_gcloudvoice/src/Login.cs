@@ -169,7 +169,7 @@ public class GameInitData
 	public void AddPlayer(ushort index)
 	{
 		short memberIndex = (short)(index % MemberCount);
-		short factionIndex = (short)((index + 1) / MemberCount);
+		short factionIndex = (short)(index / MemberCount);
 		if(factionIndex < FactionDatas.Length)
 		{
 			FactionDatas[factionIndex].AddPlayer(memberIndex);
@@ -180,7 +180,7 @@ public class GameInitData
 	{
 		if(index == 255) return;
 		short memberIndex = (short)(index % MemberCount);
-		short factionIndex = (short)((index + 1) / MemberCount);
+		short factionIndex = (short)(index / MemberCount);
 		if(factionIndex < FactionDatas.Length)
 		{
 			FactionDatas[factionIndex].DelPlayer(memberIndex);
