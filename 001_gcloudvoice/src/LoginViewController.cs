@@ -75,8 +75,11 @@ public class LoginViewController : ViewController
 
     void _OnLoginCallback(int serverID)
     {
-        //测试强制连接到10
-        serverID = 10;
+        // No server chosen in the list: the default server 10.
+        if (serverID == 0)
+        {
+            serverID = 10;
+        }
         // The typed name is appended to the query string as is.
         string userName = WindowScript.LoginInput.value;
         string param = "?userName=" + userName + "&serverId=" + serverID + "&isAdult=1";
