@@ -112,6 +112,7 @@ public class MatchViewController : ViewController
     void _OnAcceptClickCallback()
     {
         PlayerCenterInvoker.SetMatchMemberState(Player.Instance, (ulong)GameRoom.Instance.Property.GameID, 1);
+        _timer.Detach();
         ClientRobotStateManager.DelState(ClientRobotStateManager.State_MatchReady);
     }
 
