@@ -15,10 +15,10 @@ public class MoveTarget
 
     public void Clear()
     {
-        // After Clear, Init(ViInt3) and Init(int) would throw because both fields are null, and
-        // only Init(List) restores the list.
-        _posList = null;
-        _dirProvider = null;
+        // After Clear, the target holds a new empty position list and a new direction provider,
+        // so any Init overload can be used again.
+        _posList = new List<ViInt3>();
+        _dirProvider = new ViSimpleProvider<int>();
     }
 
     public void Init(ViInt3 pos)
