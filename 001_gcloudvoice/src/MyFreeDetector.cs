@@ -85,15 +85,15 @@ public class MyFreeDetector
         _detector.Start(LogicTimer.Instance.Timer, 100);
     }
     /// <summary>
-    /// Detach is called on both nodes even if a callback was never set, so both must have been
-    /// assigned through the setters first.
+    /// Detach is called only on nodes that were allocated, so a callback that was never set is
+    /// skipped.
     /// </summary>
     public void Destroy()
     {
         _detector.Destroy();
 
-        _emergeNode.Detach();
-        _vanishNode.Detach();
+        if (_emergeNode != null) _emergeNode.Detach();
+        if (_vanishNode != null) _vanishNode.Detach();
 
         _emergeCB = null;
         _vanishCB = null;
