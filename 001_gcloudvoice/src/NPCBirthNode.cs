@@ -47,8 +47,8 @@ public class NPCBirthNode : ViDeletableInterface
             ViInt3 pos = new ViInt3(position.Geographic.X, position.Geographic.Z, position.Geographic.Y);
             ViSpace space = SpaceControllor.CurrentSpace.GameSpace;
 
-            // Reused controllers get position, yaw, property and faction reset. Loot, auto-attack
-            // and OnEntityLoaded are set only on newly created entities.
+            // Reused controllers get position, yaw, property and faction reset and count as loaded.
+            // Loot and auto-attack are set only on newly created entities.
             EntityControllor entityControllor = NPCBirthObjectMaker.Alloc(entityStruct.ID);
             if (entityControllor != null)
             {
@@ -57,6 +57,7 @@ public class NPCBirthNode : ViDeletableInterface
                 entityControllor.SetPosition(pos);
                 entityControllor.LogicEntity.SetProperty(entityStruct);
                 entityControllor.SetFaction(position.Faction.Value);
+                OnEntityLoaded();
             }
             else
             {
@@ -71,8 +72,7 @@ public class NPCBirthNode : ViDeletableInterface
                 entityControllor.LogicEntity.SetPatrolRoute(route.PosList);
             }
 
-            // Reused controllers never call OnEntityLoaded, so IsLoaded is false for a group that
-            // mixes in pooled ones unless counted elsewhere.
+            // Reused controllers are counted as loaded when taken from the pool.
             _entityList.Add(entityControllor);
         }
     }
