@@ -14,7 +14,7 @@ public class NavigatorAddBlockHandle : CommandHandle
 		AddedNavBlock.Add(area);
         SpaceControllor.CurrentSpace.Navigator.AddBlock(area);
 
-        GameObject obj = GameObject.Instantiate( GameObject.CreatePrimitive( PrimitiveType.Cylinder)) as GameObject;
+        GameObject obj = GameObject.CreatePrimitive( PrimitiveType.Cylinder);
         obj.transform.position = new Vector3(x, 0, z);
         // A cylinder's scale acts as its diameter, so radius 3 gives a scale of 6 with a height of
         // 1.
