@@ -34,6 +34,7 @@ public class NormalNPCManager : ViDeletableInterface
             EntityStruct property = info.Entity.PData;
             if (property == null)
             {
+                _loadEntityCount++;
                 continue;
             }
             // Yaw is in thousandths of a radian, for example 3142 is about 180 degrees.
@@ -72,8 +73,8 @@ public class NormalNPCManager : ViDeletableInterface
     }
     public bool IsLoaded()
     {
-        // Loading is compared against every placement, including those Create skipped for lacking
-        // entity data, so a skipped entry keeps this false.
+        // Loading is compared against every placement; Create counts an entry it skipped for lacking
+        // entity data as already loaded.
         return _loadEntityCount == _npcList.Count;
     }
     private void AddNPC(NPCBirthPositionStruct info)
