@@ -84,8 +84,12 @@ public class PlayVedioViewController : ViewController
 
     void _OnAddBtnCallback()
     {
-        // Doubles up to a 4x cap, e.g. 1 -> 2 -> 4 -> 4, but Accelerate is still called at the
-        // cap.
+        // Doubles up to a 4x cap, e.g. 1 -> 2 -> 4 -> 4; at the cap the click is ignored, so
+        // Accelerate is not called.
+        if (_currentSpeen >= 4f)
+        {
+            return;
+        }
         _currentSpeen = ViMathDefine.Min(4f, _currentSpeen * 2);
         WindowScript.SetSpeen(_currentSpeen);
         LocalReplay.Instance.Accelerate();
