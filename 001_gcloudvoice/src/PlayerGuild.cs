@@ -1,5 +1,5 @@
 /// <summary>
-/// Guild component; Start never sets Instance, so it stays null.
+/// Guild component; Start sets Instance and End clears it.
 /// </summary>
 public class PlayerGuild : PlayerComponentEx<PlayerGuildReceiveProperty>, ViEntity, ViRPCEntity
 {
@@ -12,6 +12,7 @@ public class PlayerGuild : PlayerComponentEx<PlayerGuildReceiveProperty>, ViEnti
 
     public void Start()
     {
+        _instance = this;
         base.Start();
     }
 
