@@ -1,5 +1,5 @@
 /// <summary>
-/// Offline box component; Start never sets Instance.
+/// Offline box component; Start sets Instance.
 /// </summary>
 public class PlayerOfflineBox : PlayerComponentEx<PlayerOfflineBoxReceiveProperty>, ViEntity, ViRPCEntity
 {
@@ -13,7 +13,7 @@ public class PlayerOfflineBox : PlayerComponentEx<PlayerOfflineBoxReceivePropert
     public void Start()
     {
         base.Start();
-
+        _instance = this;
     }
 
     public void ClearCallback()
