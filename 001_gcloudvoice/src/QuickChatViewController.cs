@@ -72,8 +72,8 @@ public class QuickChatViewController : ViewController
         _player = null;
         // Detach before DeAlloc so the nodes are no longer registered when handed back to the
         // allocator.
-        _buyItemEvent.Detach();
-        _gameCritiaclNode.Detach();
+        if (_buyItemEvent != null) _buyItemEvent.Detach();
+        if (_gameCritiaclNode != null) _gameCritiaclNode.Detach();
         EventNodeMaker.DeAlloc(ref _buyItemEvent);
         EventNodeMaker.DeAlloc(ref _gameCritiaclNode);
         _timer.Detach();
@@ -102,8 +102,8 @@ public class QuickChatViewController : ViewController
     void Init()
     {
         _player = EntityManage.Instance.Player;
-        // With no player nothing is registered or started, yet PrepareForClose still detaches the
-        // event nodes.
+        // With no player nothing is registered or started, and PrepareForClose skips the
+        // unallocated event nodes.
         if (_player == null)
         {
             return;
