@@ -101,10 +101,13 @@ public class QuickMsgScript : MonoBehaviour
             string sprName = sprite.spriteName;
             if (isChange)
             {
-                // The highlighted sprite name is the current name plus "_sh"; the normal name is
-                // rebuilt from the index, so item 0 becomes "button_order_1". Sprites in the list
-                // must follow this naming.
-                sprName = sprName + "_sh";
+                // The highlighted sprite name is the current name plus "_sh", added once; the
+                // normal name is rebuilt from the index, so item 0 becomes "button_order_1".
+                // Sprites in the list must follow this naming.
+                if (!sprName.EndsWith("_sh"))
+                {
+                    sprName = sprName + "_sh";
+                }
             }
             else
             {
