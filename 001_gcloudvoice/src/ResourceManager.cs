@@ -144,7 +144,7 @@ public class ResourceManager
         {
             AssetBundleResource resource = pair.Value;
 
-            if (resource.IsReady)
+            if (resource.IsReady || !resource.Nessessary)
             {
                 continue;
             }
