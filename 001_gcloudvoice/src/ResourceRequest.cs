@@ -313,6 +313,7 @@ public class ResourceRequest<T> : ResourceRequestInterface where T : UnityEngine
             if (_request != null && _request.isDone == true)
             {
                 _object = _request.asset;
+                if (_object == null) _error = "asset not found in bundle";
                 _request = null;
             }
         }
