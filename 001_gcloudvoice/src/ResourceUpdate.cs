@@ -261,6 +261,8 @@ public abstract class ResourceUpdate : MonoBehaviour
         if (null == _packageInfo)
         {
             ViDebuger.Error("更新包Package的信息为非法Json格式");
+            FailGetPackageInfo(serverJsonInfo);
+            return;
         }
         //开始下载更新包Package，更新完成后触发事件OnFinishGetVersionPackage
 		StartCoroutine(WWWDownloadCache(SERVER_PACKAGE_FILE_URL,OnFinishGetVersionPackage,_packageInfo.packageSize,NETWORK_SPEED_REFRESH_FREQUENCY,DownloadingProgressCallBack));
@@ -535,7 +537,7 @@ public abstract class ResourceUpdate : MonoBehaviour
         
         if(null != writeNewResVersionInfo)
         {
-            File.WriteAllText(LOCAL_RES_URL+LOCAL_VERSION_FILE,writeNewResVersionInfo);
+            File.WriteAllText(LOCAL_VERSION_FILE_URL,writeNewResVersionInfo);
         }
         
         if (null != onFinishCallback)
@@ -612,8 +614,8 @@ public abstract class ResourceUpdate : MonoBehaviour
                 _SafeInvoke(progressCallback, www.progress);
                 NetworkSpeedCapture.Update((float)www.progress);
                 _SafeInvoke(NetworkSpeedChangeCallBack, NetworkSpeedCapture.GetCurrentSpeed(NetworkSpeedType.B));
-                yield return null;
             }
+            yield return null;
         }
         _SafeInvoke(progressCallback, www.progress);
         yield return www;
@@ -868,6 +870,10 @@ public abstract class ResourceUpdate : MonoBehaviour
         bool certIsValid = true; 
         if (sslPolicyErrors != SslPolicyErrors.None)
         {
+            if ((sslPolicyErrors & ~SslPolicyErrors.RemoteCertificateChainErrors) != SslPolicyErrors.None)
+            {
+                return false;
+            }
             for (int i = 0; i < chain.ChainStatus.Length; i++)
             {
                 if (chain.ChainStatus[i].Status != X509ChainStatusFlags.RevocationStatusUnknown)
@@ -875,7 +881,7 @@ public abstract class ResourceUpdate : MonoBehaviour
                     chain.ChainPolicy.RevocationFlag = X509RevocationFlag.EntireChain;
                     chain.ChainPolicy.RevocationMode = X509RevocationMode.Online;
                     chain.ChainPolicy.UrlRetrievalTimeout = new TimeSpan(0, 1, 0);
-                    chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllFlags;
+                    chain.ChainPolicy.VerificationFlags = X509VerificationFlags.NoFlag;
                     bool chainIsValid = chain.Build((X509Certificate2)certificate);
                     if (!chainIsValid)
                     {
