@@ -39,6 +39,8 @@ public class STStreamWriterProxy : StreamWriterProxy
     {
         if (Writer != null)
         {
+            if (StringLength > 0 || StreamBuffer.Length > 0)
+                Flush();
             Writer.Dispose();
         }
     }
@@ -47,6 +49,8 @@ public class STStreamWriterProxy : StreamWriterProxy
     {
         if (Writer != null)
         {
+            if (StringLength > 0 || StreamBuffer.Length > 0)
+                Flush();
             Writer.Close();
         }
     }
