@@ -170,6 +170,7 @@ public class SelectHeroViewController : ViewController
 
         if (entitySkinStruct == null)
         {
+            WindowScript.InitSkins(uiskinStrutList, m_HeroId);
             return;
         }
 
