@@ -78,21 +78,21 @@ public class SkillCacheContain
 		{
 			case SkillType.None:
 				unit.OnSpell_NetWork(_idx);
-				// Clearing _idx means the next Set leaves _preIdx at 1000. After Set(3), Set(4)
+				// Matching _preIdx to _idx stops a second Exec without a new index. After Set(3), Set(4)
 				// and Exec, another Set(4) is refused.
-				_idx = 1000;
+				_preIdx = _idx;
 				return true;
 			case SkillType.Pos:
 				unit.OnSpell_NetWork(_idx, _x, _z);
-				_idx = 1000;
+				_preIdx = _idx;
 				return true;
 			case SkillType.Dir:
 				unit.OnSpell_NetWork(_idx, _dir);
-				_idx = 1000;
+				_preIdx = _idx;
 				return true;
 			case SkillType.Attack:
 				unit.OnAttack_NetWork(_idx);
-				_idx = 1000;
+				_preIdx = _idx;
 				return true;
 			default:
 				return false;
