@@ -21,7 +21,7 @@ public class SociatyMemberScript : MonoBehaviour
 		ID = data.Id;
 		IdxLabel.text = data.Idx.ToString();
 		Icon.spriteName = data.Icon.ToString();
-		Name.text = this.name;
+		Name.text = data.Name;
 		Level.text = data.Level.ToString();
 		SociatyPost.text = data.SociatyPost;
 	}
@@ -30,7 +30,7 @@ public class SociatyMemberScript : MonoBehaviour
 	{
 		ID = data.Id;
 		Icon.spriteName = data.Icon.ToString();
-		Name.text = this.name;
+		Name.text = data.Name;
 		SociatyPost.text = data.Rank;
 		Level.text = data.Level.ToString();
 	}
