@@ -351,7 +351,7 @@ public class SoundEventManager : Singleton<SoundEventManager>
         List<string> removeList = new List<string>(m_audioSourceHandles.Count);
         foreach (var pair in m_audioSourceHandles)
         {
-            if (!pair.Value.isPlaying)
+            if (pair.Value == null || !pair.Value.isPlaying)
             {
                 removeList.Add(pair.Key);
             }
@@ -373,7 +373,7 @@ public class SoundEventManager : Singleton<SoundEventManager>
         foreach (var pair in m_audioSourceHandles)
         {
             //当声音已经结束
-            if (!pair.Value.isActiveAndEnabled || !pair.Value.isPlaying)
+            if (pair.Value == null || !pair.Value.isActiveAndEnabled || !pair.Value.isPlaying)
             {
                 // Destroys the AudioSource component only; the GameObject stays.
                 UnityEngine.Object.Destroy(pair.Value);
