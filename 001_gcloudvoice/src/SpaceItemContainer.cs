@@ -112,7 +112,7 @@ public class SpaceItemContainer
     }
 
     /// <summary>
-    /// Slots are ended but the fill index is not reset.
+    /// Slots are ended and the fill index is reset.
     /// </summary>
     public void ClearContainer() {
         for (int i = 0; i < _spaceItemSlots.Length; i++) {
@@ -120,6 +120,7 @@ public class SpaceItemContainer
                 _spaceItemSlots[i].End();
             }
         }
+        _emptySlotIndex = 0;
     }
     public SpaceItemSlot GetSpaceItemByID(int index) {
         if (index < _maxSlots) return _spaceItemSlots[index];
