@@ -443,26 +443,17 @@ public class SpaceItemController
         List<SpaceItemStruct> backItem = this.GetBackComposeItems(itemID);
         if (backItem == null)
             return 0;
-        List<SpaceItemStruct> havedItemList = AllBagItemList;
         for (int i = 0; i < backItem.Count; i++)
         {
-            for (int j = 0; j < havedItemList.Count; j++)
+            if (bagItemIdList.Contains(backItem[i].ID))
             {
-                if (backItem[i].ID == havedItemList[j].ID)
-                {
-                    if (bagItemIdList.Contains(havedItemList[j].ID))
-                    {
-                        price += havedItemList[j].BuyPrice;
-                        bagItemIdList.Remove(havedItemList[j].ID);
-                    }
-                    break;
-                }
-                else
-                {
-                    price += this.GetHaveCostPrice(backItem[i].ID, bagItemIdList);
-                }
+                price += backItem[i].BuyPrice;
+                bagItemIdList.Remove(backItem[i].ID);
             }
-
+            else
+            {
+                price += this.GetHaveCostPrice(backItem[i].ID, bagItemIdList);
+            }
         }
         return price;
     }
