@@ -78,7 +78,7 @@ public class SpaceItemSlot
     }
     public int GetCooilngTime()
     {
-        if (SpellInfo != null)
+        if (_info != null && SpellInfo != null)
         {
             return SpellInfo.Proc.CoolTime.Value[0];
         }
