@@ -64,6 +64,9 @@ public class SpellHandle_AiRenZhanShi_BD : SpellHandleInterface
         _vanishNode.Detach();
         _attackCritiaclNode.Detach();
         _detector.Detach();
+        _refCount = 0;
+        _refEntityCount = 0;
+        UpdateAttribute();
 
         if (_globeAura != null)
         {
@@ -392,6 +395,7 @@ public class SpellHandle_AiRenZhanShi_3 : SpellHandleInterface
         }
 
         Caster.OnSpell_NetWork(3, angle);
+        End();
     }
 
     private void OnDeathCallback(EventParam ep)
