@@ -42,9 +42,8 @@ public class SpellHandle_BingNv_BD : SpellHandleInterface
             Caster.AddStateEx(ActionStateEx.ATTACK_STRENGTH);
         }
 
-        // The full 1000*_refCount is applied on every tick, not the change, so mana regen grows by
-        // more on each tick.
-        Caster.ModifyProperty(EntityPropertyDef.MPRecoverValue, 1000 * _refCount);
+        // Only the change of 1000 is applied on each tick, so the total bonus is 1000*_refCount.
+        Caster.ModifyProperty(EntityPropertyDef.MPRecoverValue, 1000);
     }
     private void OnDmgedCallback(EventParam ep)
     {
