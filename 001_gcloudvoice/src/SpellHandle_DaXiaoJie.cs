@@ -28,13 +28,15 @@ public class SpellHandle_DaXiaoJieBD : SpellHandleInterface
     }
     public override void OnEnd()
     {
-        // The 5000 ms tick is attached in OnEnd, not OnStart.
-        _tickNode.SetSpan(5000);
-        _tickNode.Attach(OnTickUpdate);
+        // The 5000 ms tick is attached in OnStart and detached here.
+        _tickNode.Detach();
+        _dmgedNode.Detach();
     }
 
     private void OnTickStart()
     {
+        _tickNode.SetSpan(5000);
+        _tickNode.Attach(OnTickUpdate);
     }
     private void OnTickUpdate(int deltaTime)
     {
