@@ -36,6 +36,18 @@ public class SpellHandle_QuanShui : SpellHandleInterface
         _emergeNode.Detach();
         _vanishNode.Detach();
 
+        foreach (var data in _dict1.Values)
+        {
+            for (int i = 0; i < data.List.Count; i++)
+            {
+                data.List[i].End();
+            }
+        }
+        foreach (var aura in _dict2.Values)
+        {
+            aura.End();
+        }
+
         _dict1.Clear();
         _dict2.Clear();
 
