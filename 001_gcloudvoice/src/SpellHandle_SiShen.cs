@@ -63,11 +63,18 @@ public class SpellHandle_SiShen_DuoHun : SpellHandleInterface
         _timeNode.Detach();
 
         _detector.Destroy();
+        foreach (EventNode deathNode in _deathEventDict.Values)
+        {
+            EventNode n = deathNode;
+            n.Detach();
+            EventNodeMaker.DeAlloc(ref n);
+        }
         _deathEventDict.Clear();
 
         _notifierLevel.Detach();
 
         EventNodeMaker.DeAlloc(ref _attackCritiaclNode);
+        EventNodeMaker.DeAlloc(ref _deadNode);
         EventNodeMaker.DeAlloc(ref _emergeNode);
         EventNodeMaker.DeAlloc(ref _vanishNode);
     }
@@ -243,6 +250,7 @@ public class SpellHandle_SiShen_SiWangGouLian : SpellHandleInterface
     private EffectInterface _effect;
     private EffectInterface _endAttactEffect;
     private GameUnit _target;
+    private int _swoonCount;
     private ViTimeNode1 _timeNode = new ViTimeNode1();
 
     public SpellHandle_SiShen_SiWangGouLian()
@@ -277,12 +285,18 @@ public class SpellHandle_SiShen_SiWangGouLian : SpellHandleInterface
             _endAttactEffect.End();
 
         _timeNode.Detach();
+
+        for (; _swoonCount > 0; _swoonCount--)
+        {
+            Caster.DelState(ActionState.SWOON);
+        }
     }
 
     private void OnHit()
     {
-        // The caster is put in SWOON for the whole hook; OnSpellEnd clears it.
+        // The caster is put in SWOON for the whole hook; OnEnd clears every SWOON added here.
         Caster.AddState(ActionState.SWOON);
+        _swoonCount++;
         ViInt3 dir = ApplyTarget.Position - Caster.Position;
         dir.Normalize();
         int angle = ViGeographicObject.AngleInt(dir);
@@ -343,6 +357,7 @@ public class SpellHandle_SiShen_SiWangGouLian : SpellHandleInterface
         {
             _endAttactEffect = Caster.EntityControllor.CreateSkillEffect(100322, Caster);
             Caster.AddState(ActionState.SWOON);
+            _swoonCount++;
             LogicTimer.Instance.SetTime(_timeNode, 500, OnSpellEnd);
             AttachHitEffect(_target, 0, 1);
         }
@@ -353,11 +368,6 @@ public class SpellHandle_SiShen_SiWangGouLian : SpellHandleInterface
     }
     private void OnSpellEnd(ViTimeNodeInterface node)
     {
-        if (Caster.HasState(ActionState.SWOON))
-        {
-            Caster.DelState(ActionState.SWOON);
-        }
-
         End();
     }
 
