@@ -72,6 +72,7 @@ public class SpellHandle_XiongMaoRen_2 : SpellHandleInterface
         // On timeout the shield property falls by whatever the hits did not use.
         this.Caster.ModifyProperty(EntityPropertyDef.SheildValue, this._dmgValue - this._dmgDecValue);
         this.OnAuraEnd();
+        this._aura.End();
     }
 
     private void OnAuraEnd()
