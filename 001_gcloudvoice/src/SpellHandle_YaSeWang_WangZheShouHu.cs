@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Puts one shared damage-absorb node on each selected ally; a boom hits enemies at the end unless
+/// Puts a damage-absorb node on each selected ally; a boom hits enemies at the end unless
 /// the caster's own shield broke.
 /// </summary>
 public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
@@ -37,7 +37,6 @@ public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
 
 
 		var dmgStruct = new DamageStruct(this.EntityID, this.Info.ID, -this._dmgDecValue, DmgType.None);
-		var dmgNode = new DamageNode(dmgStruct, this.DmgDecCallBack);
 
 
 		this.UpdateEntities(0, 0, this.Caster);
@@ -53,7 +52,8 @@ public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
 
 			var aura = this.AttachAuraEffect(entity, 0, 0);
 
-			// A single node object goes into every ally's damage list.
+			// Each ally gets its own node in its damage list.
+			var dmgNode = new DamageNode(dmgStruct, this.DmgDecCallBack);
 			entity.DmgedList.Push_Back(dmgNode);
 			var aps = new DmgAuraStruct();
 			aps.DmgNode = dmgNode;
@@ -84,9 +84,16 @@ public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
 	
 	private void DmgDecCallBack(bool isAdd, int deltaValue, DamageNode node)
 	{
-		// The id comes from the shared node's damage data, which was built from the caster's
-		// EntityID.
+		// The id is found by matching the node against each ally's stored node.
 		int entityId = node.Damage.EntityID;
+		foreach (var item in this._auraDict)
+		{
+			if (item.Value.DmgNode == node)
+			{
+				entityId = item.Key;
+				break;
+			}
+		}
 
 		// A node seen for an entity not in the dictionary is ignored.
 		if (!this._auraDict.ContainsKey(entityId))
