@@ -13,6 +13,7 @@ public class SpellHandle_YaSeWang_WangZheZhiJian : SpellHandleInterface
     private EffectInterface _skillEffect;           // 表现实体
     private EventNode _attackStartNode;             // 攻击开始节点
     private ViTimeNode1 _timeNode = new ViTimeNode1();
+    private bool _attackDisabled;
 
     public SpellHandle_YaSeWang_WangZheZhiJian()
     {
@@ -59,6 +60,11 @@ public class SpellHandle_YaSeWang_WangZheZhiJian : SpellHandleInterface
 
         this._attackStartNode.Detach();
         this._timeNode.Detach();
+        if (this._attackDisabled)
+        {
+            this.Caster.DelState(ActionState.DIS_PHYSICS_ATTACK);
+            this._attackDisabled = false;
+        }
         this._target = null;
         this._chargeDistance = 0;
         this._chargeSpeed = 0;
@@ -89,6 +95,7 @@ public class SpellHandle_YaSeWang_WangZheZhiJian : SpellHandleInterface
             this.Caster.Charge(this._target.Position, this.Caster.Yaw, time);
             // Normal attacks stay off until OnActionEnd, after the post-dash Delay.
             this.Caster.AddState(ActionState.DIS_PHYSICS_ATTACK);
+            this._attackDisabled = true;
             this.Caster.DelStateEx(ActionStateEx.CHONG_FENG);
             this.Caster.PhysicsSpell.End();
 
@@ -117,6 +124,7 @@ public class SpellHandle_YaSeWang_WangZheZhiJian : SpellHandleInterface
     private void OnActionEnd(ViTimeNodeInterface node)
     {
         this.Caster.DelState(ActionState.DIS_PHYSICS_ATTACK);
+        this._attackDisabled = false;
         this.End();
     }
 
