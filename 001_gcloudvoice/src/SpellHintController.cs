@@ -180,6 +180,7 @@ public class SpellHintController
 	{
 		if (slot.Info == null)
 		{
+			CreateSpellHint();
 			return;
 		}
 		if (slot.IsGround())
@@ -194,8 +195,8 @@ public class SpellHintController
 			{
 				case (int)TargetAreaType.Point:
 				{
-					// Point targets load nothing and so end the load chain here, leaving later
-					// slots without indicators.
+					// Point targets load nothing; move straight on to the next slot.
+					CreateSpellHint();
 					break;
 				}//。。。目标为点
 				case (int)TargetAreaType.Ring:
@@ -244,6 +245,11 @@ public class SpellHintController
 	private void OnSpellHintLoaded(ResourceRequestInterface request)
 	{
 		ResourceRequest<GameObject> _request = request as ResourceRequest<GameObject>;
+		if (_indexEx < 1 || _areaHint == null)
+		{
+			_request.End();
+			return;
+		}
 		// Instantiated as a child of the range circle, so scales below are relative to that
 		// circle's scale.
 		_spellHint[_indexEx - 1] = UnityAssisstant.InstantiateAsChild(_request.TObject, _areaHint.transform);
