@@ -160,6 +160,7 @@ public class TravelSpaceExpress : ExpressInterface
     void OnStop(ViTimeNodeInterface node)
     {
         _motor.Target = new ViSimpleProvider<ViInt3>(_motor.Translate);
+        _travelStart = true;
         _timeNode.Detach();
     }
 }
