@@ -40,7 +40,8 @@ public class TravelTailController
         _particle_tuowei_mat = _tail.GetComponent<Renderer>().material;
         _particle_color = _particle_tuowei_mat.GetColor("_TintColor");
         _particle_alpha = 1;
-        _particle_fadeout = obj.GetComponentInChildren<ParticleSystem>();
+        if (_particle_fadeout == null)
+            _particle_fadeout = obj.GetComponentInChildren<ParticleSystem>();
 
     }
 
