@@ -30,7 +30,7 @@ public class TweenPanelOffsetX : UITweener
     /// Tween's current value.
     /// </summary>
 
-    public float value { get { return Panel.baseClipRegion.x; } set { Vector4 v = Panel.baseClipRegion; Panel.baseClipRegion = new Vector4(v.x, v.y, value, v.w); } }
+    public float value { get { return Panel.baseClipRegion.x; } set { Vector4 v = Panel.baseClipRegion; Panel.baseClipRegion = new Vector4(value, v.y, v.z, v.w); } }
 
     /// <summary>
     /// Tween the value.
