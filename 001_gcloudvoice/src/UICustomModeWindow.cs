@@ -203,11 +203,16 @@ public class UICustomModeWindow : UIHomeBaseWindow
             toParent.TargetPlayer = fromParent.TargetPlayer;
             toParent.TargetPlayer.transform.parent = toParent.transform;
             toParent.TargetPlayer.transform.localPosition = Vector3.zero;
-            // If the displaced player is the master, neither seat's IsMaster flag is updated here.
+            // The master mark follows whichever of the two players is the master.
             if (IsMasterPos(toParent.TargetPlayer))
             {
                 toParent.IsMaster = true;
                 fromParent.IsMaster = false;
+            }
+            else if (IsMasterPos(temp))
+            {
+                toParent.IsMaster = false;
+                fromParent.IsMaster = true;
             }
             toParent.IsHasPlayer = true;
             toParent.IsAIPlayer = false;
@@ -283,7 +288,7 @@ public class UICustomModeWindow : UIHomeBaseWindow
     /// </summary>
     public void DelPlayer(int index)
     {
-        // The seat is cleared without a call to UpdateContainer, and the item stays in
+        // The seat is cleared and refreshed, and the item is removed from
         // _playerList.
         int i = index;
         InviteDragDropContainer targetPos = null;
@@ -298,10 +303,14 @@ public class UICustomModeWindow : UIHomeBaseWindow
             GameObject go = targetPos.TargetPlayer;
             if (go != null)
             {
-                // Destroy takes the local copy by ref, so the seat's TargetPlayer field still
-                // points at the destroyed object.
+                _playerList.Remove(go.GetComponent<InviteDragItem>());
+                // Destroy takes the local copy by ref, so the seat's TargetPlayer field is
+                // cleared separately.
                 UnityAssisstant.Destroy(ref go);
             }
+            targetPos.TargetPlayer = null;
+            targetPos.IsMaster = false;
+            targetPos.UpdateContainer();
         }
     }
 
@@ -429,6 +438,7 @@ public class UICustomModeWindow : UIHomeBaseWindow
         for (int i = 0; i < rooms.Count; i++)
         {
             GameObject tempMenu = UnityAssisstant.InstantiateAsChild(RoomNameTemplate.gameObject, RoomGrid.transform);
+            tempMenu.name = rooms[i].ToString();
             tempMenu.GetComponent<UILabel>().text = "房间" + rooms[i];
         }
         RoomGrid.repositionNow = true;
