@@ -74,6 +74,10 @@ public class UIDebugWindow : UIBaseWindow
     {
         // -- 如果直接在UI里用到这个函数，不复写这个（X）按钮无效
         // 得先将自己设置为不可见，然后告诉上层要弄的界面隐藏了，而不是直接隐藏
+        if (_partVisible)
+        {
+            InputManager.Instance.Active = true;
+        }
         _partVisible = false;
         base.Hide();
     }
