@@ -166,9 +166,9 @@ public class UIHeroHpBar : UIBaseHpBar
 
     void _UpdateHpTween(int deltaTime)
     {
-        // Subtracts deltaTime directly from a fraction, so the trail usually reaches the target on
-        // the first tick and is then hidden.
-        _currentReduceHp -= deltaTime;
+        // deltaTime is in milliseconds, so the trail shrinks by one full bar per second until it
+        // reaches the target and is then hidden.
+        _currentReduceHp -= deltaTime / 1000f;
         HP_HeroTween.fillAmount = _currentReduceHp;
         if (_currentReduceHp <= _preHp)
         {
