@@ -258,9 +258,8 @@ public class UIHeroShowWindow : UIBaseWindow
     private SpellStruct GetSkillInfo(EntityStruct heroStruct, int idx, bool isLeft)
     {
         var spells = heroStruct.PersonalSpell.Spells;
-        // This only returns null when the length is below idx, so idx equal to the length still
-        // reaches the array lookup.
-        if (spells.Length < idx)
+        // This returns null when idx is not below the length, so the array lookup stays in range.
+        if (spells.Length <= idx)
         {
             return null;
         }
