@@ -29,6 +29,7 @@ public class UILoadGameWindow : UIBaseWindow
         int totalCnt = factionCount * factionTeamCount;
         NGUITools.DestroyChildren( LeftRoot.transform );
         NGUITools.DestroyChildren(RightRoot.transform);
+        _allPlayerList.Clear();
 		for( int i=0; i<totalCnt; ++i)
 		{
             // Only the first team goes left.
