@@ -121,12 +121,11 @@ public class UIMiniMapWindow : UIBaseWindow
         // Guard plus flag keep at most one tween active; the flag is cleared only by
         // OnSignTweenFinishMsg.
         if (_isSignPlaying) return;
-        _isSignPlaying = true;
 
         var data = _queueSignData.Dequeue();
 
-        // Only sign type 0, a hero ping, is handled; other types are dequeued and dropped, yet the
-        // busy flag stays set.
+        // Only sign type 0, a hero ping, is handled; other types are dequeued and dropped, and the
+        // next queued ping is tried.
         switch (data.SignType)
         {
             case 0:
@@ -136,11 +135,17 @@ public class UIMiniMapWindow : UIBaseWindow
                 {
                     if (build.Value.EntityID == data.EntityID)
                     {
+                        _isSignPlaying = true;
                         build.Value.PlaySign(data, _txResourceList);
                         break;
                     }
                 }
                 break;
+        }
+
+        if (!_isSignPlaying && _queueSignData.Count != 0)
+        {
+            PlaySignTween();
         }
     }
     #endregion
