@@ -261,9 +261,8 @@ public class UIOperateSpellWindow : UIBaseWindow
 
     public void SetSkillIcon(int idx, string skilIcon)
     {
-        // This index is 0-based and rejects 0, unlike SetTouchJoystickVisuable, so the first spell
-        // button cannot be set through here.
-        if (idx > 0 && idx < SpellHints.Length)
+        // This index is 0-based, unlike SetTouchJoystickVisuable.
+        if (idx >= 0 && idx < SpellHints.Length)
         {
             SpellHints[idx].SetSkillIcon(skilIcon);            
         }
