@@ -41,6 +41,9 @@ public class UISortBehavior : MonoBehaviour
         if (AddQueue)
             renderQueue++;
 
+        if (_renderer == null)
+            _renderer = GetComponentsInChildren<Renderer>(true);
+
         for (int i = 0; i < _renderer.Length; i++)
         {
             // The materials accessor gives per-renderer material instances, so only this effect's
