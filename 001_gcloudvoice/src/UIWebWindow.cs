@@ -78,9 +78,12 @@ public class UIWebWindow : UIBaseWindow
     private void InitWebView()
     {
         _webView = CreateWebView();
-        InitDefaultCallBack();
+        if (!_isInit) InitDefaultCallBack();
 
         SetURL(_url);
+        _webView.OnWebViewShouldClose -= OnWebViewClose;
+        _webView.OnLoadComplete -= OnLoadComplete;
+        _webView.OnReceivedMessage -= OnReceivedMessage;
         _webView.OnWebViewShouldClose += OnWebViewClose;
         _webView.OnLoadComplete += OnLoadComplete;
         _webView.OnReceivedMessage += OnReceivedMessage;
@@ -91,12 +94,12 @@ public class UIWebWindow : UIBaseWindow
         _webView.backButtonEnable = false;
         _webView.zoomEnable = false;
 
-        var hasFind = false;
+        var hasFind = _isInit;
         ViDebuger.Debug("Resolution:" + Screen.width + "*" + Screen.height);
         foreach (var item in Adapters)
         {
             // Every entry is checked, so if two had the same width the later one would win.
-            if (item.width == Screen.width)
+            if (!_isInit && item.width == Screen.width)
             {
                 EdgePosition.bottom = item.bottom;
                 ViDebuger.Debug("使用Bottom:" + EdgePosition.bottom);
@@ -270,9 +273,10 @@ public class UIWebWindow : UIBaseWindow
     /// </summary>
     public void SetBottomInset()
     {
-        // Inverse of the slider mapping: 0.5 gives 100. Only EdgePosition changes; insets reach
-        // the web view in InitWebView.
+        // Inverse of the slider mapping: 0.5 gives 100. The insets reach the web view at once
+        // and are kept when the view is rebuilt.
         EdgePosition.bottom = (int)(200 * GetComponentInChildren<UISlider>().value);
+        if (_webView != null) _webView.insets = EdgePosition;
     }
     #endregion
     /// <summary>
@@ -341,12 +345,7 @@ public class UIWebWindow : UIBaseWindow
     /// <param name="message"></param>
     private void OnReceivedMessage(UniWebView webView, UniWebViewMessage message)
     {
-        // A close message destroys the component and clears the field before any listener runs.
-        if (message.path == CALLBACK_CLOSE)
-        {
-            Destroy(webView);
-            _webView = null;
-        }
+        // A close message destroys the component and clears the field after the listeners run.
         #region 回调方法
         foreach (var item in webViewCallBackList)
         {
@@ -356,6 +355,11 @@ public class UIWebWindow : UIBaseWindow
             }
         }
         #endregion
+        if (message.path == CALLBACK_CLOSE)
+        {
+            Destroy(webView);
+            _webView = null;
+        }
 
     }
 
