@@ -6,6 +6,7 @@ using UnityEngine;
 public class UnitAura_PropertyModify : UnitAura
 {
     private int[] _valueSet = new int[AuraLevelStruct.VALUE_MAX];
+    private int[] _appliedSet = new int[AuraLevelStruct.VALUE_MAX];
 
     public UnitAura_PropertyModify()
         : base()
@@ -56,7 +57,7 @@ public class UnitAura_PropertyModify : UnitAura
             {
                 // The amount ModifyProperty returns is stored, so the exact amount applied is
                 // removed later even when it was limited.
-                _valueSet[i] = Target.ModifyProperty(v.Type, rawValue);
+                _appliedSet[i] = Target.ModifyProperty(v.Type, rawValue);
             }
         }
     }
@@ -78,7 +79,7 @@ public class UnitAura_PropertyModify : UnitAura
 
             if (rawValue != 0)
             {
-                Target.ModifyProperty(v.Type, -1 * rawValue);
+                Target.ModifyProperty(v.Type, -1 * _appliedSet[i]);
             }
         }
     }
