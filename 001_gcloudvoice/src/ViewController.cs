@@ -219,7 +219,8 @@ public class ViewController
 
     /// <summary>
     /// Three paths: cached window object reopens at once, window cached by the resource controller
-    /// is bound now, otherwise a first load starts and opening happens in the load callback.
+    /// is bound now, otherwise the load starts or a running one is joined, and opening happens in
+    /// the load callback.
     /// </summary>
     protected virtual bool _TryOpen(bool AsynOpen)
     {
@@ -239,6 +240,10 @@ public class ViewController
                 {
                     LoadProperty.Attach(_LoadResourceCb, _OnLoadEventCallback);
                     LoadProperty.Start();
+                }
+                else if (LoadProperty.LoadState == LoadWindowState.LOADING)
+                {
+                    LoadProperty.Attach(_LoadResourceCb, _OnLoadEventCallback);
                 }
             }
             else
