@@ -10,6 +10,10 @@ public class ViewEscProperty
 
     public void Start(ViewController ctrl)
     {
+        if (CurrNode != null)
+        {
+            CurrNode.Detach();
+        }
         CurrNode = new ViDoubleLinkNode2<ViewController>();
         CurrNode.Data = ctrl;
     }
