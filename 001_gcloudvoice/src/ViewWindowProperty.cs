@@ -30,6 +30,7 @@ public class ViewWindowProperty
             if (_script == null)
             {
                 ViDebuger.Error(WindowObj.name + "window's Script is null, Then Initializtion error");
+                return;
             }
 
             _script.Initialize();
