@@ -33,7 +33,7 @@ public class VisualBuilding : VisualSpaceEntity
     public override void SetActive(bool active)
     {
         // Deactivation does nothing; effects are only torn down in Destroy.
-        if (active == true)
+        if (active == true && _startAttackNode == null)
         {
             OnStart();
         }
