@@ -36,6 +36,11 @@ public class VisualEntityControllor : EntityControllor
 		// only for this unit.
 		base.Destroy();
 		_visualEntity.Destroy();
+		if (_oVisualEntity != null)
+		{
+			_oVisualEntity.Destroy();
+			_oVisualEntity = null;
+		}
 		VisualAttackHint.Instance.Clear();
 	}
 
@@ -117,8 +122,8 @@ public class VisualEntityControllor : EntityControllor
 	public void CreateVisualEntity<TVisualEntity>(int ID, ViInt3 pos, int yaw, EntityStruct info, ViCallback.Callback0 callback)
 		where TVisualEntity : VisualSpaceEntity, new()
 	{
-		var skeletonData = ViSealedDB<AvatarStruct>.Data(info.ID);
-		var visualInfo = info.EntityInfo.Data;
+		var skeletonData = info != null ? ViSealedDB<AvatarStruct>.Data(info.ID) : null;
+		var visualInfo = info != null ? info.EntityInfo.Data : null;
 
 		_visualEntity = new TVisualEntity();
 		_visualEntity.Init(ID, pos, yaw, skeletonData, visualInfo, LogicEntity.Property);
