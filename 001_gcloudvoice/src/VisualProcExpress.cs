@@ -43,7 +43,7 @@ public struct SoundStruct
 {
 	public bool IsEmpty()
 	{
-		return (int)Resource != 0;
+		return (int)Resource == 0;
 	}
 
 	public int delayTime;
