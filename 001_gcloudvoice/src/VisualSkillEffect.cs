@@ -326,6 +326,10 @@ public class VisualSkillEffect : EffectInterface
     /// </summary>
     public void MakeExpress(TravelExpressData instanceData)
     {
+        if (_travelExpress != null && _travelExpress.Motor == _motor && _motor is ViGravityMotor)
+        {
+            _motor = new ViGravityMotor();
+        }
         _travelExpress = new TravelSpaceExpress();
         _travelExpress.Motor = _motor;
         _travelExpress.Motor.Speed = instanceData.FlySpeed;
