@@ -68,7 +68,7 @@ public class VisualSkillSlot
 		{
 			return;
 		}
-		if (slot.IsGround())
+		if (!slot.IsGround())
 		{
 			// Fractional degrees are truncated before sending.
 			CellPlayerRakNetInvoker.DoSpell((short)_index, (int)angle);
