@@ -170,7 +170,7 @@ public class VisualSpaceEntity : SpaceEntity, ViGeographicInterface
     {
         this.Yaw = yaw;
         this.Position = pos;
-        _mpVisualType = (MpVisualType)heroInfo.MpVisualType.Value;
+        _mpVisualType = heroInfo != null ? (MpVisualType)heroInfo.MpVisualType.Value : _mpVisualType;
         _property = property;
         this.ID = ID;
         if (avatarInfo != null && heroInfo != null)
@@ -340,7 +340,7 @@ public class VisualSpaceEntity : SpaceEntity, ViGeographicInterface
         _avatar.SetVisual(res);
         _avatar.Name = "Entity_" + Name;
         _avatar.LoadCallback = null;
-        _yawCursor.Direction = Yaw;
+        _yawCursor.Direction = ViMath2D.Deg2Rad(Yaw);
         _yawCursor.SetSpeed(GameUnit.NormalRotateSpeed);
 
         UpdateTransform();
@@ -352,7 +352,7 @@ public class VisualSpaceEntity : SpaceEntity, ViGeographicInterface
     public void SetVisual(PathFileStruct res, ViCallback.Callback0 callback)
     {
         _loadedCallback = callback;
-        _yawCursor.Direction = Yaw;
+        _yawCursor.Direction = ViMath2D.Deg2Rad(Yaw);
         _yawCursor.SetSpeed(GameUnit.NormalRotateSpeed);
 
         UpdateTransform();
