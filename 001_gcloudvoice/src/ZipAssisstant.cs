@@ -285,8 +285,8 @@ public static class ZipAssisstant
                 FileStream fs = File.OpenRead(item.Key.ToString());
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, buffer.Length);
-                // The entry name is the path with DirToZip and one separator removed.
-                ZipEntry entry = new ZipEntry(item.Key.ToString().Substring(DirToZip.Length + 1));
+                // The entry name is the path with the full path of DirToZip and one separator removed.
+                ZipEntry entry = new ZipEntry(item.Key.ToString().Substring(Path.GetFullPath(DirToZip).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length + 1));
                 entry.DateTime = (DateTime)item.Value;
                 entry.Size = fs.Length;
                 fs.Close();
