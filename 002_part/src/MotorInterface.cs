@@ -251,6 +251,11 @@ public class ViDurationMotorInterface : ViMotorInterface
 			_iterMoved = _velocity * deltaTime;
 
 			_translate += _iterMoved;
+
+			if(_transProvider != null)
+			{
+				_transProvider.SetValue(_translate);
+			}
 		}
 		else
 		{
@@ -264,6 +269,11 @@ public class ViDurationMotorInterface : ViMotorInterface
 		{
 			_iterMoved = end - _translate;
 			_translate = end;
+
+			if(_transProvider != null)
+			{
+				_transProvider.SetValue(_translate);
+			}
 
 			return true;
 		}
