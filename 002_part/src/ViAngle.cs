@@ -33,7 +33,7 @@ public struct ViAngle {
 				{
 					ViDebuger.Notice("den == 0");
 				}
-				int div = (int)((float)angle.single / ViMathDefine.PI_X2);
+				int div = (int)(((float)angle.single + ViMathDefine.PI) / ViMathDefine.PI_X2);
 				angle -= new ViFactor(div * 6283, 1000);
 			}
 			else
@@ -56,7 +56,7 @@ public struct ViAngle {
 		if (degree >= 180) {
 			if(degree > 540) {
 				// Integer division truncates toward zero, so 725 becomes 725 - 2*360 = 5.
-				degree = degree - (degree / 360 * 360);
+				degree = degree - ((degree + 180) / 360 * 360);
 			}
 			else{
 				// A single subtraction of 360 is enough only while the input is at most 540.
@@ -65,7 +65,7 @@ public struct ViAngle {
 		}
 		else if (degree < -180) {
 			if (degree < -540) {
-				degree = degree - ((degree / 360 - 1) * 360);
+				degree = degree - ((degree - 179) / 360 * 360);
 			} else {
 				degree = degree + 360;
 			}
@@ -75,7 +75,7 @@ public struct ViAngle {
 	public static void Normalize(ref float angle) {
 		if (angle >= ViMathDefine.PI) {
 			if (angle > ViMathDefine.PI_X3) {
-				angle = angle - (int)(angle / ViMathDefine.PI_X2) * ViMathDefine.PI_X2;
+				angle = angle - (int)((angle + ViMathDefine.PI) / ViMathDefine.PI_X2) * ViMathDefine.PI_X2;
 			} else {
 				angle = angle - ViMathDefine.PI_X2;
 			}
