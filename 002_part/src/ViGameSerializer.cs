@@ -158,6 +158,11 @@ public class ViGameSerializer<T> : ViSerializer<T>
             return false;
         }
         OS.Append(IS.Buffer, IS.Current, len);
+        for (int i = 0; i < len; ++i)
+        {
+            byte skipped;
+            ViSerializer<byte>.Read(IS, out skipped);
+        }
         return true;
     }
     
