@@ -63,6 +63,7 @@ public class ViGravityMotor : ViMotorInterface
 			int height = end.y - _translate.y;
 
 			float t12 = distH / ViInt.Convert(_speed);
+			t12 = ViMathDefine.Max(t12, 0.001f);
 			
 			// This solves height = vy*t - g*t*t/2 for g, so the arc reaches the target height when
 			// the horizontal distance runs out.
