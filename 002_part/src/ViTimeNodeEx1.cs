@@ -56,10 +56,13 @@ public class ViTimeNodeEx1<T> : ViTimeNodeInterface
 		// 调用委托
 		func(this, this._param);
 		
-		// _param is reset only after the callback, so it is readable inside it, and any value the
-		// callback assigns is wiped here.
-		this._execTime = 0;
-		this._param = default(T);
+		// _param is reset only after the callback, so it is readable inside it; a node re-armed by
+		// the callback keeps its new settings.
+		if (this._delegate == null)
+		{
+			this._execTime = 0;
+			this._param = default(T);
+		}
 	}
 	
 	public void _SetDelegate(Callback dele)
