@@ -42,7 +42,7 @@ public struct ViAngle {
 			}
 		} else if (angle < -ViFactor.pi) {
 			if (angle < -ViFactor.threePi) {
-				int div = (int)((float)angle.single / ViMathDefine.PI_X2) - 1;
+				int div = (int)(((float)angle.single - ViMathDefine.PI) / ViMathDefine.PI_X2);
 				angle -= new ViFactor(div * 6283, 1000);
 			}
 			else
@@ -81,7 +81,7 @@ public struct ViAngle {
 			}
 		} else if (angle < -ViMathDefine.PI) {
 			if (angle < -ViMathDefine.PI_X3) {
-				angle = angle - ((int)(angle / ViMathDefine.PI_X2 - 1)) * ViMathDefine.PI_X2;
+				angle = angle - (int)((angle - ViMathDefine.PI) / ViMathDefine.PI_X2) * ViMathDefine.PI_X2;
 			} else {
 				angle = angle + ViMathDefine.PI_X2;
 			}
