@@ -53,7 +53,7 @@ public class Spell_Static_func
     public static ViInt3 GetRightDir(GameUnit obj)
     {
         ViInt3 _dir = new ViInt3();
-        ViGeographicObject.RotateY(obj.Yaw + 180, ref _dir);
+        ViGeographicObject.RotateY(obj.Yaw + 90, ref _dir);
         return _dir;
     }
     
