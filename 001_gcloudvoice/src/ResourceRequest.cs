@@ -302,6 +302,7 @@ public class ResourceRequest<T> : ResourceRequestInterface where T : UnityEngine
         if (ResourceRequestInterface.ForceAsynLoad == false && _asyn == false)
         {
             _object = _resource.Download.assetBundle.LoadAsset(_sectionName);
+            if (_object == null) _error = "asset not found in bundle";
         }
         else
         {
