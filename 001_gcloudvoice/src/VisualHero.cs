@@ -16,7 +16,7 @@ public class VisualHero : VisualSpaceEntity
 
     public override void SetActive(bool active)
     {
-        if (active == true)
+        if (active == true && _spellCritiaclNode == null)
         {
             OnStart();
         }
