@@ -87,6 +87,9 @@ public class GameViewTests : GameTest
         Assert.Equal(2, bars.Length);
         enemy.DoMagicDamage(new DamageStruct(hero.ID, 0, 300, DmgType.PhysicsHoliness), null);
         StartTestSupport.RunUntil(() => Array.Exists(bars, bar => bar.HP.value == 0.7f));
+        UIHeroHpBar hit = Array.Find(bars, bar => bar.HP.value == 0.7f);
+        PlayerLoop.Frame(1f / 30);
+        Assert.True(hit.HP_HeroTween.fillAmount > 0.7f);
 
         Assert.Equal(("attack", "slow", "strike"),
             (spell.AttackHint.SkillIcon.spriteName, spell.SpellHint1.SkillIcon.spriteName, spell.SpellHint2.SkillIcon.spriteName));
