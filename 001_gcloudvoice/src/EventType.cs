@@ -1,6 +1,6 @@
 /// <summary>
 /// Event ids the spell scripts register: UNIT_EMERGE on a detector's handler, the rest on a unit's.
-/// (Vi.Core.EventType, in EventType.2.cs, names the ones the battle UI registers.)
+/// (Vi.Core.EventType, in Vi/Core/EventType.cs, names the ones the battle UI registers.)
 /// </summary>
 public static class EventType
 {
