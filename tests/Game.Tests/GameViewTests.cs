@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Issue 15's game windows: from the program's start, a match's windows open on their shipped prefabs through the game's
+// The game's windows: from the program's start, a match's windows open on their shipped prefabs through the game's
 // own controllers, and their buttons reach their handlers.
 public class GameViewTests : GameTest
 {

@@ -4,7 +4,7 @@ using Xunit;
 
 public class InputTests : GameTest
 {
-    // Issue 14: the player's input lines reach the game from its start. A click on the debug console's button opens
+    // The player's input lines reach the game from its start. A click on the debug console's button opens
     // its input part, and a line typed there is submitted through UIDebugWindow to CommandManager.
     [Fact]
     public void ALineTypedIntoTheDebugConsoleRunsItsCommand()

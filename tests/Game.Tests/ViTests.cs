@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Xunit;
 
-// The Vi framework (issues 4, 5, 6) and job 4's sealed tables, through the game's own callers.
+// The Vi framework and job 4's sealed tables, through the game's own callers.
 public class ViTests : GameTest
 {
     public ViTests()
@@ -12,7 +12,7 @@ public class ViTests : GameTest
         SYVELIONormalDataEx.Start();
     }
 
-    // ---- issue 4: streams, serializers, receive data ----
+    // ---- streams, serializers, receive data ----
 
     [Fact]
     public void EachSerializerFormReadsBackWhatItsAppendWrote()
@@ -102,7 +102,7 @@ public class ViTests : GameTest
         Assert.Single(jinBi);
     }
 
-    // ---- issue 5: timers, events, lists, text ----
+    // ---- timers, events, lists, text ----
 
     [Fact]
     public void ATimerNodeFiresOnceItsTimeHasPassedAndNotBeforeUntilDetached()
@@ -202,7 +202,7 @@ public class ViTests : GameTest
         Assert.Equal("你是**吗 *******x ***", WordFilterInstance.Instance.Filter("你是笨蛋吗 badwordx bad"));
     }
 
-    // ---- issue 6: integer math (the seeded random: BattleTests.SameSeedSameBattle) ----
+    // ---- integer math (the seeded random: BattleTests.SameSeedSameBattle) ----
 
     [Fact]
     public void IntegerDirectionsAnglesAndFractionsAgree()
