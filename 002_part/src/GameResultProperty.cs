@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; GameResultPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; GameResultPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct GameResultProperty
 {

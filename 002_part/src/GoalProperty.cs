@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; GoalPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; GoalPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct GoalProperty
 {

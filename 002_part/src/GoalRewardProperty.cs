@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; GoalRewardPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; GoalRewardPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct GoalRewardProperty
 {

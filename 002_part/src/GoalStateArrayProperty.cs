@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; GoalStateArrayPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; GoalStateArrayPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct GoalStateArrayProperty
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; GoalStatePropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; GoalStatePropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct GoalStateProperty
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; PlayerGameResultMemberArrayPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; PlayerGameResultMemberArrayPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct PlayerGameResultMemberArrayProperty
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; PlayerGameResultMemberPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; PlayerGameResultMemberPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct PlayerGameResultMemberProperty
 {

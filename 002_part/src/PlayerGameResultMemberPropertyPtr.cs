@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; PlayerGameResultMemberPropertyPtrSerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; PlayerGameResultMemberPropertyPtrSerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct PlayerGameResultMemberPropertyPtr
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; PlayerSpaceItemArrayPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; PlayerSpaceItemArrayPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct PlayerSpaceItemArrayProperty
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// Protocol record; SpaceMemberPropertySerializer (I6C.cs) writes and reads its fields in this order.
+/// Protocol record; SpaceMemberPropertySerializer (SpaceMemberPropertySerializer.cs) writes and reads its fields in this order.
 /// </summary>
 public struct SpaceMemberProperty
 {
