@@ -600,7 +600,7 @@ public class GameUnit : SpaceEntity
             case EntityPropertyDef.Energy: value = _property.MaxEnergy; break;
             default: value = GetProperty(type); break;
         }
-        return (factor * (long)value).integer;
+        return (factor * value).integer;
     }
 
     public void ModifyPropertyByType(EntityPropertyDef type, ViFactor factor) { ModifyPropertyByType((int)type, factor); }
@@ -627,7 +627,7 @@ public class GameUnit : SpaceEntity
             {
                 continue;
             }
-            value += (refValue.GetValue(level) * (long)entity.GetProperty(refValue.Type)).integer;
+            value += (refValue.GetValue(level) * entity.GetProperty(refValue.Type)).integer;
         }
         return value;
     }
@@ -1246,7 +1246,7 @@ public class GameUnit : SpaceEntity
     {
         ViInt3 pos = Position;
         ViInt3 dirVector;
-        RotateY((long)dir, out dirVector);
+        RotateY(dir, out dirVector);
         List<ViInt3> route = new List<ViInt3>();
         GetMoveDistPosition(ref pos, ref dirVector, VALUE_MoveDist.Value, ref route);
         _moveTarget.Init(dir);
@@ -1263,7 +1263,7 @@ public class GameUnit : SpaceEntity
         {
             route = new List<ViInt3>();
         }
-        ViInt3 dest = pos + ViIntMath.Divide(dir, (long)dist, 1000L);
+        ViInt3 dest = pos + ViIntMath.Divide(dir, dist, 1000L);
         ViInt3 reach = dest;
         SpaceControllor.CurrentSpace.Pick(pos, dest, ref reach);
         SpaceControllor.CurrentSpace.Navigate(pos, reach, 1000, route);
@@ -1285,7 +1285,7 @@ public class GameUnit : SpaceEntity
         dir.y = 0;
         if (dir.x == 0 && dir.z == 0)
         {
-            RotateY((long)caster.Yaw, out dir);
+            RotateY(caster.Yaw, out dir);
         }
         if (direction == MoveDirection.Front)
         {
@@ -1511,9 +1511,9 @@ public class GameUnit : SpaceEntity
             return;
         }
         ViInt3 dirVector;
-        RotateY((long)dir, out dirVector);
+        RotateY(dir, out dirVector);
         ApplyTarget target = new ApplyTarget();
-        target.Init(Position + ViIntMath.Divide(dirVector, (long)slot.Range(), 1000L));
+        target.Init(Position + ViIntMath.Divide(dirVector, slot.Range(), 1000L));
         SetYaw(dir);
         Spell(index, target);
     }
@@ -1767,10 +1767,10 @@ public class GameUnit : SpaceEntity
     {
         switch (type)
         {
-            case DmgType.Physics: return (physicsDefDmgPerc * physicsDmgedPerc * (long)value).integer;
-            case DmgType.Magic: return (magicDefDmgPerc * magicDmgedPerc * (long)value).integer;
-            case DmgType.PhysicsHoliness: return (physicsDmgedPerc * (long)value).integer;
-            case DmgType.MagicHoliness: return (magicDmgedPerc * (long)value).integer;
+            case DmgType.Physics: return (physicsDefDmgPerc * physicsDmgedPerc * value).integer;
+            case DmgType.Magic: return (magicDefDmgPerc * magicDmgedPerc * value).integer;
+            case DmgType.PhysicsHoliness: return (physicsDmgedPerc * value).integer;
+            case DmgType.MagicHoliness: return (magicDmgedPerc * value).integer;
         }
         return value;
     }

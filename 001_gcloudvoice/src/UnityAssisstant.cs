@@ -19,7 +19,7 @@ public static class UnityAssisstant
 
     public static GameObject Instantiate(GameObject prefab, Vector3 position, Quaternion rotation)
     {
-        return (GameObject)Object.Instantiate(prefab, position, rotation);
+        return Object.Instantiate(prefab, position, rotation);
     }
 
     /// <summary>
@@ -35,7 +35,7 @@ public static class UnityAssisstant
 
     public static GameObject InstantiateAsChild(GameObject prefab, Transform parent, Vector3 localPosition, bool worldPositionStays)
     {
-        GameObject obj = (GameObject)Object.Instantiate(prefab, parent, worldPositionStays);
+        GameObject obj = Object.Instantiate(prefab, parent, worldPositionStays);
         obj.transform.localPosition = localPosition;
         obj.SetActive(true);
         return obj;

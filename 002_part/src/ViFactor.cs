@@ -92,7 +92,7 @@ public struct ViFactor
 	/// <summary>
 	/// An integer scaled by a factor stays an integer (truncated): 7 * 1/2 gives 3.
 	/// </summary>
-	public static int operator *(int value, ViFactor a) { return (a * (long)value).integer; }
+	public static int operator *(int value, ViFactor a) { return (a * value).integer; }
 
 	public static bool operator <(ViFactor a, ViFactor b) { return Compare(a.nom, a.den, b.nom, b.den) < 0; }
 	public static bool operator >(ViFactor a, ViFactor b) { return Compare(a.nom, a.den, b.nom, b.den) > 0; }

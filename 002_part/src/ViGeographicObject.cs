@@ -120,6 +120,6 @@ public class ViGeographicObject
 	/// </summary>
 	public static void RotateY(int angle, ref ViInt3 dir)
 	{
-		RotateY((long)angle, out dir);
+		RotateY(angle, out dir);
 	}
 }
