@@ -25,7 +25,7 @@ public class EventDelegate
             {
                 // The field or property of that name on the object, or on one of its components.
                 GameObject go = obj as GameObject;
-                foreach (object owner in go != null ? (object[])go.GetComponents<Component>() : new object[] { obj })
+                foreach (object owner in go != null ? go.GetComponents<Component>() : new object[] { obj })
                 {
                     PropertyInfo property = owner.GetType().GetProperty(field);
                     FieldInfo info = owner.GetType().GetField(field);

@@ -35,7 +35,7 @@ namespace LuaInterface
                     LuaState state = LuaState.Get(lua.Handle);
                     lua.PushCopy(stackPos);
                     int reference = lua.Ref(LuaRegistry.Index);
-                    return type == LuaType.Table ? new LuaTable(state, reference) : (object)new LuaFunction(state, reference);
+                    return type == LuaType.Table ? new LuaTable(state, reference) : new LuaFunction(state, reference);
                 case LuaType.UserData:
                     int index = ObjectTranslator.Index(lua, stackPos);
                     return index < 0 ? null : LuaState.Get(lua.Handle).translator.Get(index);

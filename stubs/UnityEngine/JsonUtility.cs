@@ -143,7 +143,7 @@ namespace UnityEngine
             string path = v.GetString();
             Transform t = path.Length == 0 ? root : root.Find(path);
             if (t == null) throw new InvalidOperationException("No object '" + path + "' in prefab " + root.name);
-            return type == typeof(GameObject) || type == typeof(Object) ? t.gameObject : (object)t.GetComponent(type);
+            return type == typeof(GameObject) || type == typeof(Object) ? t.gameObject : t.GetComponent(type);
         }
 
         static GameObject Read(JsonElement e, Transform parent, List<Action<Transform>> links)
