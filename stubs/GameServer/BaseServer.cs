@@ -251,7 +251,7 @@ public class BaseServer
         link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, ID(Config.PLAYERFRIENDLIST_ENTITY_TYPE, role.Serial), FRIENDS, OS =>
         {
             ViSerializer<FriendProperty>.Append(OS, _data.Friends);
-            ViSerializer<FriendInvitorProperty>.Append(OS, (List<FriendInvitorProperty>)null);
+            ViSerializer<FriendInvitorProperty>.Append(OS, null);
         });
         link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, ID(Config.PLAYERGUILD_ENTITY_TYPE, role.Serial), GUILD, OS => { OS.Append((short)0); OS.Append((ulong)0); });
         link.Enter(ViRPCExecerManager.SELF_ENTITY_ENTER, ID(Config.PLAYEROFFLINEBOX_ENTITY_TYPE, role.Serial), OFFLINEBOX, null);
