@@ -105,7 +105,7 @@ public class AmateurScriptControl : ViewController
 
     void OnStepComplete(AmateurBaseScript script)
     {
-        // ForceCompleteStep raises the event twice; only the first moves on.
+        // Only the current step's script moves the line on.
         if (script != _script)
         {
             return;
