@@ -226,6 +226,7 @@ public abstract partial class SpaceControllor : ViDeletableInterface
         ViObserverNode.Clear();
         ExpressManager.Instance.Destroy();
         ExpressInterface.ClearAllExpress();
+        AreaHitEffect.Clear();
         ViRefNodeMaker<EventNode>.Destroy();
         ViRefNodeMaker<AsyncEventCallbackEx>.Destroy();
         ViRefNodeMaker<ViObserverNode>.Destroy();
