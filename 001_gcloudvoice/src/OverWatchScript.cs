@@ -40,7 +40,8 @@ public class OverWatchScript : BaseWatchScript
             Vector3 currentPosition = GetCurrentLocalPos();
             TargetSprite.transform.localPosition = currentPosition;
             // Jumps the camera rig straight to the pressed point, keeping its height.
-            _cameraTran.localPosition = new Vector3(currentPosition.x * _offset, _cameraTran.localPosition.y, currentPosition.y * _offset);
+            if(_cameraTran != null)
+                _cameraTran.localPosition = new Vector3(currentPosition.x * _offset, _cameraTran.localPosition.y, currentPosition.y * _offset);
             _pos = TargetSprite.transform.localPosition;
         }
         else
@@ -64,7 +65,8 @@ public class OverWatchScript : BaseWatchScript
         _pos = currentPos;
 
         TargetSprite.transform.localPosition += deltaPos;
-        _cameraTran.localPosition += new Vector3(deltaPos.x, 0, deltaPos.y) * _offset;
+        if(_cameraTran != null)
+            _cameraTran.localPosition += new Vector3(deltaPos.x, 0, deltaPos.y) * _offset;
     }
 
     Vector3 GetCurrentLocalPos()
