@@ -153,6 +153,17 @@ public class BattleTests : GameTest
         Assert.Equal(50, b.Property.HP);
     }
 
+    // Levels follow the growth table (GrowthStruct 1: 80 max HP a level) up to and including the max level (15).
+    [Fact]
+    public void AHeroGrowsUpToItsMaxLevel()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1);
+        int level = a.Property.Level, maxHP = a.Property.MaxHP;
+        a.ModifyProperty(EntityPropertyDef.Level, 15 - level);
+        Assert.Equal((15, maxHP + 80 * (15 - level)), (a.Property.Level, a.Property.MaxHP));
+    }
+
     // Moving rests on the navigator: a hero sent through the map's rock (x 26-30, z 12-16) walks around it, never on
     // a blocked cell.
     [Fact]
