@@ -67,7 +67,7 @@ public class FuwenDragItem : UIDragDropItem {
 
         FuwenDropContainer.IsMove = false;
 
-        FuwenDropContainer fc = surface.GetComponent<FuwenDropContainer>();
+        FuwenDropContainer fc = surface != null ? surface.GetComponent<FuwenDropContainer>() : null;
         // Only a drop on an empty container moves the rune; anything else restores the original.
         if (fc != null && !fc.IsHasFuwen) {
             // Bag to bag moves are cancelled, so bag order never changes.
