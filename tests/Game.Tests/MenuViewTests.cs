@@ -39,9 +39,9 @@ public class MenuViewTests : GameTest
     }
 
     // Menus 0, 4 and 5: the bag's Hero Shards through their description to the sale counter, whose use button goes to
-    // the server, and the trial card's use; the rune menus, a rune's click, a bag rune dragged onto an empty page slot and from there back to the
-    // bag, and the hero picker's close button; a shop item equipped into the bag and unloaded, a category menu and the
-    // compose button.
+    // the server, and the trial card's use; the rune menus, a rune's click, a bag rune released over empty space and
+    // dragged onto an empty page slot and from there back to the bag, and the hero picker's close button; a shop item
+    // equipped into the bag and unloaded, a category menu and the compose button.
     [Fact]
     public void HeroCollectionRunesAndItemEditor()
     {
@@ -71,6 +71,8 @@ public class MenuViewTests : GameTest
         Click(rune);
         Assert.True(runes.FuwenTip.activeSelf);
         Assert.Equal("fuwen_1_sh", rune.GetComponent<FuwenDragItem>().FuwenBg.spriteName);
+        Drop(rune, null);
+        Assert.Equal(1f, rune.GetComponent<UIWidget>().alpha);
         FuwenDropContainer slot = Find(runes, "Page/Low0").GetComponent<FuwenDropContainer>();
         Drop(rune, slot.gameObject);
         Assert.True(slot.IsHasFuwen);
