@@ -164,6 +164,7 @@ public class GameViewTests : GameTest
         Click(hud, "HeroInfo");
         UIHeroInfoWindow info = Open<UIHeroInfoWindow>(UIResourceName.WIN_HeroInfo);
         Assert.Equal(hero.Info.Name, info.HeroName.text);
+        Assert.Equal(GameString.FOMAT_MaxMP.Print(hero.Property.MaxMP.ToString()), info.Propertys[3].text);
         Click(info, "Menu/1");
         Assert.True(info.GamePanel[1].activeSelf && !info.GamePanel[0].activeSelf);
     }
