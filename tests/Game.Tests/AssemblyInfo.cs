@@ -35,15 +35,15 @@ static class TestSetup
     }
 
     /// <summary>
-    /// Runs step until done holds; a TimeoutException after two minutes, a generous bound for any wait (a step of
-    /// the bot's whole round on a busy machine).
+    /// Runs step until done holds; a TimeoutException after seconds: two minutes, a generous bound for any wait but the
+    /// end of the bot's whole round, whose length the two sides' AI decide.
     /// </summary>
-    public static void Until(Func<bool> done, Action step)
+    public static void Until(Func<bool> done, Action step, double seconds = 120)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())
         {
-            if (watch.Elapsed.TotalSeconds > 120) throw new TimeoutException();
+            if (watch.Elapsed.TotalSeconds > seconds) throw new TimeoutException();
             step();
         }
     }

@@ -59,8 +59,13 @@ static class Match
     /// <summary>The user's lines, done one between two frames of the program and the server, until done holds.</summary>
     public static void Play(Func<bool> done, params string[] lines)
     {
+        Play(done, 120, lines);
+    }
+
+    public static void Play(Func<bool> done, double seconds, params string[] lines)
+    {
         PlayerInput input = new PlayerInput(new StringReader(string.Join("\n", lines) + "\n"));
-        TestSetup.Until(done, () => { input.Update(); Lobby.Frame(); });
+        TestSetup.Until(done, () => { input.Update(); Lobby.Frame(); }, seconds);
     }
 
     /// <summary>The debug console's button, which shows (or hides again) its log and input.</summary>

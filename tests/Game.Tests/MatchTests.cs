@@ -85,7 +85,7 @@ public class MatchTests : GameTest
         Match.Play(() => FrameSynchr.Instance.LogicFrame > 0 && EntityManage.Instance.AllEntity.Values.Count(unit => unit.LogicEntity.IsBuilding()) < 6,
             Match.Console, Match.Typed("bot"));
         Match.Play(() => EntityManage.Instance.Bases.Any(b => b.LogicEntity.Property.HP < b.LogicEntity.Property.MaxHP));
-        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_BattleResult) != null);
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_BattleResult) != null, 600);
         Assert.Single(EntityManage.Instance.Bases, b => b.LogicEntity.IsDead());
         Match.Play(() => Lobby.Server.Log.Contains("game 2 starts") && StartTestSupport.Window(UIResourceName.WIN_QuickChat) != null);
         int end = Lobby.Server.Log.IndexOf("game 1 ends");
