@@ -70,6 +70,12 @@ public class GameScene_SelectHero
         GlobalGameObject.Instance.SetMainBGActive(true);
 		_avatarLoader.End();
         _sceneLoader.End();
+		CloseLoadTip();
+	}
+
+	// Closes the load tip that Load opened, if the scene's load has not closed it yet.
+	void CloseLoadTip()
+	{
 		if( _loadTipOpen )
 		{
 			_loadTipOpen = false;
@@ -205,11 +211,7 @@ public class GameScene_SelectHero
 		_sceneCamera = null;
 		_avatarLoader.End();
 		_sceneLoader.End();
-		if( _loadTipOpen )
-		{
-			_loadTipOpen = false;
-			ViewControllerManager.ViewGlobalManager.CloseLoadTip();
-		}
+		CloseLoadTip();
 
 		UnityAssisstant.Destroy(ref _resObj);
 		UnityAssisstant.Destroy(ref _root);
