@@ -34,11 +34,12 @@ static class TestSetup
         return path;
     }
 
-    /// <summary>
-    /// Runs step until done holds; a TimeoutException after seconds: two minutes, a generous bound for any wait but the
-    /// end of the bot's whole round, whose length the two sides' AI decide.
-    /// </summary>
-    public static void Until(Func<bool> done, Action step, double seconds = 120)
+    /// <summary>Two minutes: a generous bound for any wait but the end of the bot's whole round, whose length the two
+    /// sides' AI decide.</summary>
+    public const double Wait = 120;
+
+    /// <summary>Runs step until done holds; a TimeoutException after seconds.</summary>
+    public static void Until(Func<bool> done, Action step, double seconds = Wait)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done())

@@ -59,7 +59,7 @@ static class Match
     /// <summary>The user's lines, done one between two frames of the program and the server, until done holds.</summary>
     public static void Play(Func<bool> done, params string[] lines)
     {
-        Play(done, 120, lines);
+        Play(done, TestSetup.Wait, lines);
     }
 
     public static void Play(Func<bool> done, double seconds, params string[] lines)
