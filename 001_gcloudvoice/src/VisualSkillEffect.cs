@@ -226,15 +226,15 @@ public class VisualSkillEffect : EffectInterface
     {
         _avatar = avatar;
 
-        _effectAnim.OnStart(avatar, visual.Proc[0].Anim[0]);
+        if (visual.Proc[0] != null)
+            _effectAnim.OnStart(avatar, visual.Proc[0].Anim[0]);
 
         foreach (VisualSpellProcStruct info in visual.Proc.Array)
         {
-            //同步屏幕震动效果
-            CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
-
             if (info != null)
             {
+                //同步屏幕震动效果
+                CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
                 OnEffectVisual(info);
             }
         }
@@ -246,11 +246,10 @@ public class VisualSkillEffect : EffectInterface
 
         foreach (VisualSpellProcStruct info in visual.Proc.Array)
         {
-            //同步屏幕震动效果
-            CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
-
             if (info != null)
             {
+                //同步屏幕震动效果
+                CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
                 OnEffectVisual(info);
             }
         }
@@ -263,11 +262,10 @@ public class VisualSkillEffect : EffectInterface
 
         foreach (VisualSpellProcStruct info in visual.Proc.Array)
         {
-            //同步屏幕震动效果
-            CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
-
             if (info != null)
             {
+                //同步屏幕震动效果
+                CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
                 OnEffectVisual(info);
             }
         }

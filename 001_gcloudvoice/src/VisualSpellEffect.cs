@@ -25,17 +25,16 @@ public class VisualSpellEffect : EffectInterface
     public void StartHitEffect(VisualSpellStruct visual, Avatar avatar, int attackSpeed)
     {
         _avatar = avatar;
-        // The visual must hold at least one proc with at least one anim, since Proc[0].Anim[0] is
-        // read before the loop.
-        _effectAnim.OnStart(avatar, visual.Proc[0].Anim[0]);
+        // The first proc's first anim plays on the avatar; a null proc entry is skipped here and in the loop.
+        if (visual.Proc[0] != null)
+            _effectAnim.OnStart(avatar, visual.Proc[0].Anim[0]);
 
         foreach (VisualSpellProcStruct info in visual.Proc.Array)
         {
-            //同步屏幕震动效果
-            CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
-
             if (info != null)
             {
+                //同步屏幕震动效果
+                CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
                 OnEffectVisual(info, attackSpeed);
             }
         }
@@ -51,11 +50,10 @@ public class VisualSpellEffect : EffectInterface
 
         foreach (VisualSpellProcStruct info in visual.Proc.Array)
         {
-            //同步屏幕震动效果
-            CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
-
             if (info != null)
             {
+                //同步屏幕震动效果
+                CameraController.Instance.Shaker.Start(info.CameraShake.CameraShake.PData, info.CameraShake.DelayTime);
                 OnEffectVisual(info, attackSpeed);
             }
         }

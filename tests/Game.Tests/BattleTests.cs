@@ -77,6 +77,26 @@ public class BattleTests : GameTest
         Assert.Equal(5000, b.Property.MoveSpeed);
     }
 
+    // The spell visuals' rule (job 23): a visual's empty (null) proc entry is skipped, so the cast that plays the
+    // visual on its caster still hits, and the visual started at a place starts too; so do the skill visuals.
+    [Fact]
+    public void ASpellVisualSkipsANullProc()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        VisualSpellStruct strike = ViSealedDB<VisualSpellStruct>.Data(110);
+        strike.Proc[0] = null;
+        a.Move(new ViInt3(15000, 0, 15000));
+        BattleWorld.Logic(40);
+        BattleWorld.Cast(a, b, 2);
+        Assert.Equal(700, b.Property.HP);
+        Assert.NotNull(VisualEffectManager.CreateSpellEffect(strike, new ViSimpleProvider<ViInt3>(b.Position), 1000));
+        ViSealedDB<VisualSkillStruct>.Data(110).Proc[0] = null;
+        Assert.NotNull(a.EntityControllor.CreateSkillEffect(110, b));
+        Assert.NotNull(a.EntityControllor.CreateSkillEffect(110, b.Position));
+        Assert.NotNull(a.EntityControllor.CreateSkillEffect(110, b.Position, 90));
+    }
+
     // The camera rule (job 27): the camera rig follows the player's hero (CursorCamera on its visual position) at the
     // camera distance.
     [Fact]
