@@ -89,8 +89,7 @@ public class VisualHitEffect : EffectInterface
 		else
 		{
 			AttachedSpaceExpress Exp = new AttachedSpaceExpress();
-			// Scale is read from the newly created instance, so its default is kept.
-			Exp.Start(expressInfo.res.Path, expressInfo.res.File, _pos, expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, Exp.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+			Exp.Start(expressInfo.res.Path, expressInfo.res.File, _pos, expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
             _effectList.Add(Exp);
 		}
 	}
@@ -114,7 +113,7 @@ public class VisualHitEffect : EffectInterface
         else
         {
             AttachedSpaceExpress Exp = new AttachedSpaceExpress();
-            Exp.Start(expressInfo.res.Path, expressInfo.res.File, avatar.GetTransform((AvatarAttachNode)expressInfo.attachPos), expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, Exp.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+            Exp.Start(expressInfo.res.Path, expressInfo.res.File, avatar.GetTransform((AvatarAttachNode)expressInfo.attachPos), expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
             _effectList.Add(Exp);
         }
     }

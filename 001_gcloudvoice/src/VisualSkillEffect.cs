@@ -378,11 +378,9 @@ public class VisualSkillEffect : EffectInterface
         else
         {
             AttachedSpaceExpress express = new AttachedSpaceExpress();
-            // express.Scale is read from the new express before Start runs, so it passes that
-            // express's own default scale.
             express.Start(expressInfo.res.Path, expressInfo.res.File, _pos,
                 expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration,
-                ViVector3.ZERO, express.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+                ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
 
             _effectList.Add(express);
         }
@@ -409,7 +407,7 @@ public class VisualSkillEffect : EffectInterface
         {
             AttachedSpaceExpress express = new AttachedSpaceExpress();
             express.Start(expressInfo.res.Path, expressInfo.res.File, avatar.GetTransform((AvatarAttachNode)expressInfo.attachPos),
-                expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, express.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+                expressInfo.attachMask, expressInfo.delayTime, expressInfo.duration, ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
 
             _effectList.Add(express);
 

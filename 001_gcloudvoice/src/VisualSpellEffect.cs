@@ -113,7 +113,7 @@ public class VisualSpellEffect : EffectInterface
             AttachedSpaceExpress express = new AttachedSpaceExpress();
             express.Start(expressInfo.res.Path, expressInfo.res.File, _pos,
                 expressInfo.attachMask, delayTime, expressInfo.duration,
-                ViVector3.ZERO, express.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+                ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
 
             _effectList.Add(express);
         }
@@ -139,7 +139,7 @@ public class VisualSpellEffect : EffectInterface
         {
             AttachedSpaceExpress express = new AttachedSpaceExpress();
             express.Start(expressInfo.res.Path, expressInfo.res.File, avatar.GetTransform((AvatarAttachNode)expressInfo.attachPos),
-                expressInfo.attachMask, delayTime, expressInfo.duration, ViVector3.ZERO, express.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
+                expressInfo.attachMask, delayTime, expressInfo.duration, ViVector3.ZERO, expressInfo.Scale, expressInfo.fadeType, expressInfo.fadeTime, true);
 
             _effectList.Add(express);
 
