@@ -60,7 +60,13 @@ public class GameStatics : ViDeletableInterface
         _tickNode.Attach(OnGameUpdate);
 
         _bossDieNode = EventNodeMaker.Alloc(AsyncEventCallbackEx.Make(OnBossDieCallback));
-        
+        // The boss node goes on the handler of the boss present at Start, where its death is raised.
+        foreach (KeyValuePair<int, EntityControllor> pair in EntityManage.Instance.AllEntity)
+        {
+            if (pair.Value.LogicEntity.IsBoss())
+                pair.Value.LogicEntity.EventHandler.Register(45, _bossDieNode);
+        }
+
         // One death node is registered per hero present at Start. Heroes added later are not
         // counted.
         foreach (KeyValuePair<int, EntityControllor> pair in EntityManage.Instance.Heros)

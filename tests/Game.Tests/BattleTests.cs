@@ -97,6 +97,23 @@ public class BattleTests : GameTest
         Assert.NotNull(a.EntityControllor.CreateSkillEffect(110, b.Position, 90));
     }
 
+    // The statistics' rule (job 23): a boss on the field when the battle starts (as the map's NPCs are) counts, at its
+    // death, for the side that killed it.
+    [Fact]
+    public void ABossKillCountsForTheKillersSide()
+    {
+        BattleWorld.Game().OnReady();
+        TestSetup.Until(() => PlayerController.Instance.EntityControllor != null, () => BattleWorld.Frame(33));
+        GameUnit boss = EntityManage.Instance.CreateEntity((int)UnitNature.BOSS, new ViInt3(16000, 0, 16000), 0, 102, 2).LogicEntity;
+        SpaceControllor.CurrentSpace.OnLogicStart();
+        GameUnit a = EntityManage.Instance.GetHero(1);
+        a.Move(new ViInt3(15000, 0, 15000));
+        BattleWorld.Logic(40);
+        BattleWorld.Cast(a, boss, 2);
+        Assert.True(boss.IsDead());
+        Assert.Equal(1, SpaceControllor.CurrentSpace.GameStatics.KillBossCount1);
+    }
+
     // The camera rule (job 27): the camera rig follows the player's hero (CursorCamera on its visual position) at the
     // camera distance.
     [Fact]
