@@ -142,6 +142,7 @@ public class GameApplication
 
         // update and recove unused request
         ResourceRequestInterface.UpdateAll(deltaTime);
+        VisualResLink.UpdateAll(deltaTime);
         ResourceManagerInstance.Update();
 
         EntityUpdateList.Update(deltaTime);

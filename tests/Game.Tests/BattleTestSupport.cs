@@ -66,6 +66,7 @@ static class BattleWorld
     public static void Frame(int ms)
     {
         ResourceRequestInterface.UpdateAll(ms / 1000f);
+        VisualResLink.UpdateAll(ms / 1000f);
         ResourceManagerInstance.Update();
         GameClient.Instance.Update(ms / 1000f);
         GameClient.Instance.LateUpdate(ms / 1000f);
