@@ -102,9 +102,10 @@ public class MobileGlow : MonoBehaviour {
 			_camer.backgroundColor = Color.black;
 			_camer.depthTextureMode = DepthTextureMode.Depth;
 			_camer.cullingMask = 1 << LayerMask.NameToLayer("Entity");
-			_camer.gameObject.transform.position = _camera.gameObject.transform.position;
-			_camer.gameObject.transform.rotation = _camera.gameObject.transform.rotation;
 		}
+		// The helper camera follows the main camera's pose on every frame.
+		_camer.gameObject.transform.position = _camera.gameObject.transform.position;
+		_camer.gameObject.transform.rotation = _camera.gameObject.transform.rotation;
 		
         _camer.targetTexture = tempRtA;
 		_camer.RenderWithShader(Shader.Find("Hidden/MobileRenderGlow"),"RenderType");
