@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// _span is never set in this class, so the timer uses the field's default of 0.
+/// The tick comes after the spell's Span misc value (1000 ms by default).
 /// </summary>
 public class SpellHandle_BingNv_BD : SpellHandleInterface
 {
@@ -23,6 +23,7 @@ public class SpellHandle_BingNv_BD : SpellHandleInterface
 
     public override void OnStart()
     {
+        GetMiscValue("Span", ref _span, 1000);
         LogicTimer.Instance.SetTime(_timeNode, _span, OnUpdate);
         _dmgedNode = EventNodeMaker.Alloc(AsyncEventCallbackEx.Make(OnDmgedCallback));
         Caster.EventHandler.Register(GameEvent.E.DMGED, _dmgedNode);
