@@ -31,7 +31,10 @@ public class SpellHandle_BingNv_BD : SpellHandleInterface
 
     public override void OnEnd()
     {
-
+        _timeNode.Detach();
+        _dmgedNode.Detach();
+        // The MP recovery the ticks added is taken back.
+        Caster.ModifyProperty(EntityPropertyDef.MPRecoverValue, -1000 * _refCount);
     }
 
     private void OnUpdate(ViTimeNodeInterface node)

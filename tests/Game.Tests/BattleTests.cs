@@ -114,6 +114,38 @@ public class BattleTests : GameTest
         Assert.Equal(1, SpaceControllor.CurrentSpace.GameStatics.KillBossCount1);
     }
 
+    // A passive's handle (BingNv's, started on the Knight as ResetPassivitySkills starts one): its tick waits its span
+    // (1000 ms by default), not the next frame, and adds 1000 to the MP recovery, which its end takes back; a handle
+    // ended before its tick gets none.
+    [Fact]
+    public void APassivesTickWaitsItsSpanAndItsEndUndoesIt()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1);
+        int regen = a.Property.MPRecoverValue;
+        SpellHandleInterface passive = Handle<SpellHandle_BingNv_BD>(a, 0);
+        BattleWorld.Logic(2);
+        Assert.Equal(regen, a.Property.MPRecoverValue);
+        BattleWorld.Logic(10);
+        Assert.Equal(regen + 1000, a.Property.MPRecoverValue);
+        passive.End();
+        Assert.Equal(regen, a.Property.MPRecoverValue);
+        Handle<SpellHandle_BingNv_BD>(a, 0).End();
+        BattleWorld.Logic(20);
+        Assert.Equal(regen, a.Property.MPRecoverValue);
+    }
+
+    // A spell handle of type T on a slot of the caster, aimed at the caster, started.
+    static SpellHandleInterface Handle<T>(GameUnit caster, int slot) where T : SpellHandleInterface, new()
+    {
+        ApplyTarget self = new ApplyTarget();
+        self.Init(caster);
+        SpellHandleInterface handle = new T();
+        handle.Init(caster.GetSlot(slot), caster, self);
+        handle.Start();
+        return handle;
+    }
+
     // The camera rule (job 27): the camera rig follows the player's hero (CursorCamera on its visual position) at the
     // camera distance.
     [Fact]
