@@ -74,6 +74,10 @@ public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
         foreach (var item in this._auraDict)
         {
             item.Value.DmgNode.Detach();
+            if (item.Value.Aura != null)
+            {
+                item.Value.Aura.End();
+            }
         }
 
 		this._endBoom = true;

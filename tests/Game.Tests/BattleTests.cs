@@ -135,6 +135,20 @@ public class BattleTests : GameTest
         Assert.Equal(regen, a.Property.MPRecoverValue);
     }
 
+    // YaSeWang's guard (its handle on the slow spell aimed at its caster) puts the spell's aura on each ally it
+    // shields; ended before its time, it takes the auras off with the shields.
+    [Fact]
+    public void TheGuardsEndTakesOffItsAuras()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1);
+        a.GetSlot(1).Info.Effect[0].Selector.TargetMask.Value = (int)SpellSelectRalationMask.THIS_SELF;
+        SpellHandleInterface guard = Handle<SpellHandle_YaSeWang_WangZheShouHu>(a, 1);
+        Assert.Equal(3000, a.Property.MoveSpeed);
+        guard.End();
+        Assert.Equal(5000, a.Property.MoveSpeed);
+    }
+
     // A spell handle of type T on a slot of the caster, aimed at the caster, started.
     static SpellHandleInterface Handle<T>(GameUnit caster, int slot) where T : SpellHandleInterface, new()
     {
