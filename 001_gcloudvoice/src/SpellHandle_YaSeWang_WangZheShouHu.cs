@@ -110,7 +110,10 @@ public class SpellHandle_YaSeWang_WangZheShouHu : SpellHandleInterface
 		if (this._nodeDict[entityId] <= 0)
 		{
 			node.Detach();
-			this._auraDict[entityId].Aura.End();
+			if (this._auraDict[entityId].Aura != null)
+			{
+				this._auraDict[entityId].Aura.End();
+			}
 			if (this.EntityID == entityId)
 			{
 				// The caster's shield breaking cancels the end boom.

@@ -149,6 +149,21 @@ public class BattleTests : GameTest
         Assert.Equal(5000, a.Property.MoveSpeed);
     }
 
+    // An ally immune to the guard's aura gets the shield alone, which a blow as big as it breaks (the next blow hurts).
+    [Fact]
+    public void TheGuardOfAnAllyImmuneToItsAuraBreaks()
+    {
+        BattleWorld.Start();
+        GameUnit a = EntityManage.Instance.GetHero(1), b = EntityManage.Instance.GetHero(2);
+        SpellStruct slow = a.GetSlot(1).Info;
+        slow.Effect[0].Selector.TargetMask.Value = (int)SpellSelectRalationMask.THIS_SELF;
+        a.AddImmunity((int)slow.Effect[0].AuraInfo[0].PData.Type);
+        Handle<SpellHandle_YaSeWang_WangZheShouHu>(a, 1);
+        a.DoMagicDamage(new DamageStruct(b.ID, 0, 10000, DmgType.Magic), null);
+        a.DoMagicDamage(new DamageStruct(b.ID, 0, 300, DmgType.Magic), null);
+        Assert.Equal(700, a.Property.HP);
+    }
+
     // A spell handle of type T on a slot of the caster, aimed at the caster, started.
     static SpellHandleInterface Handle<T>(GameUnit caster, int slot) where T : SpellHandleInterface, new()
     {
