@@ -1078,7 +1078,7 @@ public class BTP_TargetEnterDangerRange : BTPrecondition
 }
 
 /// <summary>
-/// 角色背对建筑
+/// 建筑在角色面前
 /// </summary>
 public class BTP_IsInFront : BTPrecondition
 {
@@ -1095,7 +1095,9 @@ public class BTP_IsInFront : BTPrecondition
             return true;
         }
 
-        int result = ViInt3.Dot(entity.Position, _agent.Self.Position);
+        ViInt3 dir;
+        ViGeographicObject.RotateY(_agent.Self.Yaw, out dir);
+        int result = ViInt3.Dot(dir, entity.Position - _agent.Self.Position);
         if(result >0)
         {
             return true;

@@ -233,6 +233,24 @@ public class BattleTests : GameTest
         Assert.True(hero.Property.HP < 1000);
     }
 
+    // The unit AI's front-building check (AI_Hero_AI's branch with no friendly soldier): the enemy tower on the hero's
+    // path is in front while the hero faces it, and not once the hero turns its back to it.
+    [Fact]
+    public void TheUnitAISeesTheEnemyTowerInFrontOnlyWhenFacingIt()
+    {
+        BattleWorld.Start();
+        GameUnit hero = EntityManage.Instance.GetHero(1);
+        GameUnit tower = EntityManage.Instance.Buildings.Select(b => b.LogicEntity).First(b => b.IsEnemy(hero));
+        AIControl ai = AISystem.Instance.CreateAI(hero);
+        ai.EntityAgent.Date.PathlBuilding.Add(tower);
+        BTP_IsInFront front = new BTP_IsInFront();
+        front.Activate(ai.EntityAgent);
+        hero.SetYaw(ViGeographicObject.AngleInt(hero.Position, tower.Position));
+        Assert.True(front.Check());
+        hero.SetYaw(hero.Yaw + 180);
+        Assert.False(front.Check());
+    }
+
     // The damage rule: a physics blow passes DefBase / (DefBase + defence) of its value, the attacker's penetration
     // lowers that defence, and magic and holy blows ignore physics defence.
     [Fact]
