@@ -33,8 +33,7 @@ public class CenterMessageViewController : ViewController
         msg = ColorUtil.FLAG_L + color + ColorUtil.FLAG_R + msg + ColorUtil.END_FLAG;
         WindowScript.SetAlphaTweenDuration(duration);
         WindowScript.SetMsg(WindowScript.CenterMsg, msg);
-        // The position tween is played here even though the alpha tween duration is the one set.
-        WindowScript.PositionMsg.PlayForward();
+        WindowScript.AlphaMsg.PlayForward();
     }
     public void RestPositionTween()
     {

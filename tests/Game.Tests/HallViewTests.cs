@@ -51,6 +51,22 @@ public class HallViewTests : GameTest
         Assert.False(web.IsShow());
     }
 
+    // Job 6: the center message's fading form writes the still label and plays its alpha tween, not the moving one.
+    [Fact]
+    public void CenterMessageFadesItsText()
+    {
+        StartTestSupport.Login();
+        CenterMessageViewController center = new CenterMessageViewController();
+        center.Start();
+        center.Open();
+        UICenterMessageWindow window = Open<UICenterMessageWindow>();
+        StartTestSupport.RunUntil(() => !window.AlphaMsg.enabled && !window.PositionMsg.enabled);
+        center.AddTweenAlphaMsg("hi", "ffffff", 0.5f);
+        Assert.EndsWith("hi" + ColorUtil.END_FLAG, window.CenterMsg.text);
+        Assert.True(window.AlphaMsg.enabled);
+        Assert.False(window.PositionMsg.enabled);
+    }
+
     // Job 11: matching's cancel button ends the matching, which closes the matching window; the ready check of the
     // next match declined, the server's room leaves and the match window closes.
     [Fact]
