@@ -59,28 +59,42 @@ public class HallViewControllerManager : ViewControllerManagerInterface
     private void _OnInviteListUpdated(uint eventID, ViReceiveDataNode node, object oldValue)
     {
         int nMax = Player.Instance.Property.PartyMatchInviteList.Count;
-        // A message box is shown only for entries added since the last update. The index passed to
-        // the callbacks is the position at the time the box was made.
+        // A message box is shown only for entries added since the last update. Its callbacks keep the
+        // invite's party ID and answer the invite at the position it has when answered.
         for (ushort i = (ushort)_shownInviteCount; i < nMax; i++)
         {
             var partyInvitorProperty = (PartyInvitorProperty)Player.Instance.Property.PartyMatchInviteList[i].Property;
             string title = GameString.FOMAT_YaoQingTitle;
             string content = GameString.FOMAT_YaoQingText.Print(partyInvitorProperty.Leader.NameAlias);
 
-            ViewControllerManager.ViewGlobalManager.ShowMessageBox(title, content, Callback.Make(OnAgreeInvite, i),
-                Callback.Make(OnDisagreeInvite, i));
+            ViewControllerManager.ViewGlobalManager.ShowMessageBox(title, content, Callback.Make(OnAgreeInvite, partyInvitorProperty.PartyID),
+                Callback.Make(OnDisagreeInvite, partyInvitorProperty.PartyID));
         }
         _shownInviteCount = nMax;
     }
 
-    private void OnAgreeInvite(ushort idx)
+    private void OnAgreeInvite(ulong partyID)
     {
-        PlayerCenterInvoker.AgreePartyMatchInvite(Player.Instance, idx);
+        int idx = _GetInviteIndex(partyID);
+        if (idx >= 0)
+        {
+            PlayerCenterInvoker.AgreePartyMatchInvite(Player.Instance, (ushort)idx);
+        }
     }
 
-    private void OnDisagreeInvite(ushort idx)
+    private void OnDisagreeInvite(ulong partyID)
     {
-        PlayerCenterInvoker.DisagreePartyMatchInvite(Player.Instance, idx);
+        int idx = _GetInviteIndex(partyID);
+        if (idx >= 0)
+        {
+            PlayerCenterInvoker.DisagreePartyMatchInvite(Player.Instance, (ushort)idx);
+        }
+    }
+
+    // The invite's position in the list now; -1 once it has left the list.
+    private int _GetInviteIndex(ulong partyID)
+    {
+        return Player.Instance.Property.PartyMatchInviteList.Array.FindIndex(node => node.Property.PartyID.Value == partyID);
     }
 
     public void AddChatRecord(ref PlayerIdentificationProperty sayer, string content, bool isToSelf)

@@ -92,6 +92,29 @@ public class HallViewTests : GameTest
         Assert.False(match.IsShow());
     }
 
+    // Job 11: two party invites show a box each; the first answered, the server drops it from the list, and the second
+    // box answers its own invite at its new place.
+    [Fact]
+    public void EachPartyInviteBoxAnswersItsOwnInvite()
+    {
+        Lobby.Login("tester");
+        Player player = Lobby.Hall();
+        ushort slot = ServerLink.Slot<PlayerReceiveProperty>(p => p.PartyMatchInviteList);
+        foreach (string leader in new[] { "A", "B" })
+        {
+            Receive(player, slot, OS => { OS.Append((byte)0); ViSerializer<PartyInvitorProperty>.Append(OS,
+                new PartyInvitorProperty { PartyID = (ulong)leader[0], Leader = new PlayerIdentificationProperty { Name = "", NameAlias = leader } }); });
+        }
+        UIMessageBoxWindow box = Open<UIMessageBoxWindow>();
+        Click(Find(box, "Box/BtnCancel"));
+        Lobby.Until(() => !player.RPC.ACK.Has((ushort)PlayerCenterMethod.METHOD_60_DisagreePartyMatchInvite));
+        Receive(player, slot, OS => { OS.Append((byte)1); OS.AppendPacked(0); });
+        Click(Find(box, "Box/BtnCancel"));
+        Lobby.Until(() => Lobby.Server.Log.Count(call => call.StartsWith("Player.DisagreePartyMatchInvite(")) == 2);
+        Assert.Equal(new[] { "Player.DisagreePartyMatchInvite(0)", "Player.DisagreePartyMatchInvite(0)" },
+            Lobby.Server.Log.Where(call => call.StartsWith("Player.DisagreePartyMatchInvite(")));
+    }
+
     // Job 13: the friend list's delete toggle shows the friend's delete button, which asks the server to delete the
     // friend; the online friend's invite button invites it to the party; the add button's panel sends the typed name.
     [Fact]
@@ -129,6 +152,17 @@ public class HallViewTests : GameTest
     static GameObject Find(Component window, string path)
     {
         return window.transform.Find(path).gameObject;
+    }
+
+    // An update of the player's property slot, as the base server sends it.
+    static void Receive(Player player, ushort slot, System.Action<ViOStream> write)
+    {
+        ViOStream OS = new ViOStream();
+        OS.Append(slot);
+        write(OS);
+        ViIStream IS = new ViIStream();
+        IS.Init(OS.Cache, 0, OS.Length);
+        player.Property.OnPropertyUpdate(1, IS, player);
     }
 
     // Waits for the web view's request, answers it with an empty page and returns its path.
