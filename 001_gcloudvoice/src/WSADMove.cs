@@ -25,13 +25,6 @@ public class WSADMove
 
     public void Update(float deltaTime)
     {
-        // While no entity is controlled, key edges are not read, so those frames are not counted
-        // in _dir.
-        if (PlayerController.Instance.EntityControllor == null)
-        {
-            return;
-        }
-
         if (Input.GetKeyDown(KeyCode.W))
         {
             // A key-down adds its axis and the matching key-up subtracts it, e.g. W plus D gives
@@ -80,6 +73,13 @@ public class WSADMove
         {
             _dir -= new ViVector3(1.0f, 0.0f, 0.0f);
             _keyDDown = false;
+        }
+
+        // While no entity is controlled, the key edges above are still counted in _dir, but
+        // nothing is sent.
+        if (PlayerController.Instance.EntityControllor == null)
+        {
+            return;
         }
 
         // Holding two opposite keys stops movement, even if a third key is held.

@@ -399,6 +399,21 @@ public class BattleJobTests : GameTest
         Assert.Empty(Match.Errors);
     }
 
+    // Job 24: W pressed while the match loads, before a hero is controlled, and held walks the hero once the battle
+    // starts; its release stops it.
+    [Fact]
+    public void Job24_WHeldFromTheLoadWalksTheHero()
+    {
+        Match.Login();
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_LoadGame) != null, Match.ToBattle);
+        Assert.Null(PlayerController.Instance.EntityControllor);
+        Input.SetKey(KeyCode.W, true);
+        Match.Play(() => PlayerController.Instance.EntityControllor != null && Match.Hero.FSMState == GameUnitState.STATE_MOVE);
+        Input.SetKey(KeyCode.W, false);
+        Match.Play(() => Match.Hero.FSMState != GameUnitState.STATE_MOVE);
+        Assert.Empty(Match.Errors);
+    }
+
     // Job 25: the HUD's shop buys the Iron Sword into the bag and sells it back, through the server; the score button
     // opens the score table with a row a hero; a press on the minimap moves the camera over the spot.
     [Fact]
