@@ -212,13 +212,13 @@ public class InviteFriendViewController : ViewController
 
     void _OnSelectCallback(ulong ID)
     {
-        _isMatchChat = false;
         ReceiveDataFriendProperty friendInfo = null;
         UIChatRecord record = null;
 
-        // An ID not in the friend list leaves the selection and the chat view unchanged.
+        // An ID not in the friend list leaves the selection, the match chat and the chat view unchanged.
         if (PlayerFriendList.Instance.Property.FriendPropertyList.TryGetValue(ID, out friendInfo))
         {
+            _isMatchChat = false;
             _currentSelectID = ID;
             List<UIChatContent> records = null;
             // With no stored history, records stays null and InitChats receives null.

@@ -145,6 +145,19 @@ public class LobbyTests : GameTest
         ChatEmojiScript line = friends.FriendChatPanel.ChatItemRoot.GetComponentInChildren<ChatEmojiScript>();
         Assert.Equal("hi\u3000", line.TextLabel.text);
         Assert.Equal("05", line.TranRoot.GetChild(1).GetComponent<UISprite>().spriteName);
+
+        // With the team chat selected, the friend's line that comes in leaves it selected: a typed line goes to no
+        // friend.
+        Lobby.Click(friends, "FriendNormalShow/InviteFriendPanel/SelectToggle");
+        Player.Instance.OnChatToSelf(new PlayerIdentificationProperty { ID = pal, Name = "", NameAlias = Lobby.Data.Friends[pal].NameAlias }, "yo");
+        friends.FriendChatPanel.ChatInput.value = "team";
+        Lobby.Click(friends, "FriendNormalShow/FriendChatPanel/SendButton");
+        Lobby.Until(() => !Player.Instance.RPC.ACK.Has((ushort)PlayerCenterMethod.METHOD_118_ChatTo));
+        UiTestSupport.Click(friends.InviteFriendPanel.ItemList[0].gameObject);
+        friends.FriendChatPanel.ChatInput.value = "bye";
+        Lobby.Click(friends, "FriendNormalShow/FriendChatPanel/SendButton");
+        Lobby.Got("Player.ChatTo(" + pal + ", \"bye\")");
+        Assert.DoesNotContain(Lobby.Server.Log, call => call.Contains("\"team\""));
     }
 
     // Job 14: the guild menu's create button opens the create panel, whose create button shows the player's guild.
