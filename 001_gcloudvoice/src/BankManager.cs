@@ -10,8 +10,8 @@ public static class BankManager
     private static Dictionary<string, BankHandle> m_CommonBankHandles = new Dictionary<string, BankHandle>();
 
     /// <summary>
-    /// An existing handle is returned as is: its reference count is not raised and onLoad is not
-    /// attached.
+    /// An existing handle gets one more reference; onLoad runs at once if its bank is loaded, else
+    /// when the load ends.
     /// </summary>
     public static BankHandle LoadBank(string name, Action onLoad = null)
     {
@@ -22,6 +22,18 @@ public static class BankManager
             m_CommonBankHandles.Add(name, bankHandle);
             bankHandle.OnLoadBank += onLoad;
             bankHandle.LoadBank();
+        }
+        else
+        {
+            bankHandle.LoadBank();
+            if (!bankHandle.IsLoaded)
+            {
+                bankHandle.OnLoadBank += onLoad;
+            }
+            else if (onLoad != null)
+            {
+                onLoad();
+            }
         }
         return bankHandle;
 

@@ -52,6 +52,19 @@ public class SoundTests : GameTest
         Assert.Contains(sources, s => ((AudioSource)s).clip?.name == "click" && ((AudioSource)s).isPlaying);
     }
 
+    // A second user of a loaded bank is told it is loaded at once, and its clips stay until both users unload it.
+    [Fact]
+    public void ABankLoadedTwiceStaysUntilBothUnloadIt()
+    {
+        bool loaded = false;
+        BankHandle ui = BankManager.LoadBank("SoundTests_UI", () => loaded = true);
+        Assert.True(loaded);
+        BankManager.UnloadBank("SoundTests_UI");
+        Assert.True(ui.IsLoaded);
+        BankManager.UnloadBank("SoundTests_UI");
+        Assert.False(ui.IsLoaded);
+    }
+
     void Write(string path, string text)
     {
         StartTestSupport.Write(_dir + "/", UnityAssisstant.GROUP_PRO + "/" + path, text);
