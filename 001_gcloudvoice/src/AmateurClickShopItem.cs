@@ -25,7 +25,8 @@ public class AmateurClickShopItem : AmateurBaseScript
     {
         base.Initialize();
         win = ViewControllerManager.ViewGameManager.GetViewController<SpaceItemViewController>().WindowScript;
-        GameObject list = null;
+        // The shop's item list: its three category columns (Low, Middle, High) hold the items.
+        GameObject list = win != null ? win.SpaceItemPanel.ScrollView.gameObject : null;
         if (list == null)
         {
             ForceStopAmateur();

@@ -41,4 +41,23 @@ public class TutorialTests : GameTest
             "release \"UI Root/UIOperateMoveWindow/Joystick\"", "click \"UI Root/UIAmateurControlWindow/Skip\"");
         Assert.True(AmateurManager.Instance.IsAmateurComplete(1));
     }
+
+    // A shop-item step (clickShopItem) over the HUD's open shop highlights the item at its category column (Param0)
+    // and child index (Param1) without stopping the line; a click on the highlight selects that item (the recommended
+    // list's first, the Iron Sword) in the shop.
+    [Fact]
+    public void AShopItemStepHighlightsTheShopsItemWhoseClickSelectsIt()
+    {
+        Lobby.Login("tester");
+        Lobby.Hall();
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_SpaceItem) != null, "click \"UI Root/UIPlayGameWindow/GuideButton\"",
+            "click \"UI Root/UIGameGuideWindow/Guides/1\"", "click \"UI Root/UIAmateurControlWindow/BG\"", "click \"UI Root/UIQuickChatWindow/Shop\"");
+        UISpaceItemWindow shop = StartTestSupport.Window(UIResourceName.WIN_SpaceItem).GetComponent<UISpaceItemWindow>();
+        AmateurBaseScript step = AmateurSctiptFactory.AddScript(AmateurScriptType.clickShopItem, AmateurManager.Instance.gameObject);
+        step.SetData(new AmateurScriptConf { Param0 = 0, Param1 = 0 });
+        Match.Play(() => step.isInitialize);
+        Assert.NotNull(AmateurManager.Instance.Amateur.MainLine);
+        Match.Play(() => !step.isGuiding, "click \"UI Root/UIAmateurControlWindow/ClickHere\"");
+        Assert.Equal("Iron Sword", shop.ShopItemDesPanel.ItemName.text);
+    }
 }
