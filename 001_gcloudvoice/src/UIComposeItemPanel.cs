@@ -46,15 +46,15 @@ public class UIComposeItemPanel : UIBasePanel
 		_curComposeID = composeID;
 
 		List<SpaceItemStruct> allItemList = SpaceItemController.Instance.GetFrontComposeItems(_curComposeID);
-		// The ID is already stored before this check, so a null list also blocks later calls with
-		// the same ID.
+		// The previous item's row is cleared first, so an item that builds into nothing shows an
+		// empty row.
+		_allTargetItemList.Clear();
+		NGUITools.DestroyChildren(ComposeFrontTrans);
 		if (allItemList == null)
 		{
 			return;
 		}
 		
-		_allTargetItemList.Clear();
-		NGUITools.DestroyChildren(ComposeFrontTrans);
 		for (int i = 0; i < allItemList.Count; i++)
 		{
 			SpaceItemStruct data = allItemList[i];

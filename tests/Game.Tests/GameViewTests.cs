@@ -128,8 +128,9 @@ public class GameViewTests : GameTest
 
     // Job 25's HUD windows: the HUD's top bar counts the player's kill and its side's kills when its hero kills the
     // enemy hero (GameStatics through the HeroDie event). The HUD's shop button opens the battle shop, whose category
-    // lists its items; a click on an item describes it and the compose button shows its recipe tree. The score table
-    // switches its tabs, the hero info shows the hero and switches its panels.
+    // lists its items; a click on an item describes it and the compose button shows its recipe tree and what it builds
+    // into, a row that empties for an item of no recipe here. The score table switches its tabs, the hero info shows
+    // the hero and switches its panels.
     [Fact]
     public void HudWindowsWork()
     {
@@ -152,7 +153,9 @@ public class GameViewTests : GameTest
         UiTestSupport.Click(shop.SpaceItemPanel.ShopLowTrans.Find("1").gameObject);
         Assert.Equal("Iron Sword", shop.ShopItemDesPanel.ItemName.text);
         Click(shop, "Compose");
-        Assert.Equal(1, shop.ComposePanel.ComposeOneTrans.childCount);
+        Assert.Equal((1, 1), (shop.ComposePanel.ComposeOneTrans.childCount, shop.ComposePanel.ComposeFrontTrans.childCount));
+        shop.ComposePanel.SetTopCompose(0);
+        Assert.Equal(0, shop.ComposePanel.ComposeFrontTrans.childCount);
         Click(shop, "Close");
         Assert.Null(StartTestSupport.Window(UIResourceName.WIN_SpaceItem));
 
