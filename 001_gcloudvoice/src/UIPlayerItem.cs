@@ -18,23 +18,19 @@ public class UIPlayerItem : UIBaseItem
     {
         Show();
         Idx = data.Idx;
-        // Name, level and slider are only written for the local player, so other slots keep
-        // whatever these labels held before.
-        if (data.IsSelf)
+        if (PlayerName != null)
         {
-            if (PlayerName != null)
-            {
-                PlayerName.text = data.Name;
-            }
-            if (PlayerLevel != null)
-            {
-                // A level of 12 shows as "Lv.12".
-                PlayerLevel.text = "Lv." + data.Level;
-            }
-            if (SliderSprite != null)
-            {
-                SliderSprite.value = 0.8f;
-            }
+            PlayerName.text = data.Name;
+        }
+        if (PlayerLevel != null)
+        {
+            // A level of 12 shows as "Lv.12".
+            PlayerLevel.text = "Lv." + data.Level;
+        }
+        // The slider is written only for the local player.
+        if (data.IsSelf && SliderSprite != null)
+        {
+            SliderSprite.value = 0.8f;
         }
         
         PlayerIcon.spriteName = data.Icon.ToString();

@@ -115,6 +115,19 @@ public class HallViewTests : GameTest
             Lobby.Server.Log.Where(call => call.StartsWith("Player.DisagreePartyMatchInvite(")));
     }
 
+    // Job 10: the play window's party seats show each member's name and level, the local player's and another's.
+    [Fact]
+    public void PartySeatsShowEachMembersNameAndLevel()
+    {
+        Lobby.Login("tester");
+        PlayerReceiveProperty own = Lobby.Hall().Property;
+        var pal = new PartyMemberProperty { Identification = new PlayerIdentificationProperty { ID = 7, NameAlias = "Pal" }, Level = 12 };
+        UIPlayGameWindow play = Lobby.Window<UIPlayGameWindow>();
+        play.Init(new List<UIPlayerStruct> { new UIPlayerStruct(0, ref own), new UIPlayerStruct(1, ref pal) });
+        UIPlayerItem seat = play.PlayerItems[1];
+        Assert.Equal((own.NameAlias, "Pal", "Lv.12"), (play.PlayerItems[0].PlayerName.text, seat.PlayerName.text, seat.PlayerLevel.text));
+    }
+
     // Job 13: the friend list's delete toggle shows the friend's delete button, which asks the server to delete the
     // friend; the online friend's invite button invites it to the party; the add button's panel sends the typed name.
     [Fact]
