@@ -50,8 +50,9 @@ public class TutorialTests : GameTest
     {
         Lobby.Login("tester");
         Lobby.Hall();
-        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_SpaceItem) != null, "click \"UI Root/UIPlayGameWindow/GuideButton\"",
-            "click \"UI Root/UIGameGuideWindow/Guides/1\"", "click \"UI Root/UIAmateurControlWindow/BG\"", "click \"UI Root/UIQuickChatWindow/Shop\"");
+        Match.Play(() => StartTestSupport.Window(UIResourceName.WIN_SpaceItem) != null,
+            "click \"UI Root/UIPlayGameWindow/GuideButton\"", "click \"UI Root/UIGameGuideWindow/Guides/1\"",
+            "click \"UI Root/UIAmateurControlWindow/BG\"", "click \"UI Root/UIQuickChatWindow/Shop\"");
         UISpaceItemWindow shop = StartTestSupport.Window(UIResourceName.WIN_SpaceItem).GetComponent<UISpaceItemWindow>();
         AmateurBaseScript step = AmateurSctiptFactory.AddScript(AmateurScriptType.clickShopItem, AmateurManager.Instance.gameObject);
         step.SetData(new AmateurScriptConf { Param0 = 0, Param1 = 0 });
