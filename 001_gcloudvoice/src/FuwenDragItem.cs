@@ -68,8 +68,9 @@ public class FuwenDragItem : UIDragDropItem {
         FuwenDropContainer.IsMove = false;
 
         FuwenDropContainer fc = surface != null ? surface.GetComponent<FuwenDropContainer>() : null;
-        // Only a drop on an empty container moves the rune; anything else restores the original.
-        if (fc != null && !fc.IsHasFuwen) {
+        // Only a drop on an empty container of the rune's size moves the rune; anything else restores
+        // the original.
+        if (fc != null && !fc.IsHasFuwen && fc.IsBigFuwen == IsBigFuwen) {
             // Bag to bag moves are cancelled, so bag order never changes.
             if (IsInBagContainer && fc.IsInBagContainer) {
                 ResetAlphaState();

@@ -40,8 +40,8 @@ public class MenuViewTests : GameTest
 
     // Menus 0, 4 and 5: the bag's Hero Shards through their description to the sale counter, whose use button goes to
     // the server, and the trial card's use; the rune menus, a rune's click, a bag rune released over empty space and
-    // dragged onto an empty page slot and from there back to the bag, and the hero picker's close button; a shop item
-    // equipped into the bag and unloaded, a category menu and the compose button.
+    // dragged onto an empty page slot and from there back to the bag, a big rune refused by that small slot, and the
+    // hero picker's close button; a shop item equipped into the bag and unloaded, a category menu and the compose button.
     [Fact]
     public void HeroCollectionRunesAndItemEditor()
     {
@@ -80,6 +80,11 @@ public class MenuViewTests : GameTest
         Drop(slot.GetComponentInChildren<FuwenDragItem>().gameObject, Find(runes, "Bag/LowTipContainer"));
         Assert.False(slot.IsHasFuwen);
         Assert.Null(slot.GetComponentInChildren<FuwenDragItem>());
+        Click(runes.HighFuwenMenu.gameObject);
+        GameObject big = runes.HighFuwenRoot.transform.GetChild(0).gameObject;
+        Drop(big, slot.gameObject);
+        Assert.False(slot.IsHasFuwen);
+        Assert.Equal(1f, big.GetComponent<UIWidget>().alpha);
         Click(Find(runes, "ChangeHeroBtn"));
         UIGetHeroWindow picker = Lobby.Window<UIGetHeroWindow>();
         Click(Find(picker, "CloseBtn"));
