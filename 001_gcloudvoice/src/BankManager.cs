@@ -10,8 +10,8 @@ public static class BankManager
     private static Dictionary<string, BankHandle> m_CommonBankHandles = new Dictionary<string, BankHandle>();
 
     /// <summary>
-    /// An existing handle gets one more reference; onLoad runs at once if its bank is loaded, else
-    /// when the load ends.
+    /// Each call adds a reference to the name's handle; onLoad runs at once if its bank is loaded,
+    /// else when the load ends.
     /// </summary>
     public static BankHandle LoadBank(string name, Action onLoad = null)
     {
@@ -20,21 +20,16 @@ public static class BankManager
         {
             bankHandle = new BankHandle(name);
             m_CommonBankHandles.Add(name, bankHandle);
-            bankHandle.OnLoadBank += onLoad;
-            bankHandle.LoadBank();
         }
-        else
+        if (!bankHandle.IsLoaded)
         {
-            bankHandle.LoadBank();
-            if (!bankHandle.IsLoaded)
-            {
-                bankHandle.OnLoadBank += onLoad;
-            }
-            else if (onLoad != null)
-            {
-                onLoad();
-            }
+            bankHandle.OnLoadBank += onLoad;
         }
+        else if (onLoad != null)
+        {
+            onLoad();
+        }
+        bankHandle.LoadBank();
         return bankHandle;
 
     }
